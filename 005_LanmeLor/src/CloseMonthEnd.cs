@@ -1,0 +1,21 @@
+using Galbenia.Web.Script;
+
+namespace LanmeLor
+{
+    public class CloseMonthEnd : Proc
+    {
+        public CloseMonthEnd() : base("Z_UnMonthClose") { }
+
+        public override void Run(DbHelper dbHelper, IHashObject param)
+        {
+            base.Run(dbHelper, param);
+
+            int iRetVal;
+            IHashObject oRef = new HashObject();
+            int i = dbHelper.ExecuteProcedureAndReturnValue(Name, out iRetVal);
+
+            oRef["result"] = iRetVal;
+            ReturnValues.Add(Str_ReturnValue, oRef);
+        }
+    }
+}

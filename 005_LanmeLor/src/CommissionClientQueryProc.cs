@@ -1,0 +1,30 @@
+using System.Data;
+using Galbenia.Web.Common;
+using Galbenia.Web.Script;
+
+namespace LanmeLor
+{
+    public class CommissionClientQueryProc : Proc
+    {
+        /// <summary>
+        /// Consignment clients by cmode; parid defaults to an empty string.
+        /// </summary>
+        public CommissionClientQueryProc()
+            : base("P_HH_CommissionClientQuery")
+        {
+            Add("@cMode", "cmode");
+            Add("@szParID", "parid", "");
+            Add("@OperatorID", "operator");
+        }
+
+        //执行子类扩展方法
+        public override void Run(DbHelper dbHelper, IHashObject param)
+        {
+            // Parameters are bound by the base call first, and the resulting table is stored under
+            // Str_ReturnValue.
+            base.Run(dbHelper, param);
+            DataTable loadData = dbHelper.ExecuteProcedure(Name);
+            ReturnValues.Add(Str_ReturnValue, loadData);
+        }
+    }
+}

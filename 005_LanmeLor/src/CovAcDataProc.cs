@@ -1,0 +1,29 @@
+using Galbenia.Web.Script;
+
+namespace LanmeLor
+{
+    public class CovAcDataProc : Proc
+    {
+        public CovAcDataProc()
+            : base("p_Ac_CovAcData")
+        {
+
+            this.Add("@VchType", "vchtype");
+            this.Add("@Vchcode", "vchcode");
+            this.Add("@OperatorID", "operatorid");
+            this.Add("@VoucherDate", "voucherdate");
+            this.Add("@ATypeID", "atypeid");
+
+        }//定义参数
+
+        /// <summary>
+        /// Like AllCovAcDataProc, but without the deal identifiers.
+        /// </summary>
+        public override void Run(DbHelper dbHelper, IHashObject param)
+        {
+            base.Run(dbHelper, param);
+            int returnValue = dbHelper.ExecuteReturnValueProcedure(this.Name);
+            this.ReturnValues.Add(Str_ReturnValue, returnValue);
+        }//过程执行
+    }
+}

@@ -1,0 +1,31 @@
+using System.Data;
+using Galbenia.Web.Common;
+using Galbenia.Web.Script;
+
+namespace LanmeLor
+{
+    public class GetListByBatchProc : Proc
+    {
+        /// <summary>
+        /// Same job number and dates as product tracking, but without a product filter.
+        /// </summary>
+        public GetListByBatchProc()
+            : base("P_HH_GetListByBatch")
+        {
+            Add("@szJobNumber", "jobnumber");
+            Add("@szStartDate", "begindate");
+            Add("@szEndDate", "enddate");
+            Add("@OperatorID", "operator");
+        }
+
+        //执行子类扩展方法
+        public override void Run(DbHelper dbHelper, IHashObject param)
+        {
+            // Parameters are bound by the base call first, and the resulting table is stored under
+            // Str_ReturnValue.
+            base.Run(dbHelper, param);
+            DataTable loadData = dbHelper.ExecuteProcedure(Name);
+            ReturnValues.Add(Str_ReturnValue, loadData);
+        }
+    }
+}

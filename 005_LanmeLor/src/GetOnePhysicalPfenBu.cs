@@ -1,0 +1,25 @@
+using System.Data;
+using Galbenia.Web.Script;
+
+namespace LanmeLor {
+	/// <summary>
+	/// Physical counterpart of GetOnePfenBu with the same parameter mapping.
+	/// </summary>
+	public class GetOnePhysicalPfenBu : Proc {
+		public GetOnePhysicalPfenBu()
+			: base("P_hh_PhysicalGetOnePFenBu") {
+			Add("@szptypeid", "ptypeid", null, null);
+			Add("@szparid", "ktypeid", null, null);
+			Add("@szperiod", "period", null, null);
+			Add("@norighy", "norighy", null, null);
+			Add("@OperatorID", "operator", null, null);
+		}
+
+		public override void Run(DbHelper dbHelper, IHashObject param) {
+			base.Run(dbHelper, param);
+			// Returns the procedure's table unchanged.
+			DataTable obj = dbHelper.ExecuteProcedure(Name);
+			ReturnValues.Add(Str_ReturnValue, obj);
+		}
+	}
+}

@@ -1,0 +1,23 @@
+using System.Data;
+using Galbenia.Web.Script;
+
+namespace LanmeLor {
+	/// <summary>
+	/// Sales analysis for one item; ptypeid defaults to "00000" when absent.
+	/// </summary>
+	public class GetOneWareAnaly : Proc {
+		public GetOneWareAnaly()
+			: base("r_Bs_OneWareAnaly") {
+			Add("@ptypeid", "ptypeid", "00000", null);
+			Add("@period", "period", null, null);
+			Add("@OperatorID", "operator", null, null);
+		}
+
+		public override void Run(DbHelper dbHelper, IHashObject param) {
+			base.Run(dbHelper, param);
+			// Returns the procedure's table unchanged.
+			DataTable obj = dbHelper.ExecuteProcedure(Name);
+			ReturnValues.Add(Str_ReturnValue, obj);
+		}
+	}
+}

@@ -1,0 +1,26 @@
+using Galbenia.Web.Script;
+namespace LanmeLor
+{
+    /// <summary>
+    /// 按日期返回期间或按期间返回日期
+    /// </summary>
+    public class GetPeriodOrDateProc : Proc
+    {
+        public GetPeriodOrDateProc()
+            : base("p_hh_GetPeriodOrDate")
+        {
+            Add("@lMode", "mode");
+            Add("@lPeriod", "period");
+            Add("@szBeginDate", "begindate");
+            Add("@szEndDate", "enddate");
+        }
+
+        public override void Run(DbHelper dbHelper, IHashObject param)
+        {
+            base.Run(dbHelper, param);
+            var d = dbHelper.ExecuteOutputParameterProcedure(this.Name);
+
+            ReturnValues.Add(Str_ReturnValue, d); ;
+        }
+    }
+}

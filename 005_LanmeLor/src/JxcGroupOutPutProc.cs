@@ -1,0 +1,39 @@
+using Galbenia.Web.Common;
+using Galbenia.Web.Script;
+
+namespace LanmeLor
+{
+    /// <summary>
+    /// 维护商品档案目录
+    /// </summary>
+    public class JxcGroupOutPutProc : Proc
+    {
+        /// <summary>
+        /// Same P_Jxc_Group call, but it collects the output parameters instead of a table.
+        /// </summary>
+        public JxcGroupOutPutProc()
+            : base("P_Jxc_Group")
+        {
+            Add("@cMode", "cmode");
+            Add("@lMode", "lmode");
+            Add("@szFullName", "szfullname");
+            Add("@szTypeID", "sztypeid");
+            Add("@GroupID", "groupid");
+            Add("@OperatorID", "operator");
+            // ktypeid defaults to an empty string, as in the other P_Jxc_Group wrappers.
+            Add("@ktypeid", "ktypeid","");
+            Add("@ReturnID", "returnid");
+
+        }
+
+        //执行子类扩展方法
+        public override void Run(DbHelper dbHelper, IHashObject param)
+        {
+            base.Run(dbHelper, param);
+            // The stored value is an IHashObject of output parameters, which callers must read as
+            // such.
+            IHashObject loadData = dbHelper.ExecuteOutputParameterProcedure(Name);
+            ReturnValues.Add(Str_ReturnValue, loadData);
+        }
+    }
+}

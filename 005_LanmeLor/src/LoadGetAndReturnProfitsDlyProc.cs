@@ -1,0 +1,23 @@
+using Galbenia.Web.Script;
+
+namespace LanmeLor
+{
+    /// <summary>
+    /// Loads the detail rows of one profit scheme by voucher code.
+    /// </summary>
+    public class LoadGetAndReturnProfitsDlyProc : Proc
+    {
+        public LoadGetAndReturnProfitsDlyProc()
+            : base("p_hh_LoadGetAndReturnProfitsDly")
+        {
+            Add("@Vchcode", "vchcode");
+        }
+
+        public override void Run(DbHelper dbHelper, IHashObject param)
+        {
+            base.Run(dbHelper, param);
+            var d1 = dbHelper.ExecuteProcedure(Name);
+            ReturnValues.Add(Str_ReturnValue, d1);
+        }
+    }
+}

@@ -1,0 +1,142 @@
+using System;
+using System.Data;
+using Galbenia.Web.Script;
+
+namespace LanmeLor.Other
+{
+    /// <summary>
+    /// Member gift operations. Each method opens its own helper in a using block, so no two calls
+    /// share a connection or a transaction.
+    /// </summary>
+    public class VipGiftDAL
+    {
+        /// <summary>
+        /// Reads the result table the proc stores under "returnValue" with a lower-case r, unlike
+        /// the Str_ReturnValue constant used elsewhere.
+        /// </summary>
+        public DataTable GetVipGiftInfo(IHashObject queryParam)
+        {
+            using (var dbHelper = GraspDbHelper.DbHelper)
+            {
+                var getVipGiftInfoProc = new GetVipGiftInfoProc();
+                getVipGiftInfoProc.Run(dbHelper, queryParam);
+                var dt = getVipGiftInfoProc.ReturnValues.GetValue<DataTable>("returnValue");
+                return dt;
+            }
+        }
+
+        /// <summary>
+        /// Saves gift info and returns the proc's hash from "returnValue"; the result is null or
+        /// empty if the proc stored nothing there.
+        /// </summary>
+        public IHashObject SaveVipGiftInfo(IHashObject parms)
+        {
+            using (var dbHelper = GraspDbHelper.DbHelper)
+            {
+                var saveCouponInfoProc = new SaveVipGiftInfoProc();
+                saveCouponInfoProc.Run(dbHelper, parms);
+                var ho = saveCouponInfoProc.ReturnValues.GetValue<IHashObject>("returnValue");
+                return ho;
+            }
+        }
+
+        /// <summary>
+        /// A null fguid counts as empty. Single quotes are doubled before the value is placed in
+        /// the SQL literal, so for example "a'b" becomes 'a''b'.
+        /// </summary>
+        public bool CheckVipGiftExist(string fguid)
+        {
+            string Sql = string.Format("Select count(*) FROM VipGiftInfo m where m.fguid='{0}' ", (fguid ?? string.Empty).Replace("'", "''"));
+            using (var dbHelper = GraspDbHelper.DbHelper)
+            {                
+                int cnt = dbHelper.ExecuteIntSQL(Sql);
+                // True when one or more rows match; duplicate fguids also give true.
+                return cnt > 0;
+            }
+        }
+
+        /// <summary>
+        /// Deletes gift info through the proc and returns its hash.
+        /// </summary>
+        public IHashObject DelVipGiftInfo(IHashObject parms)
+        {
+            using (var dbHelper = GraspDbHelper.DbHelper)
+            {
+                var delCouponInfoProc = new DelVipGiftInfoProc();
+                delCouponInfoProc.Run(dbHelper, parms);
+                var ho = delCouponInfoProc.ReturnValues.GetValue<IHashObject>("returnValue");
+                return ho;
+            }
+        }
+
+        /// <summary>
+        /// Stops a gift record and returns the proc's hash.
+        /// </summary>
+        public IHashObject StopVipGiftInfo(IHashObject parms)
+        {
+            using (var dbHelper = GraspDbHelper.DbHelper)
+            {
+                var stopCouponInfoProc = new StopVipGiftInfoProc();
+                stopCouponInfoProc.Run(dbHelper, parms);
+                var ho = stopCouponInfoProc.ReturnValues.GetValue<IHashObject>("returnValue");
+                return ho;
+            }
+        }
+
+        /// <summary>
+        /// Writes use-detail rows to the temporary store, separate from SaveVipGiftUseDly.
+        /// </summary>
+        public IHashObject SaveTmpVipGiftUseDly(IHashObject parms)
+        {
+            using (var dbHelper = GraspDbHelper.DbHelper)
+            {
+                var saveTmpCouponUseDlyProc = new SaveTmpVipGiftUseDlyProc();
+                saveTmpCouponUseDlyProc.Run(dbHelper, parms);
+                var ho = saveTmpCouponUseDlyProc.ReturnValues.GetValue<IHashObject>("returnValue");
+                return ho;
+            }
+        }
+
+        /// <summary>
+        /// Saves the final use-detail rows.
+        /// </summary>
+        public IHashObject SaveVipGiftUseDly(IHashObject parms)
+        {
+            using (var dbHelper = GraspDbHelper.DbHelper)
+            {
+                var saveCouponUseDlyProc = new SaveVipGiftUseDlyProc();
+                saveCouponUseDlyProc.Run(dbHelper, parms);
+                var ho = saveCouponUseDlyProc.ReturnValues.GetValue<IHashObject>("returnValue");
+                return ho;
+            }
+        }
+
+        /// <summary>
+        /// Records a gift use and returns the proc's hash.
+        /// </summary>
+        public IHashObject SaveVipGiftUse(IHashObject parms)
+        {
+            using (var dbHelper = GraspDbHelper.DbHelper)
+            {
+                var saveCouponUseProc = new SaveVipGiftUseProc();
+                saveCouponUseProc.Run(dbHelper, parms);
+                var ho = saveCouponUseProc.ReturnValues.GetValue<IHashObject>("returnValue");
+                return ho;
+            }
+        }
+
+        /// <summary>
+        /// Returns the remaining-quantity table read from "returnValue".
+        /// </summary>
+        public DataTable GetVipGiftLeftQty(IHashObject queryParam)
+        {
+            using (var dbHelper = GraspDbHelper.DbHelper)
+            {
+                var getVipGiftLeftQtyProc = new GetVipGiftLeftQtyProc();
+                getVipGiftLeftQtyProc.Run(dbHelper, queryParam);
+                var dt = getVipGiftLeftQtyProc.ReturnValues.GetValue<DataTable>("returnValue");
+                return dt;
+            }
+        }
+    }
+}

@@ -1,0 +1,28 @@
+using System.Data;
+using System.Data.SqlClient;
+using Galbenia.Web.Extensions;
+using Galbenia.Web.Script;
+
+namespace LanmeLor 
+{
+    public class ProdQryProc : Proc
+    {
+        public ProdQryProc()
+            : base("P_BS_ProdQry")
+        {
+            Add("@QryType", "QryType");
+            Add("@ID", "ID");
+            Add("@MID", "MID");           
+            Add("@Parm1", "Parm1");
+            Add("@Parm2", "Parm2");
+            Add("@WhereSql", "WhereSql");            
+        }
+
+        public override void Run(DbHelper dbHelper, IHashObject param)
+        {
+            base.Run(dbHelper, param);
+            DataTable result = dbHelper.ExecuteProcedure(Name);     
+            ReturnValues.Add(Str_ReturnValue, result);
+        }
+    }
+}

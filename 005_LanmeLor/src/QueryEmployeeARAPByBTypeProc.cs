@@ -1,0 +1,32 @@
+using System.Data;
+using Galbenia.Web.Common;
+using Galbenia.Web.Script;
+
+namespace LanmeLor
+{
+    /// <summary>
+    /// 应收账款统计
+    /// </summary>
+    public class QueryEmployeeARAPByBTypeProc : Proc
+    {
+        public QueryEmployeeARAPByBTypeProc()
+            : base("P_HH_QueryEmployeeARAPByBType")
+        {
+            Add("@pType", "ptype");
+            Add("@pEtypeID", "etypeid");
+            Add("@pStartDate", "begindate");
+            Add("@pEndDate", "enddate");
+            Add("@OperatorID", "operator");
+        }
+
+        //执行子类扩展方法
+        public override void Run(DbHelper dbHelper, IHashObject param)
+        {
+            // Parameters are bound by the base call first, and the resulting table is stored under
+            // Str_ReturnValue.
+            base.Run(dbHelper, param);
+            DataTable loadData = dbHelper.ExecuteProcedure(Name);
+            ReturnValues.Add(Str_ReturnValue, loadData);
+        }
+    }
+}

@@ -1,0 +1,7 @@
+using Galbenia.Web.Script;
+namespace LanmeLor.Report
+{
+    public class GetRetail
+    {
+    }
+}

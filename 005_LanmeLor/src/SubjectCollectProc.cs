@@ -1,0 +1,34 @@
+using Galbenia.Web.Script;
+using System.Data;
+
+namespace LanmeLor
+{
+    /// <summary>
+    /// 会计科目汇总表存储过程获取
+    /// </summary>
+    public class SubjectCollectProc : Proc
+    {
+        public SubjectCollectProc()
+            : base("P_HH_SubjectCollect")
+        {
+            Add("@szPeriod", "Period");
+            Add("@szCollect", "Collect");
+            Add("@EtypeID", "EtypeID");
+            Add("@FtypeID", "FtypeID");
+            Add("@Level", "Level");
+            Add("@IsAccount", "IsAccount");
+            Add("@IsChenage", "IsChenage");
+            Add("@szStart", "szStart");
+            Add("@szEnd", "szEnd");
+
+        }
+
+        public override void Run(DbHelper dbHelper, IHashObject param)
+        {
+            // Parameters are bound before the procedure runs.
+            base.Run(dbHelper, param);
+            DataTable dt = dbHelper.ExecuteProcedure(Name);
+            ReturnValues.Add(Str_ReturnValue, dt);
+        }
+    }
+}

@@ -1,0 +1,11 @@
+namespace CarpaServer.Bill.Proxy
+{
+    using Carpa.Net;
+
+    public abstract class BaseBillServiceProxy : PageServiceProxy
+    {
+        protected BaseBillServiceProxy(string servicePath) : base(servicePath)
+        {
+        }
+    }
+}

@@ -1,0 +1,22 @@
+using System.Windows;
+using System.Windows.Markup;
+using System.Windows.Resources;
+using Carpa.Data;
+using Carpa.Net;
+using Carpa.Security;
+using Carpa.Collections;
+using Carpa.XmlUI;
+
+namespace CarpaServer.Report.Proxy
+{
+    public partial class BtypeBuyAndSaleAnalysisServiceProxy : AllaLia.Report.Proxy.ReportPageServiceProxy
+    {
+        /// <summary>
+        /// Initializes a new instance of the BtypeBuyAndSaleAnalysisServiceProxy class.
+        /// </summary>
+        public BtypeBuyAndSaleAnalysisServiceProxy()
+            : base("CarpaServer/CarpaServer.Report.BtypeBuyAndSaleAnalysisService.ajax")  
+        {
+        }
+    }
+}

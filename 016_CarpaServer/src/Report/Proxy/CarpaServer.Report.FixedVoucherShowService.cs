@@ -1,0 +1,16 @@
+using Carpa.Collections;
+using Carpa.Net;
+
+namespace CarpaServer.Report.Proxy
+{   
+    /// <summary>
+    /// Holds only the service path; calls come from the base class.
+    /// </summary>
+    public class FixedVoucherShowServiceProxy : PageServiceProxy 
+	{   
+    	public FixedVoucherShowServiceProxy()
+			: base("CarpaServer/CarpaServer.Report.FixedVoucherShowService.ajax")
+		{}
+	
+	}	
+}

@@ -1,0 +1,9 @@
+namespace CarpaServer.Report.Proxy
+{
+    public class YWTJServiceProxy : AllaLia.Report.Proxy.ReportPageServiceProxy
+    {
+        public YWTJServiceProxy() : base("CarpaServer/CarpaServer.Report.YWTJService.ajax")
+        {
+        }
+    }
+}

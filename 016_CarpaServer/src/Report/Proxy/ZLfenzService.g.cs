@@ -1,0 +1,9 @@
+namespace CarpaServer.Report.Proxy
+{
+    public class ZLfenzServiceProxy : AllaLia.Report.Proxy.ReportPageServiceProxy
+    {
+        public ZLfenzServiceProxy() : base("CarpaServer/CarpaServer.Report.ZLfenzService.ajax")
+        {
+        }
+    }
+}

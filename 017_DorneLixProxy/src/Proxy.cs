@@ -1,0 +1,126 @@
+namespace DorneLix.Proxy {
+    /// <summary>
+    /// Each member's number is the fixed code for one kind of business document, so a number must
+    /// not be changed or reused by another member. The codes are sparse (no 15, 18 to 20, 22 and
+    /// more), and a cast from an unlisted code still yields a VchType value with no named member.
+    /// </summary>
+    public enum VchType {
+        GATHERING_VCHTYPE = 4,
+        EXPENSE_HAPPEN_VCHTYPE = 5,
+        BUYBACK_VCHTYPE = 6,
+        BUYORDER_VCHTYPE = 7,
+        SALEORDER_VCHTYPE = 8,
+        LOSE_VCHTYPE = 9,
+        EXPENSE_ALLOCATE_VCHTYPE = 10,
+        SALE_VCHTYPE = 11,
+        RETAIL_VCHTYPE = 12,
+        RETAILBACK_VCHTYPE = 13,
+        GET_VCHTYPE = 14,
+        PRODUCE_VCHTYPE = 16,
+        ALLOT_VCHTYPE = 17,
+        PRICE_ALLOT_VCHTYPE = 21,
+        SENDGOODS_VCHTYPE = 23,
+        SENDGOODS_JS_VCHTYPE = 24,
+        COMMISSION_VCHTYPE = 25,
+        COMMISSION_JS_VCHTYPE = 26,
+        RECOMMISSION_VCHTYPE = 27,
+        RECOMMISSION_JS_VCHTYPE = 28,
+        SENDGOODS_BACK_VCHTYPE = 29,
+        COMMISSION_BACK_VCHTYPE = 30,
+        RECOMMISSION_BACK_VCHTYPE = 31,
+        BUY_VCHTYPE = 34,
+        CASH_EXPENSE_VCHTYPE = 35,
+        EXPENSE_VCHTYPE = 36,
+        SALEBACK_VCHTYPE = 45,
+        COMMISSION_PRICE_VCHTYPE = 50,
+        RECOMMISSION_PRICE_VCHTYPE = 51,
+        SENDGOODS_PRICE_VCHTYPE = 52,
+        CHANGE_PRICE_VCHTYPE = 57,
+        PAYMENT_VCHTYPE = 66,
+        BORROW_VCHTYPE = 71,
+        BORROWBACK_VCHTYPE = 72,
+        BORROW_BUY_VCHTYPE = 73,
+        MONEY_CHANGE_VCHTYPE = 77,
+        FIXED_DEPRECIATION_VCHTYPE = 78,
+        FIXED_BUY_VCHTYPE = 84,
+        FIXED_SALE_VCHTYPE = 85,
+        LEND_VCHTYPE = 87,
+        LENDBACK_VCHTYPE = 88,
+        LEND_SALE_VCHTYPE = 89,
+        OTHER_INCOME_VCHTYPE = 93,
+        COMMISSION_R_VCHTYPE = 100,
+        COMMISSION_P_VCHTYPE = 101,
+        GETMONEY_REDUCE_VCHTYPE = 115,
+        GETMONEY_ADD_VCHTYPE = 116,
+        SEND_GOODS_VCHTYPE = 119,
+        GET_GOODS_VCHTYPE = 120,
+        COUNT_VCHTYPE = 125,
+        GIVEME_VCHTYPE = 126,
+        PUTMONEY_ADD_VCHTYPE = 128,
+        PUTMONEY_REDUCE_VCHTYPE = 129,
+        MONEY_REDUCE_VCHTYPE = 130,
+        MONEY_ADD_VCHTYPE = 131,
+        GIVE_VCHTYPE = 139,
+        INLIB_VCHTYPE = 140,
+        OUTLIB_VCHTYPE = 141,
+        SALESWITCH_VCHTYPE = 142,
+        BUYSWITCH_VCHTYPE = 143,
+        COMMISSIONOTH_DRING_VCHTYPE = 144,
+        COMMISSIONOTH_BACK_VCHTYPE = 145,
+        COMMISSIONOTH_FINING_VCHTYPE = 146,
+        APPLYGOODS_VCHTYPE = 147,
+        RATIONGOODS_VCHTYPE = 149,
+        RATIONGOODS_BACK_VCHTYPE = 151,
+        PRODUCE_DRAW_VCHTYPE = 152,
+        PRODUCE_BACK_VCHTYPE = 153,
+        PRODUCE_FINING_VCHTYPE = 154,
+        VchProductTask_VCHTYPE = 155,
+        BOM_PLAN_VCHTYPE = 156,
+        VCHITEMSALEORDER_VCHTYPE = 160,
+        VCHITEMSALE_VCHTYPE = 161,
+        VCHDIST_VCHTYPE = 162,
+        STOCK_IN_VCHTYPE = 163,
+        STOCK_OUT_VCHTYPE = 164,
+        STOCK_ALLOT_VCHTYPE = 165,
+        STOCK_INIALLOT_VCHTYPE = 166,
+        /// <summary>
+        /// These fixed-asset members break the _VCHTYPE naming, and FIXED_DEPRECIATION (171) is a
+        /// separate code from FIXED_DEPRECIATION_VCHTYPE (78), so choose by the number, not the
+        /// name.
+        /// </summary>
+        FIXED_ADD = 167,
+        FIXED_MINUS = 168,
+        FIXED_IMPAIRMENT = 169,
+        FIXED_CHANGE = 170,
+        FIXED_DEPRECIATION = 171,
+        PROFIT_GET_VCHTYPE = 180,
+        PROFIT_RETURN_VCHTYPE = 181,
+        PRODUCE_COST_DISTRIBUTE = 182,
+        MEN_PAY_VCHTYPE = 183,
+        FRANCHINSEAPPLY_VCHTYPE = 184,
+        FRANCHINSERATION_VCHTYPE = 185,
+        FRANCHINSERATION_BACK_VCHTYPE = 186,
+        FRANCHINSESTOCK_VCHTYPE = 187,
+        FRANCHINSEOUTSTOCK_VCHTYPE = 188,
+        /// <summary>
+        /// Codes from 901 upward stand apart from the main run that ends at 188.
+        /// </summary>
+        VCHASK_VCHTYPE = 901,
+        VCHQUOTE_VCHTYPE = 902,
+        VCHBOM_VCHTYPE = 903,
+        VCH_PROJSTORE_VCHTYPE = 904,
+        VCH_PROJUSED_VCHTYPE = 905,
+        INVOICEBUY_VCHTYPE = 996,
+        INVOICESALE_VCHTYPE = 997,
+    }
+    
+    /// <summary>
+    /// Lists the kinds of loyalty card discount and points rules. VIPCardAutoDiscounts is 0, so it
+    /// is also the value of an unset VipCardKind field.
+    /// </summary>
+    public enum VipCardKind {
+        VIPCardAutoDiscounts = 0,
+        PtypeIntegral = 1,
+        IntegralPremium = 2,
+    }
+}

@@ -1,0 +1,6 @@
+namespace ROSUtils.InterfaceApi.Response
+{
+    public class ErrorResponse:ApiResponse
+    {
+    }
+}

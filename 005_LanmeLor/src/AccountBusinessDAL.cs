@@ -14,7 +14,7 @@ namespace LanmeLor
             {
                 AccountBusinessProc proc = new AccountBusinessProc();
                 proc.Run(dbHelper, queryParam);
-                return proc.ReturnValues.GetValue<DataTable>(DataAccessProc.Str_ReturnValue);
+                return proc.ReturnValues.GetValue<DataTable>(Proc.Str_ReturnValue);
             }
         }
     }

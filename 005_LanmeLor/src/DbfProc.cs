@@ -53,7 +53,7 @@ namespace LanmeLor
             ((IDictionary<string, object>)hashObject)["result"] = result;
             // Results are stored under Str_ReturnValue; running the same instance twice would add
             // that key again.
-            ReturnValues.Add(this.Str_ReturnValue, hashObject);
+            ReturnValues.Add(Str_ReturnValue, hashObject);
         }
     }
 
@@ -104,7 +104,7 @@ namespace LanmeLor
             IHashObject hashObject;
             int result = dbHelper.ExecuteOutputParameterProcedureAndReturnValue(this.Name, out hashObject);
             ((IDictionary<string, object>)hashObject)["result"] = result;
-            ReturnValues.Add(this.Str_ReturnValue, hashObject);
+            ReturnValues.Add(Str_ReturnValue, hashObject);
         }
     }
 
@@ -154,7 +154,7 @@ namespace LanmeLor
             IHashObject hashObject;
             int result = dbHelper.ExecuteOutputParameterProcedureAndReturnValue(this.Name, out hashObject);
             ((IDictionary<string, object>)hashObject)["result"] = result;
-            ReturnValues.Add(this.Str_ReturnValue, hashObject);
+            ReturnValues.Add(Str_ReturnValue, hashObject);
         }
     }
 
@@ -190,7 +190,7 @@ namespace LanmeLor
             IHashObject hashObject;
             int result = dbHelper.ExecuteOutputParameterProcedureAndReturnValue(this.Name, out hashObject);
             ((IDictionary<string, object>)hashObject)["result"] = result;
-            ReturnValues.Add(this.Str_ReturnValue, hashObject);
+            ReturnValues.Add(Str_ReturnValue, hashObject);
         }
     }
 
@@ -222,7 +222,7 @@ namespace LanmeLor
             IHashObject hashObject;
             int result = dbHelper.ExecuteOutputParameterProcedureAndReturnValue(this.Name, out hashObject);
             ((IDictionary<string, object>)hashObject)["result"] = result;
-            ReturnValues.Add(this.Str_ReturnValue, hashObject);
+            ReturnValues.Add(Str_ReturnValue, hashObject);
         }
     }
 
@@ -268,7 +268,7 @@ namespace LanmeLor
             IHashObject hashObject;
             int result = dbHelper.ExecuteOutputParameterProcedureAndReturnValue(this.Name, out hashObject);
             ((IDictionary<string, object>)hashObject)["result"] = result;
-            ReturnValues.Add(this.Str_ReturnValue, hashObject);
+            ReturnValues.Add(Str_ReturnValue, hashObject);
         }
     }
 }

@@ -20,7 +20,7 @@ namespace LanmeLor
             int iRetVal;
 
             IHashObject oRef = new HashObject();
-            int i = dbHelper.ExecuteProcedureAndReturnValue(Name, out iRetVal);
+            dbHelper.ExecuteProcedureAndReturnValue(Name, out iRetVal);
 
             oRef["result"] = iRetVal;
             ReturnValues.Add(Str_ReturnValue, oRef);

@@ -10,12 +10,6 @@ using Galbenia.Web.Script;
 namespace LanmeLor
 {
     /// <summary>
-    /// Returns true when a supplied value may be used; returning false makes binding fall back to
-    /// the declared default.
-    /// </summary>
-    public delegate bool EmptyValidate(object value);
-
-    /// <summary>
     /// Base for one stored procedure: subclasses declare each parameter with Add, then Run binds
     /// request values and executes the procedure.
     /// </summary>

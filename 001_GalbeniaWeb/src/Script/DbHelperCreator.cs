@@ -16,7 +16,10 @@ namespace Galbenia.Web.Script
     {
         DbHelper CreateDbHelper();
     }
+}
 
+namespace Galbenia.Web.Script.DbHelpers
+{
     /// <summary>
     /// Creates helpers on one fixed connection string.
     /// </summary>

@@ -5,7 +5,7 @@ using Galbenia.Web.Script;
 using System.Data;
 using ICSharpCode.SharpZipLib.Zip;
 using System.IO;
-using ICSharpCode.SharpZipLib.Checksums;
+using ICSharpCode.SharpZipLib.Checksum;
 namespace LanmeLor.Base
 {
     /// <summary>

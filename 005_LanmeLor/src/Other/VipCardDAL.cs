@@ -523,7 +523,7 @@ namespace LanmeLor.Other
 
         public DataTable GetVipSelectProcData(IHashObject obj)
         {
-            using (DbHelper db = Galbenia.Web.GraspDbHelper.DbHelper)
+            using (DbHelper db = LanmeLor.GraspDbHelper.DbHelper)
             {
                 var p = new GetVipSelectProc();
                 p.Run(db, obj);

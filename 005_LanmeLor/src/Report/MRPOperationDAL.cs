@@ -586,7 +586,7 @@ namespace LanmeLor.Report
                     #region 备货通知单
                     case 7:
                         {
-                            proc = new LanmeLor.Report.InsertDlyNdxOrderProc();
+                            proc = new LanmeLor.InsertDlyNdxOrderProc();
                             break;
                         }
                         #endregion
@@ -798,7 +798,7 @@ namespace LanmeLor.Report
                     {
                         case 7:
                             {
-                                proc = new LanmeLor.Report.InsertbakdlyorderProc();
+                                proc = new LanmeLor.InsertbakdlyorderProc();
                                 break;
                             }
                     }

@@ -16,7 +16,7 @@ namespace LanmeLor.Report.SalePeriod
             {
                 GetSalePlanNdxProc proc = new GetSalePlanNdxProc();
                 proc.Run(dbHelper, queryParam);
-                return proc.ReturnValues.GetValue<DataTable>(DataAccessProc.Str_ReturnValue);
+                return proc.ReturnValues.GetValue<DataTable>(Proc.Str_ReturnValue);
             }
         }
 
@@ -26,7 +26,7 @@ namespace LanmeLor.Report.SalePeriod
             {
                 SalePlanEditProc proc = new SalePlanEditProc();
                 proc.Run(dbHelper, queryParam);
-                return proc.ReturnValues.GetValue<DataTable>(DataAccessProc.Str_ReturnValue);
+                return proc.ReturnValues.GetValue<DataTable>(Proc.Str_ReturnValue);
 
             }
         }
@@ -37,7 +37,7 @@ namespace LanmeLor.Report.SalePeriod
             {
                 SalePlanEditPageProc proc = new SalePlanEditPageProc();
                 proc.Run(dbHelper, queryParam);
-                return proc.ReturnValues.GetValue<DataTable>(DataAccessProc.Str_ReturnValue);
+                return proc.ReturnValues.GetValue<DataTable>(Proc.Str_ReturnValue);
 
             }
         }
@@ -68,7 +68,7 @@ namespace LanmeLor.Report.SalePeriod
             {
                 SalePlanEditSaveHead proc = new SalePlanEditSaveHead();
                 proc.Run(dbHelper, queryParam);
-                return proc.ReturnValues.GetValue<int>(DataAccessProc.Str_ReturnValue, 0);
+                return proc.ReturnValues.GetValue<int>(Proc.Str_ReturnValue, 0);
             }
         }
 
@@ -78,7 +78,7 @@ namespace LanmeLor.Report.SalePeriod
             {
                 SalePlanDetailEditSave proc = new SalePlanDetailEditSave();
                 proc.Run(dbHelper, queryParam);
-                return proc.ReturnValues.GetValue<int>(DataAccessProc.Str_ReturnValue, 0);
+                return proc.ReturnValues.GetValue<int>(Proc.Str_ReturnValue, 0);
             }
         }
 
@@ -88,7 +88,7 @@ namespace LanmeLor.Report.SalePeriod
             {
                 SaveSalePlanPeriodAmountProc proc = new SaveSalePlanPeriodAmountProc();
                 proc.Run(dbHelper, queryParam);
-                return proc.ReturnValues.GetValue<int>(DataAccessProc.Str_ReturnValue, 0);
+                return proc.ReturnValues.GetValue<int>(Proc.Str_ReturnValue, 0);
             }
         }
 

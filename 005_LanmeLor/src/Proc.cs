@@ -135,6 +135,17 @@ namespace LanmeLor
                 // first Append ends without a space, and the "and" directly follows the closing
                 // parenthesis.
                 sqlBuilder.Append(string.Format("and id = object_id(N'{0}'))  AND t.name <> 'sysname'", this.Name));
+                if (dbHelper.DbType == Galbenia.Web.Script.DbType.MySql)
+                {
+                    // The same columns from MariaDB/MySQL's catalog; the OUT parameter that carries
+                    // the return value there belongs to DbHelper.
+                    dbHelper.AddParameter("@procName", this.Name);
+                    sqlBuilder = new StringBuilder("select concat('@', PARAMETER_NAME) as name, " +
+                        "case PARAMETER_MODE when 'OUT' then 4 when 'INOUT' then 2 else 0 end as colstat, " +
+                        "DATA_TYPE as xtype, least(ifnull(CHARACTER_MAXIMUM_LENGTH, 0), 8000) as length " +
+                        "from information_schema.PARAMETERS where SPECIFIC_SCHEMA = database() and SPECIFIC_NAME = @procName " +
+                        "and ROUTINE_TYPE = 'PROCEDURE' and PARAMETER_NAME <> '" + DbHelper.MySqlReturnValueName + "' order by ORDINAL_POSITION");
+                }
                 DataTable paramTable = dbHelper.ExecuteSQL(sqlBuilder.ToString());
                 foreach (DataRow row in paramTable.Rows)
                 {

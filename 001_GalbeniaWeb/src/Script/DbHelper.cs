@@ -463,7 +463,7 @@ namespace Galbenia.Web.Script
         {
             Open();
             command.CommandType = commandType;
-            command.CommandText = text;
+            command.CommandText = commandType == CommandType.Text && DbType == DbType.MySql ? ToMySqlText(text) : text;
             command.Parameters.Clear();
             foreach (DbParameter parameter in parameters)
             {
@@ -478,6 +478,47 @@ namespace Galbenia.Web.Script
                 returnValue.Direction = DbType == DbType.MySql ? ParameterDirection.Output : ParameterDirection.ReturnValue;
                 command.Parameters.Add(returnValue);
             }
+        }
+
+        /// <summary>
+        /// SQL Server's syntax that MySql writes otherwise: outside quoted text, the default
+        /// schema "dbo." is dropped (MySql has no schemas; "db.dbo.t" becomes "db.t") and [name]
+        /// becomes `name`.
+        /// </summary>
+        internal static string ToMySqlText(string sql)
+        {
+            System.Text.StringBuilder result = new System.Text.StringBuilder(sql.Length);
+            char quote = '\0';
+            for (int i = 0; i < sql.Length; i++)
+            {
+                char c = sql[i];
+                if (quote != '\0')
+                {
+                    if (c == quote)
+                    {
+                        quote = '\0';
+                    }
+                }
+                else if (c == '\'' || c == '"' || c == '`')
+                {
+                    quote = c;
+                }
+                else if (c == '[' && sql.IndexOf(']', i) > i + 1)
+                {
+                    int end = sql.IndexOf(']', i);
+                    result.Append('`').Append(sql, i + 1, end - i - 1).Append('`');
+                    i = end;
+                    continue;
+                }
+                else if ((c == 'd' || c == 'D') && string.Compare(sql, i, "dbo.", 0, 4, StringComparison.OrdinalIgnoreCase) == 0
+                    && (i == 0 || !(char.IsLetterOrDigit(sql[i - 1]) || sql[i - 1] == '_' || sql[i - 1] == '@' || sql[i - 1] == '#')))
+                {
+                    i += 3;
+                    continue;
+                }
+                result.Append(c);
+            }
+            return result.ToString();
         }
 
         private string ReturnValueName

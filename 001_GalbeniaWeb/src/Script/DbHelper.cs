@@ -124,11 +124,11 @@ namespace Galbenia.Web.Script
         }
 
         /// <summary>
-        /// Escapes a text value for use inside a quoted SQL literal.
+        /// A text parameter value for a NOT NULL text column: null becomes empty text.
         /// </summary>
         public static string CheckParameter(string value)
         {
-            return value == null ? string.Empty : value.Replace("'", "''");
+            return value ?? string.Empty;
         }
 
         #endregion

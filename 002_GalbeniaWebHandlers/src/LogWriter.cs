@@ -624,7 +624,7 @@ namespace Galbenia.Web.Handlers
             }
             else
             {
-                db.Insert("webLog", data);
+                db.Insert("weblog", data);
             }
             
             // Only Get and Ajax requests with a session count as user activity. Resources and
@@ -845,7 +845,7 @@ namespace Galbenia.Web.Handlers
             }
             else
             {
-                db.Insert("sqlLog", data);
+                db.Insert("sqllog", data);
             }
         }
 
@@ -887,7 +887,7 @@ namespace Galbenia.Web.Handlers
                 {
                     throw new InvalidOperationException("暂不支持");
                 }
-                db.Insert("clientLog", data);
+                db.Insert("clientlog", data);
             }
 		}
 
@@ -940,7 +940,7 @@ namespace Galbenia.Web.Handlers
                 throw new InvalidOperationException("暂不支持");
             }
 
-			db.Insert("clientInfo", data);
+			db.Insert("clientinfo", data);
 		}
 		#endregion
 

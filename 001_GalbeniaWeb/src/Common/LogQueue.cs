@@ -1,0 +1,123 @@
+using System;
+using System.Collections.Generic;
+using System.Configuration;
+using System.Threading;
+
+namespace Galbenia.Web.Common
+{
+    /// <summary>
+    /// The queue between the request side (LogModule, GalbeniaLog) and the LogWriter thread.
+    /// </summary>
+    internal static class LogQueue
+    {
+        public static readonly Queue<LogItem> Queue = new Queue<LogItem>();
+        public static readonly ManualResetEvent WaitHandle = new ManualResetEvent(false);
+        public static bool LogModuleStarted;
+        public static bool LogDbEnabled = true;
+        public static bool SaveSqlStack = true;
+
+        /// <summary>
+        /// The log database: connection string "LogDb", else "Master".
+        /// </summary>
+        public static string ConnectionString =
+            (ConfigurationManager.ConnectionStrings["LogDb"] ?? ConfigurationManager.ConnectionStrings["Master"] ?? new ConnectionStringSettings()).ConnectionString;
+
+        /// <summary>
+        /// Session keys whose values are copied into each web log row (as columns of the same name).
+        /// </summary>
+        public static readonly List<string> LogSessionFieldList = new List<string>();
+
+        public static void Enqueue(LogItem item)
+        {
+            if (!LogModuleStarted || !LogDbEnabled) return;
+            lock (Queue)
+            {
+                Queue.Enqueue(item);
+            }
+            WaitHandle.Set();
+        }
+    }
+
+    class SqlLogItem : LogItem
+    {
+        public string Sql;
+        public string Stack;
+        public long ExecuteElapsedMilliseconds;
+        public long FetchElapsedMilliseconds;
+        public int RowCount;
+        public string Error;
+        public long ConnectElapsedMilliseconds;
+        public string ProcedureName;
+    }
+
+    class ClientSpeedLogItem : LogItem
+    {
+        public DateTime ClientDateTime;
+        public int LoadElapsed;
+        public int ClientElapsed;
+        public int ClientElapsedUI;
+        public int LoadDataElapsed;
+        public int NetworkElapsed;
+        public int ReceivePackageSize;
+        public int SendPackageSize;
+        public string Title;
+        public string FormGuid;
+        public string ClientSLVersion;
+    }
+
+    class ClientInfoLogItem : LogItem
+    {
+        public DateTime ClientDateTime;
+        public string CPU;
+        public string Memory;
+        public string OtherInfo;
+        public string Os;
+        public string SlVersion;
+    }
+
+    /// <summary>
+    /// Queues the speed figures a client reports.
+    /// </summary>
+    public class ClientSpeedLogger
+    {
+    }
+
+    /// <summary>
+    /// Queues the machine information a client reports.
+    /// </summary>
+    public class ClientInfoLogger
+    {
+    }
+
+    /// <summary>
+    /// Registered with Log when LogModule.GalbeniaLogToDB is set: every log line becomes a
+    /// carpalog row.
+    /// </summary>
+    class GalbeniaLog
+    {
+        public void Write(string type, string content, Exception exception)
+        {
+            LogQueue.Enqueue(new GalbeniaLogItem
+            {
+                DateTime = DateTime.Now,
+                Type = type,
+                Content = content,
+                Exception = exception == null ? null : exception.ToString(),
+                IsDebugEnabled = true,
+                IsInfoEnabled = true,
+                IsWarnEnabled = true,
+                IsErrorEnabled = true,
+                IsFatalEnabled = true
+            });
+        }
+    }
+
+    /// <summary>
+    /// Takes over writing web and sql log rows when set on LogWriter.LogManager.
+    /// </summary>
+    public interface ILogManager
+    {
+        void WriteWebLog(Galbenia.Web.Script.HashObject data);
+        void WriteSqlLog(Galbenia.Web.Script.HashObject data);
+    }
+}

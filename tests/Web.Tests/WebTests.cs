@@ -1,0 +1,139 @@
+using System;
+using System.IO;
+using System.Net;
+using System.Net.Http;
+using System.Text;
+using System.Threading;
+using Galbenia.Web.Ajax;
+using Galbenia.Web.Script;
+using MySqlConnector;
+using Xunit;
+
+namespace Web.Tests
+{
+    /// <summary>
+    /// The web server's jobs, over HTTP against the running server (WebApp/serve.sh start).
+    /// </summary>
+    public class WebTests
+    {
+        private static readonly string BaseUrl = Environment.GetEnvironmentVariable("HH_WEB_URL") ?? "http://127.0.0.1:8080/";
+        private static readonly string Db = Environment.GetEnvironmentVariable("HH_DB") ??
+            "Server=127.0.0.1;Port=3306;Database=hhonline;Uid=hh;Pwd=hh;Allow User Variables=true";
+        private static readonly string WebAppDir = FindWebApp(new Uri(typeof(WebTests).Assembly.CodeBase).LocalPath);
+
+        private static string FindWebApp(string path)
+        {
+            while (!File.Exists(Path.Combine(path, "WebApp", "web.config"))) path = Path.GetDirectoryName(path);
+            return Path.Combine(path, "WebApp");
+        }
+
+        private static string Post(string path, string body)
+        {
+            using (HttpClient client = new HttpClient())
+            {
+                HttpResponseMessage response = client.PostAsync(BaseUrl + path, new StringContent(body, Encoding.UTF8, "application/json")).Result;
+                Assert.Equal(HttpStatusCode.OK, response.StatusCode);
+                return response.Content.ReadAsStringAsync().Result;
+            }
+        }
+
+        private static IHashObject Call(string path, string body)
+        {
+            return JavaScriptSerializer.CreateInstance().Deserialize<IHashObject>(Post(path, body));
+        }
+
+        [Fact]
+        public void AjaxCallReachesWebMethod()
+        {
+            IHashObject reply = Call("Test/Web.Tests.TestService.ajax/Repeat?suffix=!", "{\"data\":{\"text\":\"ab\"},\"Count\":3}");
+            Assert.Equal("ababab!", reply["result"]);
+        }
+
+        [Fact]
+        public void MessageExceptionIsAnErrorReply()
+        {
+            IHashObject error = Call("Test/Web.Tests.TestService.ajax/Fail", "{\"message\":\"库存不足\"}").GetValue<IHashObject>("error");
+            Assert.Equal("MessageException", error["type"]);
+            Assert.Equal("库存不足", error["message"]);
+        }
+
+        [Fact]
+        public void UnknownMethodOrClassIsRefused()
+        {
+            IHashObject error = Call("Test/Web.Tests.TestService.ajax/Missing", "").GetValue<IHashObject>("error");
+            Assert.Equal("MissingMethodException", error["type"]);
+            using (HttpClient client = new HttpClient())
+            {
+                Assert.Equal(HttpStatusCode.NotFound, client.PostAsync(BaseUrl + "Test/Web.Tests.NoSuchService.ajax/Repeat", new StringContent("")).Result.StatusCode);
+            }
+        }
+
+        [Fact]
+        public void NeedLoginRefusedWithoutSession()
+        {
+            IHashObject reply = Call("Test/Web.Tests.LoginTestService.ajax/Answer", "{}");
+            Assert.False(reply.ContainsKey("result"));
+            Assert.Equal("NeedLoginException", reply.GetValue<IHashObject>("error")["type"]);
+        }
+
+        [Fact]
+        public void LogWriterWritesWebLogRow()
+        {
+            string method = "M" + Guid.NewGuid().ToString("N");
+            Post("Test/Web.Tests.TestService.ajax/" + method, "");
+            using (MySqlConnection connection = new MySqlConnection(Db))
+            {
+                connection.Open();
+                MySqlCommand command = new MySqlCommand("select count(*) from weblog where params=@p and type=2", connection);
+                command.Parameters.AddWithValue("@p", method);
+                long count = 0;
+                for (int i = 0; i < 50 && count == 0; i++)
+                {
+                    Thread.Sleep(200);
+                    count = Convert.ToInt64(command.ExecuteScalar());
+                }
+                Assert.Equal(1, count);
+            }
+        }
+
+        [Fact]
+        public void MultiFileReceiverReceivesChunks()
+        {
+            string dir = "upload" + Guid.NewGuid().ToString("N");
+            using (HttpClient client = new HttpClient(new HttpClientHandler { CookieContainer = new CookieContainer() }))
+            {
+                // Standard CRC-32 values: "123456789" 0xCBF43926, "abc" 0x352441C2.
+                Assert.Equal("OK", Upload(client, dir, true, 0, "123456789", 0xCBF43926));
+                Assert.Equal("CRC 验证失败", Upload(client, dir, false, 9, "abc", 1));
+                Assert.Equal("OK", Upload(client, dir, false, 9, "abc", 0x352441C2));
+            }
+            Assert.Equal("123456789abc", File.ReadAllText(Path.Combine(WebAppDir, "data", dir, "a.txt")));
+            Directory.Delete(Path.Combine(WebAppDir, "data", dir), true);
+        }
+
+        /// <summary>
+        /// One chunk of data/{dir}/a.txt as the client sends it: the file name XORed with the key
+        /// and Base64-encoded, the chunk in the body.
+        /// </summary>
+        private static string Upload(HttpClient client, string dir, bool first, int start, string content, uint crc)
+        {
+            byte[] data = Encoding.ASCII.GetBytes(content);
+            byte[] name = Encoding.UTF8.GetBytes("a.txt");
+            byte[] key = Encoding.UTF8.GetBytes("FILENAME_KEY_PLACEHOLDER");
+            for (int i = 0; i < name.Length; i++) name[i] ^= key[i % key.Length];
+            string url = string.Format("{0}MultiFileReceiver.axd?First={1}&Dir={2}&Filename={3}&Start={4}&Size={5}&CRC={6}",
+                BaseUrl, first ? "True" : "False", dir, Uri.EscapeDataString(Convert.ToBase64String(name)), start, data.Length, unchecked((int)crc));
+            return client.PostAsync(url, new ByteArrayContent(data)).Result.Content.ReadAsStringAsync().Result;
+        }
+
+        [Fact]
+        public void CuidIsUniqueAndCarriesTheSiteId()
+        {
+            ulong a = Cuid.NewCuid();
+            ulong b = Cuid.NewCuid();
+            Assert.True(b > a);
+            Assert.Equal(Cuid.Hi, a >> 48);
+            Assert.False(string.IsNullOrEmpty(Cuid.SiteId));
+        }
+    }
+}

@@ -10,6 +10,8 @@ namespace DorneLix.Proxy
 		ViewBill,//浏览
 		PostBill,//过账
 		ModifyPostBill,//修改过账单据
-		CopyBill//复制
+		CopyBill,//复制
+		Modify,
+		AuditBill
 	}
 }

@@ -1,7 +1,7 @@
 using System.Windows;
 using System.Windows.Controls;
 using System.Windows.Ink;
-using System.Windows.Animation;
+using System.Windows.Media.Animation;
 using Carpa.Net;
 using Carpa.Collections;
 using System.Collections;

@@ -1,7 +1,7 @@
 using System.Collections.Generic;
-using Galbenia.Net;
+using Carpa.Net;
 using System.Collections;
-using Galbenia.Collections;
+using Carpa.Collections;
 using System.Windows.Controls;
 using System.Windows;
 
@@ -149,7 +149,7 @@ namespace AllaLia.Bill.Proxy
         {
             // An empty HashObject is sent because the operation takes no arguments. It is the same
             // HashObject type as elsewhere, written with its full namespace.
-            this.Invoke<System.Collections.IList>("GetBubbleConfig", new Galbenia.Collections.HashObject(), onSuccess, null);
+            this.Invoke<System.Collections.IList>("GetBubbleConfig", new Carpa.Collections.HashObject(), onSuccess, null);
         }
 
         /// <summary>
@@ -157,7 +157,7 @@ namespace AllaLia.Bill.Proxy
         /// </summary>
         public System.Collections.IList GetBubbleConfig()
         {
-            return  this.Invoke<System.Collections.IList>("GetBubbleConfig", new Galbenia.Collections.HashObject());
+            return  this.Invoke<System.Collections.IList>("GetBubbleConfig", new Carpa.Collections.HashObject());
         }
 
         /// <summary>
@@ -186,18 +186,18 @@ namespace AllaLia.Bill.Proxy
         /// </summary>
         /// <param name="param"></param>
         /// <param name="onSuccess"></param>
-        public void CheckProdCostBeforeSave(Galbenia.Collections.IHashObject param, WebServiceSucceedEventHandler<Galbenia.Collections.IHashObject> onSuccess)
+        public void CheckProdCostBeforeSave(Carpa.Collections.IHashObject param, WebServiceSucceedEventHandler<Carpa.Collections.IHashObject> onSuccess)
         {
-            this.Invoke<Galbenia.Collections.IHashObject>("CheckProdCostBeforeSave", new HashObject(new string[]{"param"}, param), onSuccess, null);
+            this.Invoke<Carpa.Collections.IHashObject>("CheckProdCostBeforeSave", new HashObject(new string[]{"param"}, param), onSuccess, null);
         }
 
         /// <summary>
         /// CheckProdCostBeforeSave
         /// </summary>
         /// <param name="param"></param>
-        public Galbenia.Collections.IHashObject CheckProdCostBeforeSave(Galbenia.Collections.IHashObject param)
+        public Carpa.Collections.IHashObject CheckProdCostBeforeSave(Carpa.Collections.IHashObject param)
         {
-            return  this.Invoke<Galbenia.Collections.IHashObject>("CheckProdCostBeforeSave", new HashObject(new string[]{"param"}, param));
+            return  this.Invoke<Carpa.Collections.IHashObject>("CheckProdCostBeforeSave", new HashObject(new string[]{"param"}, param));
         }
 
 /// <summary>

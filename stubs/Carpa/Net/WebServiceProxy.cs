@@ -5,17 +5,18 @@ namespace Carpa.Net
 {
     using System;
     using System.Collections;
-    using System.Collections.Generic;
     using System.Configuration;
     using System.IO;
     using System.Net;
     using System.Text;
     using System.Threading;
-    using System.Web.Script.Serialization;
     using Carpa.Collections;
+    using Newtonsoft.Json;
+    using Newtonsoft.Json.Linq;
 
     public class WebServiceProxy
     {
+        private static readonly CookieContainer Cookies = new CookieContainer();
         private static string baseAddress;
         private readonly string servicePath;
 
@@ -134,20 +135,22 @@ namespace Carpa.Net
             });
         }
 
-        /// <summary>Posts the arguments as a JSON object and returns the decoded result, or throws the server's error.</summary>
+        /// <summary>
+        /// Posts the arguments as one JSON object and returns the reply's "result", decoded; a reply with an "error"
+        /// throws its message. Cookies (the server's session) are kept across all proxies, as in a browser.
+        /// </summary>
         private object Call(string methodName, IHashObject args)
         {
-            JavaScriptSerializer serializer = new JavaScriptSerializer { MaxJsonLength = int.MaxValue };
             string url = BaseAddress.TrimEnd('/') + "/" + this.servicePath.TrimStart('/') + "/" + methodName;
             HttpWebRequest request = (HttpWebRequest)WebRequest.Create(url);
             request.Method = "POST";
             request.ContentType = "application/json; charset=utf-8";
-            byte[] body = Encoding.UTF8.GetBytes(serializer.Serialize(args ?? new HashObject()));
+            request.CookieContainer = Cookies;
+            byte[] body = Encoding.UTF8.GetBytes(JsonConvert.SerializeObject(args ?? new HashObject()));
             using (Stream stream = request.GetRequestStream())
             {
                 stream.Write(body, 0, body.Length);
             }
-            string text;
             HttpWebResponse response;
             try
             {
@@ -161,54 +164,77 @@ namespace Carpa.Net
                     throw;
                 }
             }
+            string text;
             using (response)
             using (StreamReader reader = new StreamReader(response.GetResponseStream(), Encoding.UTF8))
             {
                 text = reader.ReadToEnd();
             }
-            IDictionary<string, object> reply = serializer.DeserializeObject(text) as IDictionary<string, object>;
+            JObject reply = null;
+            try
+            {
+                reply = ReadJson(text) as JObject;
+            }
+            catch (JsonException)
+            {
+            }
             if (reply == null)
             {
-                throw new WebException(url + ": " + (int)response.StatusCode + " " + text);
+                throw new WebException(url + ": " + (int)response.StatusCode + " " + response.StatusDescription);
             }
-            object error;
-            if (reply.TryGetValue("error", out error) && error != null)
+            JToken error = reply["error"];
+            if (error != null && error.Type != JTokenType.Null)
             {
-                IDictionary<string, object> detail = error as IDictionary<string, object>;
-                throw new Exception(detail != null ? Convert.ToString(detail["message"]) : Convert.ToString(error));
+                throw new Exception(error.Type == JTokenType.Object ? (string)error["message"] : error.ToString());
             }
-            object result;
-            reply.TryGetValue("result", out result);
-            return ToClient(result);
+            return ToClient(reply["result"]);
         }
 
-        /// <summary>JSON objects become hash objects; arrays of them, hash object lists.</summary>
-        private static object ToClient(object value)
+        private static JToken ReadJson(string text)
         {
-            IDictionary<string, object> map = value as IDictionary<string, object>;
-            if (map != null)
+            using (JsonTextReader reader = new JsonTextReader(new StringReader(text)))
             {
-                HashObject hash = new HashObject();
-                foreach (KeyValuePair<string, object> pair in map)
-                {
-                    hash[pair.Key] = ToClient(pair.Value);
-                }
-                return hash;
+                reader.DateParseHandling = DateParseHandling.None;
+                reader.FloatParseHandling = FloatParseHandling.Decimal;
+                return JToken.ReadFrom(reader);
             }
-            object[] array = value as object[];
-            if (array == null)
+        }
+
+        /// <summary>JSON objects become hash objects; arrays of them, hash object lists; numbers, int, long or decimal.</summary>
+        private static object ToClient(JToken token)
+        {
+            if (token == null)
             {
-                return value;
+                return null;
             }
-            ArrayList items = new ArrayList();
-            bool allHash = true;
-            foreach (object item in array)
+            switch (token.Type)
             {
-                object converted = ToClient(item);
-                allHash &= converted is IHashObject;
-                items.Add(converted);
+                case JTokenType.Object:
+                    HashObject hash = new HashObject();
+                    foreach (JProperty property in ((JObject)token).Properties())
+                    {
+                        hash[property.Name] = ToClient(property.Value);
+                    }
+                    return hash;
+                case JTokenType.Array:
+                    ArrayList items = new ArrayList();
+                    bool allHash = true;
+                    foreach (JToken item in (JArray)token)
+                    {
+                        object value = ToClient(item);
+                        allHash &= value is IHashObject;
+                        items.Add(value);
+                    }
+                    return allHash ? new HashObjectList(items) : (IList)items;
+                case JTokenType.Integer:
+                    long number = token.Value<long>();
+                    return number >= int.MinValue && number <= int.MaxValue ? (object)(int)number : number;
+                case JTokenType.Null:
+                case JTokenType.Undefined:
+                    return null;
+                default:
+                    return ((JValue)token).Value;
             }
-            return allHash ? (IList)new HashObjectList(items) : items;
         }
     }
 }

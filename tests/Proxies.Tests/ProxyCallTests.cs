@@ -1,0 +1,73 @@
+using System;
+using System.Threading;
+using AllaLia.Alipay.Proxy;
+using AllaLia.Bill.Proxy;
+using Carpa.Collections;
+using Carpa.Net;
+using Xunit;
+
+namespace Proxies.Tests
+{
+    /// <summary>
+    /// The client proxies calling the running web application (HH_WEB_URL, default http://127.0.0.1:8080/).
+    /// </summary>
+    public class ProxyCallTests
+    {
+        public ProxyCallTests()
+        {
+            WebServiceProxy.BaseAddress = Environment.GetEnvironmentVariable("HH_WEB_URL") ?? "http://127.0.0.1:8080/";
+        }
+
+        [Fact]
+        public void SynchronousCallReturnsTheServersReply()
+        {
+            IHashObject reply = new AlipayMicroPayServiceProxy().CheckAlipay("NO-SUCH-BILL", 11);
+
+            Assert.False(reply.GetValue<bool>("result"));
+            Assert.False(string.IsNullOrEmpty(reply.GetValue<string>("msg")));
+        }
+
+        [Fact]
+        public void AsynchronousCallCallsBackWithTheReply()
+        {
+            IHashObject reply = null;
+            using (ManualResetEvent done = new ManualResetEvent(false))
+            {
+                new AlipayMicroPayServiceProxy().CheckAlipay("NO-SUCH-BILL", 11, result =>
+                {
+                    reply = result;
+                    done.Set();
+                });
+                Assert.True(done.WaitOne(60000));
+            }
+
+            Assert.False(reply.GetValue<bool>("result", true));
+        }
+
+        [Fact]
+        public void ServerErrorRaisesTheExceptionOrTheFailedCallback()
+        {
+            // PassVchBillService needs a signed-in session, and this client has none.
+            PassVchBillServiceProxy proxy = new PassVchBillServiceProxy();
+            Exception thrown = Assert.ThrowsAny<Exception>(() => proxy.CheckVchData(new HashObject()));
+            Assert.IsType<Exception>(thrown); // the server's error reply, not the transport's WebException
+            Assert.False(string.IsNullOrEmpty(thrown.Message));
+
+            Exception failed = null;
+            bool succeeded = false;
+            using (ManualResetEvent done = new ManualResetEvent(false))
+            {
+                proxy.FailedCallback = e =>
+                {
+                    failed = e;
+                    done.Set();
+                };
+                proxy.CheckVchData(new HashObject(), result => succeeded = true);
+                Assert.True(done.WaitOne(60000));
+            }
+
+            Assert.False(succeeded);
+            Assert.Equal(thrown.Message, failed.Message);
+        }
+    }
+}

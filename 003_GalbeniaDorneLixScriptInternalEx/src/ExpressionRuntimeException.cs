@@ -1,8 +1,8 @@
-namespace Galbenia.DorneLix.Script.Internal.Expression
+namespace ROSUtils.Expression
 {
-    using Galbenia.Resources.Residents.Exceptions;
-    using Galbenia.DorneLix.Script.Internal.Expression.AST;
-    using Galbenia.DorneLix.Script.Internal.Lexer.Tokeniser;
+    using ROSUtils.Expression;
+    using ROSUtils.Expression.AST;
+    using ROSUtils.Expression;
     using System;
 
     /// <summary>

@@ -1,4 +1,4 @@
-namespace Galbenia.DorneLix.Script.Internal.Expression.AST
+namespace ROSUtils.Expression.AST
 {
 	/// <summary>
 	/// and 条件表达式

@@ -1,6 +1,6 @@
-namespace Galbenia.DorneLix.Script.Internal.Expression.AST
+namespace ROSUtils.Expression.AST
 {
-    using Galbenia.DorneLix.Script.Internal.Lexer.Tokeniser;
+    using ROSUtils.Expression;
 
     /// <summary>
     /// 小于判断表达式。

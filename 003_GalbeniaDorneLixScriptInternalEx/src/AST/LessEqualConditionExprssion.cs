@@ -1,4 +1,4 @@
-namespace Galbenia.DorneLix.Script.Internal.Expression.AST
+namespace ROSUtils.Expression.AST
 {
    /// <summary>
    /// 小于等于 条件表达式

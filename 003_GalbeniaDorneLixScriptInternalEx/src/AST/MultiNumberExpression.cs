@@ -1,4 +1,4 @@
-namespace Galbenia.DorneLix.Script.Internal.Expression.AST
+namespace ROSUtils.Expression.AST
 {
     /// <summary>
     /// 访问 数字变量或者等号 * 数字变量 的表达式 

@@ -1,7 +1,7 @@
-namespace Galbenia.DorneLix.Script.Internal.Expression.AST
+namespace ROSUtils.Expression.AST
 {
-    using Galbenia.DorneLix.Script.Internal.Lexer.Tokeniser;
-    using Galbenia.DorneLix.Script.Internal.Expression.AST;
+    using ROSUtils.Expression;
+    using ROSUtils.Expression.AST;
 
     /// <summary>
     /// 或判断表达式。

@@ -1,6 +1,6 @@
-namespace Galbenia.DorneLix.Script.Internal.Expression.AST
+namespace ROSUtils.Expression.AST
 {
-    using Galbenia.DorneLix.Script.Internal.Expression.AST;
+    using ROSUtils.Expression.AST;
 
     /// <summary>
     /// 加法数学表达式。

@@ -130,7 +130,7 @@ namespace ROSUtils.InterfaceApi.ApiHandle
         }
         private string GetSign(string s)
         {
-            return StringUtils.MD5(s + "&YOUR_SIGN_SECRET");
+            return StringUtils.MD5(s + "&" + ROSSetting.SignSecret);
         }
         public sealed override string Execute()
         {

@@ -21,9 +21,7 @@ namespace ROSUtils.InterfaceApi.Utils
         /// </summary>
         public static void CheckCommParamExists(ApiDictionary txtParams)
         {
-            if (txtParams == null || txtParams.Count <= 0)
-                throw new ApiException(StatusCode.Missing_Required_Arguments, "Missing required arguments");
-            CheckSpecificParamExists(txtParams, new string[] { "method", "sign", "timestamp" });
+            ApiManager.CheckCommParamExists(txtParams);
         }
     }
 }

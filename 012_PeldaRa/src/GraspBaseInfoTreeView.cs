@@ -9,6 +9,7 @@ using System.Windows.Media.Animation;
 using Carpa.Collections;
 using Carpa.Net;
 using Carpa.Windows.Controls;
+using TreeView = Carpa.Windows.Controls.TreeView;
 using PeldaRa.Proxy;
  
 namespace PeldaRa

@@ -3,6 +3,9 @@ namespace PeldaRa
 {
     using Carpa.Collections;
     using Carpa.Windows.Controls;
+    using DataGridRow = Carpa.Windows.Controls.DataGridRow;
+    using DataGridCell = Carpa.Windows.Controls.DataGridCell;
+    using FrameworkElement = System.Windows.FrameworkElement;
     using Carpa.Windows.Controls.Primitives;
     using System;
     using System.Windows;

@@ -6,6 +6,7 @@ using System.Windows.Media.Animation;
 using Carpa.Collections;
 using Carpa.Data;
 using Carpa.Windows.Controls;
+using DataGrid = Carpa.Windows.Controls.DataGrid;
 using Carpa.Windows.Controls.Metadata;
 using PeldaRa.Tc;
 
@@ -130,7 +131,7 @@ namespace PeldaRa
                 InnerEdit = edit;
                 return edit;
             }
-            else if (this.editKind == GraspEditKind.String)
+            else if (this.editKind == GraspEditKind.Text)
             {
                 GraspTextEdit edit = new GraspTextEdit();
                 edit.MaxLength = this.MaxLength;

@@ -3,6 +3,7 @@ namespace PeldaRa
     using Carpa.Common;
     using Carpa.Windows.Common;
     using Carpa.Windows.Controls;
+    using FrameworkElement = Carpa.Windows.Controls.FrameworkElement;
     using Carpa.Windows.Controls.Primitives;
     using System;
     using System.ComponentModel;

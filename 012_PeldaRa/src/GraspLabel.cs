@@ -2,6 +2,7 @@ using System.Windows;
 using System.Windows.Controls;
 using Carpa.Silverlight;
 using Carpa.Windows.Controls;
+using Label = Carpa.Windows.Controls.Label;
 
 
 namespace PeldaRa

@@ -6,6 +6,7 @@ using System.Windows.Ink;
 using System.Windows.Media.Animation;
 using Carpa.Collections;
 using Carpa.Windows.Controls;
+using MenuItem = Carpa.Windows.Controls.MenuItem;
 using Carpa.Windows.Controls.Metadata;
 
 namespace PeldaRa

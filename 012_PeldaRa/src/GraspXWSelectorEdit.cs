@@ -4,17 +4,19 @@ using Galbenia.Soa.Tc;
 using Carpa.Windows.Controls;
 using Carpa.Windows.Controls.Metadata;
 using PeldaRa.Tc;
-using com = PeldaRa.GraspTcService;
 using System.Windows;
 using Carpa.Windows.Controls.Extensions;
+using DataGrid = Carpa.Windows.Controls.DataGrid;
 
 namespace PeldaRa
 {
     /// <summary>
     /// 自定义选择器控件
     /// </summary>
-    public class GraspXWSelectorEdit : SelectorEdit, IGraspControl
+    public class GraspXWSelectorEdit : XWSelectorEdit, IGraspControl
     {
+        public bool IsGrid;
+
         #region 开窗查询各种参数
 
         /// <summary>
@@ -79,6 +81,26 @@ namespace PeldaRa
         /// </summary>
         public GraspXWSelectorEdit()
         {
+            // The popup form's Tag is set to this editor, so the popup can reach the editor that
+            // opened it.
+            this.BeforePopup += (sender, e) => {
+                ((Carpa.Windows.Controls.Form)sender).Tag = this;
+            };
+        }
+
+        protected override void DoSelectorSelected(SelectorSelectedEventArgs e)
+        {
+            // Focus moves on after a selection only when the box sits in a grid or the selection
+            // came from Enter.
+            e.FocusNext = e.FocusNext && (this.IsGrid || this.IsEnterPressed);
+            base.DoSelectorSelected(e);
+        }
+
+        protected override void DoLostFocus(RoutedEventArgs e)
+        {
+            base.DoLostFocus(e);
+            // Clears the text selection when focus leaves.
+            this.Select(0, 0);
         }
 
         /// <summary>

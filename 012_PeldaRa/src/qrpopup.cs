@@ -5,6 +5,7 @@ using System.Windows.Controls;
 using System.Windows.Media;
 using System.Windows.Shapes;
 using AirTipCalloutStyle = Microsoft.Expression.Media.CalloutStyle;
+using Application = System.Windows.Browser.Application;
 
 namespace PeldaRa
 {
@@ -292,7 +293,7 @@ public class QRPopup : DependencyObject
 
         TipCallout.Stroke = GetTipCalloutStroke(ElOwner);
         TipCallout.Fill = GetTipCalloutFill(ElOwner);
-        TipCallout.CalloutStyle = GetTipCalloutStyle(ElOwner);
+        TipCallout.CalloutStyle = (Microsoft.Expression.Media.CalloutStyle)GetTipCalloutStyle(ElOwner);
     }
 
     /// <summary>

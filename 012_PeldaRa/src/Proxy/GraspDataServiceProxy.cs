@@ -26,6 +26,16 @@ namespace PeldaRa.Proxy
             base.Invoke<IList>(methodName,
                 new HashObject(new String[] { "typeName", "ShowFranchise", "parentId", "searchid" }, new Object[] { typeName, ShowFranchise, parentId, searchid }),
                 onSuccess, null);
-        }       
+        }
+
+        public void QueryListDataPage(WebServiceSucceedEventHandler onSuccess)
+        {
+            base.Invoke("QueryListDataPage", new HashObject(), onSuccess);
+        }
+
+        public void GetPageSize(Carpa.Windows.Controls.IConstructParams parames, WebServiceSucceedEventHandler<int> onSuccess)
+        {
+            base.Invoke<int>("GetPageSize", parames.Params, onSuccess);
+        }
     }
 }

@@ -1,4 +1,3 @@
-using com = PeldaRa.GraspTcService;
 using ns2 = com.evladex.svc.TcComponentService;
 using Carpa.Collections;
 
@@ -53,7 +52,7 @@ namespace PeldaRa.Tc
             SelectorMode mode = new SelectorMode();
             mode.ModeName = this.ModeName;
             mode.Units = new HHList<SelectorUnit>();
-            foreach(var u in this.Units)
+            foreach(SelectorUnit u in this.Units)
             {
                 mode.Units.Add(u);
             }

@@ -19,5 +19,7 @@ namespace ZenreRo.Bean
         public string WcfAddress { get; set; }
 
         public string VDName { get; set; }
+
+        public string RelayAddress { get; set; }
     }
 }

@@ -17,7 +17,7 @@ namespace ZenreRo.Util
         /// <summary>
         /// Resolved against the executable's folder, whatever the working directory is.
         /// </summary>
-        private string dingconfig_location = Application.StartupPath + "\\DingConfig.xml";
+        private string dingconfig_location = Path.Combine(Application.StartupPath, "DingConfig.xml");
         /// <summary>
         /// Relative path, so it is resolved against the current working directory and not against
         /// the executable's folder.
@@ -142,6 +142,9 @@ namespace ZenreRo.Util
                         break;
                     case "vdName":
                         config.VDName = node.InnerText.Trim();
+                        break;
+                    case "relayAddress":
+                        config.RelayAddress = node.InnerText.Trim();
                         break;
                 }
             }

@@ -4,6 +4,7 @@ using System.Data;
 using System.Data.Common;
 using System.Data.SqlClient;
 using System.Text;
+using System.Text.RegularExpressions;
 using MySqlConnector;
 
 namespace ZenreRo.Util
@@ -98,7 +99,6 @@ namespace ZenreRo.Util
             using (DbDataReader reader = cmd.ExecuteReader())
             {
                 dt.Load(reader);
-                while (reader.NextResult()) { }
             }
             return dt;
         }
@@ -119,7 +119,8 @@ namespace ZenreRo.Util
             for (int i = 0; i < parts.Length; i += 2)
             {
                 parts[i] = parts[i].Replace(".dbo.", ".").Replace(".`dbo`.", ".").Replace("..", ".")
-                    .Replace("`master`.", "`" + conn.Database + "`.").Replace(" master.", " `" + conn.Database + "`.");
+                    .Replace("`master`.", "`" + conn.Database + "`.");
+                parts[i] = Regex.Replace(parts[i], @"(?<![\w.`])master\.", "`" + conn.Database + "`.");
             }
             return string.Join("'", parts);
         }

@@ -1,6 +1,7 @@
 using System;
 using System.ServiceModel;
 using System.Threading;
+using System.Xml;
 using Xunit;
 using ZenreRo.Service;
 
@@ -48,6 +49,28 @@ namespace ZenreRo.Tests
             Send(AgentFixture.Mobile, "单据已审核 " + id, id);
             Assert.Equal(2, Convert.ToInt32(WaitStatus(id)));
             Assert.Contains(f.DingTalk.Sent, m => m.ToUser == "dduser1" && m.Content == "单据已审核 " + id && m.AgentId == "1001");
+        }
+
+        [Fact]
+        public void RefusedByDingTalk_IsRecordedAsFailedWithItsReason()
+        {
+            XmlDocument doc = new XmlDocument();
+            doc.Load(f.ConfigPath);
+            doc.DocumentElement["corpsecret"].InnerText = "wrong";
+            doc.Save(f.ConfigPath);
+            try
+            {
+                int id = NewMessage();
+                Send(AgentFixture.Mobile, "x", id);
+                Assert.Equal(-1, Convert.ToInt32(WaitStatus(id)));
+                Assert.Equal("invalid corpid or corpsecret", f.Scalar("SELECT Comment FROM DDMessageRecord WHERE ID = @p0", id));
+            }
+            finally
+            {
+                doc.Load(f.ConfigPath);
+                doc.DocumentElement["corpsecret"].InnerText = "secret1";
+                doc.Save(f.ConfigPath);
+            }
         }
 
         [Fact]

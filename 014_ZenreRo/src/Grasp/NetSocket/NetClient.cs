@@ -42,7 +42,7 @@ namespace Grasp.NetSocket {
             if (Connected != null) Connected(this);
             Thread t = new Thread(ReceiveLoop);
             t.IsBackground = true;
-            t.Start();
+            t.Start(stream);
         }
 
         public void Send(byte[] data) {
@@ -63,24 +63,30 @@ namespace Grasp.NetSocket {
             if (Closed != null) Closed(this, reason);
         }
 
-        private void ReceiveLoop() {
+        /// <summary>
+        /// Reads one connection's stream; when it ends, the client is closed unless it has
+        /// connected anew meanwhile.
+        /// </summary>
+        private void ReceiveLoop(object connection) {
+            NetworkStream s = (NetworkStream)connection;
+            string reason = "closed by server";
             try {
                 byte[] head = new byte[4];
-                while (ReadFull(head)) {
+                while (ReadFull(s, head)) {
                     byte[] body = new byte[BitConverter.ToInt32(head, 0)];
-                    if (!ReadFull(body)) break;
+                    if (!ReadFull(s, body)) break;
                     if (DataArrived != null) DataArrived(this, body);
                 }
-                Close("closed by server");
             } catch (Exception ex) {
-                Close(ex.Message);
+                reason = ex.Message;
             }
+            if (s == stream) Close(reason);
         }
 
-        private bool ReadFull(byte[] buf) {
+        private static bool ReadFull(NetworkStream s, byte[] buf) {
             int got = 0;
             while (got < buf.Length) {
-                int n = stream.Read(buf, got, buf.Length - got);
+                int n = s.Read(buf, got, buf.Length - got);
                 if (n <= 0) return false;
                 got += n;
             }

@@ -16,8 +16,8 @@ namespace ZenreRo.Tests
         public RelayCommandTests(AgentFixture f)
         {
             this.f = f;
-            f.Scalar("REPLACE INTO employee (etypeid, eUserCode, eFullName) VALUES ('T001', 'zs', '张三')");
-            f.Scalar("REPLACE INTO loginuser (etypeid, password) VALUES ('T001', '123')");
+            f.Scalar("REPLACE INTO employee (etypeid, eUserCode, eFullName) VALUES ('T001', 'zrtest', '钉钉测试员')");
+            f.Scalar("REPLACE INTO loginuser (etypeid, password) VALUES ('T001', 'pw-zr')");
         }
 
         private JObject Request(string command, JObject parameters, string header)
@@ -43,7 +43,7 @@ namespace ZenreRo.Tests
         public void LoginErp_ChecksThePasswordAndReturnsTheEmployeeId()
         {
             JObject p = new JObject { { "corpid", "corp1" }, { "apptype", "HH" }, { "dd_userid", "dduser1" },
-                { "erp_userid", "zs" }, { "erp_user_password", "123" }, { "dbname", f.DbName } };
+                { "erp_userid", "zrtest" }, { "erp_user_password", "pw-zr" }, { "dbname", f.DbName } };
             JObject result = Request("LOGIN_ERP", p, "$LOGIN_RESULT$");
             Assert.Equal("ok", (string)result["loginResult"]);
             Assert.Equal("T001", (string)JObject.Parse((string)result["loginInfo"])["erp_userid"]);

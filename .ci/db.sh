@@ -4,6 +4,12 @@
 set -e
 cd "$(dirname "$0")/.."
 DB=${DB:-hhonline}
+# The code names one table in several cases (SysData, sysdata): table names are compared without case, as on
+# SQL Server.
+if [ "$(cat /etc/mysql/mariadb.conf.d/99-hhonline.cnf 2>/dev/null)" != "$(printf '[mysqld]\nlower_case_table_names=1')" ]; then
+  printf '[mysqld]\nlower_case_table_names=1\n' > /etc/mysql/mariadb.conf.d/99-hhonline.cnf
+  service mariadb stop || true
+fi
 service mariadb start
 mysql -uroot -e "DROP DATABASE IF EXISTS \`$DB\`; CREATE DATABASE \`$DB\` CHARACTER SET utf8mb4;
 CREATE USER IF NOT EXISTS 'hh'@'127.0.0.1' IDENTIFIED BY 'hh'; CREATE USER IF NOT EXISTS 'hh'@'localhost' IDENTIFIED BY 'hh';

@@ -205,8 +205,8 @@ namespace ValroVik.Manager
                 model["name"] = name;
                 model["mobile"] = mobile;
                 model["openid"] = openid;
-                model["handoutdate"] = validdate;
-                model["validdate"] = handoutdate;
+                model["handoutdate"] = handoutdate;
+                model["validdate"] = validdate;
 
                 created = AppUtils.CreateVipCard(model, db);
                 
@@ -310,8 +310,8 @@ namespace ValroVik.Manager
                 model["name"] = name;
                 model["mobile"] = mobile;
                 model["openid"] = openid;
-                model["handoutdate"] = validdate;
-                model["validdate"] = handoutdate;
+                model["handoutdate"] = handoutdate;
+                model["validdate"] = validdate;
                 created = AppUtils.CreateVipCard(model, db);
 
             }

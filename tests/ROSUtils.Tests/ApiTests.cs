@@ -1,5 +1,8 @@
 using System;
+using System.Collections.Generic;
 using System.IO;
+using System.Linq;
+using System.Security.Cryptography;
 using System.Text;
 using System.Web;
 using Carpa.Common;
@@ -43,6 +46,8 @@ namespace ROSUtils.Tests
         {
             ROSSetting.SignSecret = "test-sign-secret";
             ROSSetting.Md5Key1002 = "test-md5-1002";
+            ROSSetting.Md5Key1003 = "test-md5-1003";
+            ROSSetting.RsaKey1003 = RsaKey;
             BaseApiHandle.RegisterClassTypes("test.echo", typeof(EchoHandle));
             AbstractBaseApiHandle.RegisterClassTypes("test.greet", typeof(GreetHandle));
         }
@@ -93,6 +98,23 @@ namespace ROSUtils.Tests
         {
             Assert.Contains("hi 李四", new ApiManager().Execute(AgentRequest("test-md5-1002")));
             Assert.Equal("校验证码不正确", Assert.ThrowsAny<Exception>(() => new ApiManager().Execute(AgentRequest("guess"))).Message);
+        }
+
+        private static readonly string RsaKey = new RSACryptoServiceProvider(1024).ToXmlString(true);
+
+        [Fact]
+        public void RsaAgentRequestIsDecryptedBlockByBlock()
+        {
+            var rsa = new RSACryptoServiceProvider();
+            rsa.FromXmlString(RsaKey);
+            byte[] json = Encoding.UTF8.GetBytes("{\"name\":\"" + new string('王', 60) + "\"}");
+            var cipher = new List<byte>();
+            for (int i = 0; i < json.Length; i += 117)
+                cipher.AddRange(rsa.Encrypt(json.Skip(i).Take(117).ToArray(), false));
+            string p = BitConverter.ToString(cipher.ToArray()).Replace("-", "");
+            string sign = StringUtils.MD5("1003&1003&1&" + p + "&test-md5-1003");
+            string reply = new ApiManager().Execute("agentid=1003&version=1003&method=test.greet&timestamp=1&p=" + p + "&sign=" + sign);
+            Assert.Contains("hi " + new string('王', 60), reply);
         }
 
         [Fact]

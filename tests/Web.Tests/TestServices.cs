@@ -17,6 +17,19 @@ namespace Web.Tests
             return text + PageParams.GetValue<string>("suffix", "");
         }
 
+        /// <summary>
+        /// Runs a statement through the data layer the application set up at start.
+        /// </summary>
+        [WebMethod]
+        public string Query(string tag)
+        {
+            using (DbHelper db = Settings.DbHelperCreator.CreateDbHelper())
+            {
+                db.AddParameter("tag", tag);
+                return (string)db.ExecuteScalerSQL("select @tag");
+            }
+        }
+
         [WebMethod]
         public void Fail(string message)
         {

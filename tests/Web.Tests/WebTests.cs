@@ -77,22 +77,23 @@ namespace Web.Tests
         }
 
         [Fact]
-        public void LogWriterWritesWebLogRow()
+        public void LogWriterWritesWebAndSqlLogRows()
         {
-            string method = "M" + Guid.NewGuid().ToString("N");
-            Post("Test/Web.Tests.TestService.ajax/" + method, "");
             using (MySqlConnection connection = new MySqlConnection(Db))
             {
                 connection.Open();
-                MySqlCommand command = new MySqlCommand("select count(*) from weblog where params=@p and type=2", connection);
-                command.Parameters.AddWithValue("@p", method);
-                long count = 0;
-                for (int i = 0; i < 50 && count == 0; i++)
-                {
-                    Thread.Sleep(200);
-                    count = Convert.ToInt64(command.ExecuteScalar());
-                }
-                Assert.Equal(1, count);
+                MySqlCommand sqlLogCount = new MySqlCommand("select count(*) from sqllog where _sql='select @tag' and params='Query'", connection);
+                long before = Convert.ToInt64(sqlLogCount.ExecuteScalar());
+                string tag = Guid.NewGuid().ToString("N");
+                Assert.Equal(tag, Call("Test/Web.Tests.TestService.ajax/Query", "{\"tag\":\"" + tag + "\"}")["result"]);
+                string method = "M" + tag;
+                Post("Test/Web.Tests.TestService.ajax/" + method, "");
+
+                MySqlCommand webLogCount = new MySqlCommand("select count(*) from weblog where params=@p and type=2", connection);
+                webLogCount.Parameters.AddWithValue("@p", method);
+                for (int i = 0; i < 50 && Convert.ToInt64(webLogCount.ExecuteScalar()) == 0; i++) Thread.Sleep(200);
+                Assert.Equal(1L, Convert.ToInt64(webLogCount.ExecuteScalar()));
+                Assert.True(Convert.ToInt64(sqlLogCount.ExecuteScalar()) > before);
             }
         }
 

@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Configuration;
 using System.Threading;
+using System.Web;
 
 namespace Galbenia.Web.Common
 {
@@ -35,6 +36,23 @@ namespace Galbenia.Web.Common
                 Queue.Enqueue(item);
             }
             WaitHandle.Set();
+        }
+
+        /// <summary>
+        /// Queues a sqllog row for a statement or procedure a DbHelper runs (one with IsLoggingSql),
+        /// with the URL and address of the request it serves.
+        /// </summary>
+        public static void LogSql(string sql, bool isProcedure)
+        {
+            if (!LogModuleStarted || !LogDbEnabled) return;
+            SqlLogItem item = new SqlLogItem { DateTime = DateTime.Now, Sql = sql, ProcedureName = isProcedure ? sql : null };
+            HttpContext context = HttpContext.Current;
+            if (context != null)
+            {
+                item.Url = context.Request.Path;
+                item.IPAddress = context.Request.UserHostAddress;
+            }
+            Enqueue(item);
         }
     }
 

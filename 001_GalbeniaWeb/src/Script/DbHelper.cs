@@ -478,6 +478,7 @@ namespace Galbenia.Web.Script
                 returnValue.Direction = DbType == DbType.MySql ? ParameterDirection.Output : ParameterDirection.ReturnValue;
                 command.Parameters.Add(returnValue);
             }
+            if (IsLoggingSql) Galbenia.Web.Common.LogQueue.LogSql(text, commandType == CommandType.StoredProcedure);
         }
 
         private string ReturnValueName

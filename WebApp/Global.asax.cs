@@ -15,6 +15,7 @@ namespace WebApp
         protected void Application_Start(object sender, EventArgs e)
         {
             Settings.DbHelperCreator = new ConnectionStringDbHelperCreator(ConfigurationManager.ConnectionStrings["Master"].ConnectionString);
+            ROSUtils.ROSSetting.DbHelperCreator = Settings.DbHelperCreator;
             LogWriter.Start();
             RegisterProviders();
         }

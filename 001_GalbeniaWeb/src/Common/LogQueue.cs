@@ -94,14 +94,16 @@ namespace Galbenia.Web.Common
     }
 
     /// <summary>
-    /// Queues the speed figures a client reports.
+    /// The logger of client speed reports, set on Settings when the log module starts. No part of
+    /// the program reports through it, so it has no members.
     /// </summary>
     public class ClientSpeedLogger
     {
     }
 
     /// <summary>
-    /// Queues the machine information a client reports.
+    /// The logger of client machine information, set on Settings when the log module starts. No
+    /// part of the program reports through it, so it has no members.
     /// </summary>
     public class ClientInfoLogger
     {

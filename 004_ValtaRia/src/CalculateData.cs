@@ -265,7 +265,7 @@ namespace ValtaRia
         {
             // Without a btypeid there is nothing to price against, so the method returns 0 without
             // calling the service.
-            if (btypeid.Empty())
+            if (string.IsNullOrEmpty(btypeid))
             {
                 return 0;
             }

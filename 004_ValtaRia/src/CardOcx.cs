@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Windows;
 using System.Windows.Browser;
+using Application = System.Windows.Browser.Application;
 using Carpa.Windows.Common;
 
 namespace ValtaRia

@@ -7,6 +7,7 @@ using Carpa.Windows.Common;
 using System.Windows;
 using Button = Carpa.Windows.Controls.Button;
 using Control = Carpa.Windows.Controls.Control;
+using Image = System.Windows.Controls.Image;
 
 namespace ValtaRia
 {
@@ -19,7 +20,7 @@ namespace ValtaRia
     {
         private object result;
 
-        public GraspMessageBoxForm(string message, MsgBoxTypeEnum type, int iconType, string title, bool escClose, string[] buttons)
+        public GraspMessageBoxForm(string message, MsgBoxTypeEnum type, int iconType, string title, bool escClose = false, string[] buttons = null)
         {
             message = message ?? string.Empty;
             // Width is estimated from character counts, not measured. For "Hello", 5 × 7.75 =
@@ -28,7 +29,7 @@ namespace ValtaRia
             // 57 leaves room for the icon, and the rest are margins. For "Hello", 57 + 10 + 39 +
             // 10 + 5 = 121.
             double w = 57 + 10 + width + 10 + 5;
-            bool isAsk = type == Carpa.Windows.Controls.MsgBoxTypeEnum.Ask;
+            bool isAsk = type == MsgBoxTypeEnum.Ask;
             int minw = isAsk ? 300 : 200;//ask模式里的按键比较多，故提高最小宽度。 
             Size appDisplayArea = UIUtils.ApplicationHostSize;//获取当前浏览器窗口的显示区域的宽度 
             double maxw = isAsk ? appDisplayArea.Width - 100 : 350;//显示区域宽度-左右边框宽度 
@@ -106,10 +107,10 @@ namespace ValtaRia
 
             switch (type)
             {
-                case Carpa.Windows.Controls.MsgBoxTypeEnum.Info:
+                case MsgBoxTypeEnum.Show:
                     this.AddOkButton(buttonPanel, true);
                     break;
-                case Carpa.Windows.Controls.MsgBoxTypeEnum.Confirm:
+                case MsgBoxTypeEnum.Confirm:
                     if (buttons == null || buttons.Length == 0)
                     {
                         this.AddOkButton(buttonPanel, false);
@@ -138,7 +139,7 @@ namespace ValtaRia
                     // Stays false if the box closes without a click.
                     this.result = false;
                     break;
-                case Carpa.Windows.Controls.MsgBoxTypeEnum.Ask:
+                case MsgBoxTypeEnum.Ask:
                     // A message of at most 10 characters gets a fixed width of 240, which
                     // overrides the computed width.
                     if (message.Length <= 10)//Ask消息只有一行新建单据存为草稿消息的时候

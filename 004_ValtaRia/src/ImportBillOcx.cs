@@ -1,6 +1,7 @@
 using System;
 using System.Windows;
 using System.Windows.Browser;
+using Application = System.Windows.Browser.Application;
 using Galbenia.Serialization.Json;
 using DorneLix.Proxy;
 using Carpa.Windows.Controls;

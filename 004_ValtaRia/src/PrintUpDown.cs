@@ -1,5 +1,6 @@
 using System;
 using System.Windows.Browser;
+using Application = System.Windows.Browser.Application;
 using Galbenia.Serialization.Json;
 using Carpa.Windows.Common;
 using System.Windows;

@@ -1,5 +1,6 @@
 using System;
 using System.Windows.Browser;
+using Application = System.Windows.Browser.Application;
 using Carpa.Collections;
 using Carpa.Windows.Common;
 using Carpa.Windows.Controls.Extensions;

@@ -12,7 +12,7 @@ namespace ValtaRia
     /// fixed list. Duplicate entries in a list do no harm, because the first match returns. A null
     /// arrVchtype throws NullReferenceException in the foreach, and an empty array returns false.
     /// </summary>
-    public static bool CheckExists(VchType Fvchtype, VchType[] arrVchtype)
+    public static bool CheckExists(VchType Fvchtype, params VchType[] arrVchtype)
     {
       // The loop stops at the first match, so the order of entries in each list only affects
       // speed, never the result.

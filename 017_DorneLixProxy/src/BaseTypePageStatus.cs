@@ -10,6 +10,7 @@ namespace DorneLix.Proxy
 		CopyCreate,//复制	
 		Modify,//修改
 		ClassifyCreate,//新增分类	
-		ViewOnly//只为查看用	
+		ViewOnly,//只为查看用
+		New = NewCreate,	
 	}
 }

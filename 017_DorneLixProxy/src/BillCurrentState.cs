@@ -8,6 +8,10 @@ namespace DorneLix.Proxy
 		Edit,//编辑状态
 		Audit,//审核状态
 		View,//浏览状态
-		EditAudit//编辑审核状态
+		EditAudit,//编辑审核状态
+		Executing = 4,
+		IsOver = 5,
+		已拉式作业 = 6,
+		已推式作业 = 7,
 	}
 }

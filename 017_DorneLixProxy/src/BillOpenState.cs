@@ -12,6 +12,17 @@ namespace DorneLix.Proxy
 		ModifyPostBill,//修改过账单据
 		CopyBill,//复制
 		Modify,
-		AuditBill
+		AuditBill,
+		AddBill = NewBill,
+		新增 = NewBill,
+		BillDraftOpened = EditDraft,
+		UpdateBill = Modify,
+		修改 = Modify,
+		ApplyUpdate = 8,
+		BathPost = 9,
+		BillApproved = 10,
+		BillCheckPassed = 11,
+		BillDrafted = 12,
+		BillNotOpen = 13,
 	}
 }

@@ -9,6 +9,11 @@ namespace DorneLix.Proxy
 		SaveDraft,//保存
 		Cancel,//取消
 		Post,//过账
-		Trash//放弃
+		Trash,//放弃
+		AddNew = 5,
+		BillSaved = 6,
+		PostChange = 7,
+		审核通过 = 8,
+		未审核 = 9,
 	}
 }

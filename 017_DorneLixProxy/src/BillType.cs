@@ -7,6 +7,7 @@ namespace DorneLix.Proxy
 	{
 		Custom,  
 		Receipt, //手工单
-		Tax  //核算单
+		Tax,  //核算单
+		TradingInOut = 3,
 	}
 }

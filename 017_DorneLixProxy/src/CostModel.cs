@@ -10,6 +10,8 @@ namespace DorneLix.Proxy
 		COSTMODE_FIFO,
 		COSTMODE_AIFO,
 		COSTMODE_HAND,
-		COSTMODE_NULL=-1
+		COSTMODE_NULL=-1,
+		FIFO = COSTMODE_FIFO,
+		MonthlyWeightedAvg = COSTMODE_AVERAGE,
 	}
 }

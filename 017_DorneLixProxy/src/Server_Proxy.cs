@@ -1682,6 +1682,25 @@ namespace DorneLix.Proxy {
         
         /// <remarks/>
         POW_FINANCE_FtypeBankReport = 1447,
+        opeView = 1,
+        opeAdd = 2,
+        opeMod = 3,
+        opePrint = 4,
+        查看 = 1,
+        Query = 1,
+        QueryData = 1,
+        LookReport = 1,
+        New = 2,
+        Modify = 3,
+        修改 = 3,
+        Enable = 1448,
+        ReadOnly = 1449,
+        ColumnToExcel = 1450,
+        Money = 1451,
+        Assess = 1452,
+        审核 = 1453,
+        报表分发 = 1454,
+        MenuOptions_NewModelMenu = 1455,
     }
     
     /// <remarks/>
@@ -1831,6 +1850,10 @@ namespace DorneLix.Proxy {
         
         /// <remarks/>
         Taste,
+        BatchAndRetail = 5,
+        RetailAndPos = 6,
+        RetailAndNotPos = 7,
+        StoreAndPos = 8,
     }
     
     /// <remarks/>

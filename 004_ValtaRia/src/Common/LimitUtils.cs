@@ -18,7 +18,7 @@ namespace ValtaRia.Common
         /// The super administrator and limitID -1 are always allowed. For limitID 0 with aWarn
         /// nonzero, the admin-only error is raised before any lookup.
         /// </summary>
-        public static bool Limit(int limitID, OperatorLimit limitType, int aWarn)
+        public static bool Limit(int limitID, OperatorLimit limitType, int aWarn = 0)
         {
             string szMsg = "";
             if (UserInfo.UserID == "00000")    //超级管理员

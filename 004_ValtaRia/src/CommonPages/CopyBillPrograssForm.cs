@@ -4,6 +4,7 @@ using System.Windows.Controls;
 using System.Windows.Ink;
 using System.Windows.Media.Animation;
 using Carpa.Windows.Controls;
+using Label = Carpa.Windows.Controls.Label;
 
 
 

@@ -9,3 +9,10 @@ namespace Carpa.Windows.Controls.Extensions { }
 namespace Carpa.Windows.Controls.Design { }
 namespace Carpa.Parameters { }
 namespace Carpa.Output { }
+namespace Carpa.Windows.Common.BizObjects { }
+namespace Carpa.Windows.Controls.Helpers { }
+namespace Carpa.Silverlight.Controls { }
+namespace Carpa.Grasp.ClientService.Proxy { }
+namespace Carpa.Global.Rescourse { }
+namespace Carpa.FormView { }
+namespace Carpa.Proxy { }

@@ -70,3 +70,21 @@ namespace Carpa.Common
         }
     }
 }
+
+namespace Carpa.Common
+{
+    using Carpa.Net;
+
+    public static class BrowserUtils
+    {
+        /// <summary>An application path ("~/dir/page") as an address on the server the client came from.</summary>
+        public static string ConvertUrl(string url)
+        {
+            if (url != null && url.StartsWith("~/"))
+            {
+                return WebServiceProxy.BaseAddress.TrimEnd('/') + url.Substring(1);
+            }
+            return url;
+        }
+    }
+}

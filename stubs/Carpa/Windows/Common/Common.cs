@@ -7,10 +7,11 @@ namespace Carpa.Windows.Common
     using System.Windows;
     using Carpa.Windows.Controls;
 
-    /// <summary>A client cache filled with the data of the server's cache provider of the same name.</summary>
+    /// <summary>
+    /// A client cache: its const CacheName names the server's cache provider whose data SetData receives.
+    /// </summary>
     public interface IClientCacheConsumer
     {
-        string CacheName { get; }
         void SetData(object data);
     }
 
@@ -28,6 +29,22 @@ namespace Carpa.Windows.Common
 
     public static class UIUtils
     {
+        /// <summary>Stops the job when the condition holds; its message has already been shown.</summary>
+        public static void CheckError(bool condition)
+        {
+            CheckError(condition, null);
+        }
+
+        /// <summary>Stops the job with the message when the condition holds, and puts the focus on the control.</summary>
+        public static void CheckError(bool condition, string message, IControl control)
+        {
+            if (condition && control != null)
+            {
+                control.Focus();
+            }
+            CheckError(condition, message);
+        }
+
         /// <summary>Stops the job with the message when the condition holds.</summary>
         public static void CheckError(bool condition, string message)
         {
@@ -56,9 +73,10 @@ namespace Carpa.Windows.Common
             return text;
         }
 
-        public static object GetImageSource(string path)
+        /// <summary>An image of the client's resources beside the type given; no image ships here.</summary>
+        public static System.Windows.Media.ImageSource GetImageSource(Type type, string path)
         {
-            return path;
+            return null;
         }
     }
 
@@ -81,6 +99,11 @@ namespace Carpa.Windows.Common
         {
             shown.Add(message);
         }
+    }
+
+    /// <summary>The list class of the Silverlight client's base library, which has no System.Collections.ArrayList.</summary>
+    public class ArrayList : System.Collections.ArrayList
+    {
     }
 
     public static class CustomString

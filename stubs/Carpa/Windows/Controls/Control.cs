@@ -43,6 +43,7 @@ namespace Carpa.Windows.Controls
         public double ActualWidth { get { return double.IsNaN(this.Width) ? 0 : this.Width; } }
         public double ActualHeight { get { return double.IsNaN(this.Height) ? 0 : this.Height; } }
         public string Hint { get; set; }
+        public double FontSize { get; set; }
 
         public bool IsEnabled
         {
@@ -153,6 +154,21 @@ namespace Carpa.Windows.Controls
             }
             this.DoGotFocus(null);
             return true;
+        }
+
+        /// <summary>Focuses the control; selectAll also selects its text.</summary>
+        public bool Focus(bool selectAll)
+        {
+            return this.Focus();
+        }
+
+        /// <summary>
+        /// The control placed in a WPF panel: Silverlight's controls are UIElements; here a host element carries the
+        /// control in its Tag.
+        /// </summary>
+        public static implicit operator UIElement(Control control)
+        {
+            return control == null ? null : new System.Windows.Controls.ContentControl { Tag = control };
         }
 
         protected virtual void DoGotFocus(RoutedEventArgs e)

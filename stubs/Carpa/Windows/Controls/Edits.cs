@@ -48,7 +48,7 @@ namespace Carpa.Windows.Controls
         public bool IsTabOnEnter { get; set; }
 
         public event EventHandler<EnterPressEventArgs> EnterPress;
-        public event EventHandler<CancelEventArgs> Validate;
+        public event EventHandler<ValidateEventArgs> Validate;
         public event EventHandler Change;
 
         public virtual object Value
@@ -80,14 +80,15 @@ namespace Carpa.Windows.Controls
             return !e.Cancel;
         }
 
-        public bool DoValidate()
+        /// <summary>Runs the Validate handlers; the first that fails stops the job with its message.</summary>
+        public void DoValidate()
         {
-            CancelEventArgs e = new CancelEventArgs();
+            ValidateEventArgs e = new ValidateEventArgs();
             if (this.Validate != null)
             {
                 this.Validate(this, e);
             }
-            return !e.Cancel;
+            UIUtils.CheckError(!e.Result, e.Message);
         }
 
         protected virtual void DoKeyPress(KeyPressEventArgs e)

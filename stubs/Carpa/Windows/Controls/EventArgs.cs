@@ -11,6 +11,17 @@ namespace Carpa.Windows.Controls
     {
     }
 
+    public class ValidateEventArgs : EventArgs
+    {
+        public ValidateEventArgs()
+        {
+            this.Result = true;
+        }
+
+        public bool Result { get; set; }
+        public string Message { get; set; }
+    }
+
     public class KeyPressEventArgs : EventArgs
     {
         public KeyPressEventArgs(char c)
@@ -195,12 +206,4 @@ namespace Carpa.Windows.Controls
         String
     }
 
-    public enum MsgBoxTypeEnum
-    {
-        Info,
-        Ask,
-        Confirm,
-        Warn,
-        Error
-    }
 }

@@ -12,14 +12,73 @@ namespace Carpa.Windows.Controls
     {
     }
 
+    /// <summary>The forms open in the client's window.</summary>
+    public static class PageManager
+    {
+        private static readonly List<Form> mdiForms = new List<Form>();
+
+        public static IList<Form> MDIForms
+        {
+            get { return mdiForms; }
+        }
+    }
+
+    /// <summary>The form's data: the values of its editors, by data field.</summary>
+    public class DataController
+    {
+        private readonly Form form;
+
+        public DataController(Form form)
+        {
+            this.form = form;
+        }
+
+        public void SetValue(string dataField, object value)
+        {
+            foreach (IControl control in this.form.Controls)
+            {
+                EditBase edit = control as EditBase;
+                if (edit != null && edit.DataField == dataField)
+                {
+                    edit.Value = value;
+                }
+            }
+        }
+
+        public object GetValue(string dataField)
+        {
+            foreach (IControl control in this.form.Controls)
+            {
+                EditBase edit = control as EditBase;
+                if (edit != null && edit.DataField == dataField)
+                {
+                    return edit.Value;
+                }
+            }
+            return null;
+        }
+    }
+
     public class Form : Control
     {
         private readonly ControlCollection controls = new ControlCollection();
         private IHashObject pageParams = new HashObject();
+        private DataController dataController;
 
         public string Title { get; set; }
         public object Content { get; set; }
         public bool ShowCloseButton { get; set; }
+
+        /// <summary>What the form hands back when it closes (the button pressed, the text entered, ...).</summary>
+        public object Result { get; set; }
+
+        /// <summary>The name of the control that has the focus.</summary>
+        public string ActiveControl { get; set; }
+
+        public DataController DataController
+        {
+            get { return this.dataController ?? (this.dataController = new DataController(this)); }
+        }
 
         /// <summary>The gaml file the form was read from.</summary>
         public string GamlPath { get; set; }
@@ -46,6 +105,9 @@ namespace Carpa.Windows.Controls
         public event EventHandler Closed;
         public event EventHandler<CancelEventArgs> Ok;
         public event EventHandler<CancelEventArgs> Closing;
+
+        /// <summary>Raised when the user cancels the form (Esc, or DoCancel).</summary>
+        public event EventHandler Cancel;
 
         /// <summary>Binds the form's named controls to its fields and its events to the action.</summary>
         protected virtual void InitializeAction()
@@ -88,7 +150,7 @@ namespace Carpa.Windows.Controls
             return null;
         }
 
-        public T FindControl<T>(string name) where T : class, IControl
+        public T FindControl<T>(string name) where T : class
         {
             return this.FindControl(name) as T;
         }
@@ -113,6 +175,7 @@ namespace Carpa.Windows.Controls
         {
             this.IsShown = true;
             this.IsOk = false;
+            PageManager.MDIForms.Add(this);
             if (this.Loading != null)
             {
                 this.Loading(this, EventArgs.Empty);
@@ -144,6 +207,32 @@ namespace Carpa.Windows.Controls
             }
         }
 
+        /// <summary>The user cancels: the Cancel handlers run, then the form closes.</summary>
+        public void DoCancel()
+        {
+            if (this.Cancel != null)
+            {
+                this.Cancel(this, EventArgs.Empty);
+            }
+            this.Close();
+        }
+
+        /// <summary>Validates the form's editors (a failure stops the job) and returns their values by data field.</summary>
+        public IHashObject SaveData()
+        {
+            IHashObject data = new HashObject();
+            foreach (IControl control in this.controls)
+            {
+                EditBase edit = control as EditBase;
+                if (edit != null && edit.DataField != null)
+                {
+                    edit.DoValidate();
+                    data[edit.DataField] = edit.Value;
+                }
+            }
+            return data;
+        }
+
         public void Close()
         {
             CancelEventArgs e = new CancelEventArgs();
@@ -156,6 +245,7 @@ namespace Carpa.Windows.Controls
                 return;
             }
             this.IsShown = false;
+            PageManager.MDIForms.Remove(this);
             if (this.Closed != null)
             {
                 this.Closed(this, EventArgs.Empty);

@@ -82,6 +82,8 @@ namespace Carpa.Windows.Controls
         }
 
         public new double? Width { get; set; }
+        public int DisplayIndex { get; set; }
+        public bool ConfigVisible { get; set; }
         public bool IsReadOnly { get; set; }
         public bool DesignVisible { get; set; }
         public bool ReportVisible { get; set; }
@@ -210,6 +212,7 @@ namespace Carpa.Windows.Controls
         public NumberType NumberType { get; set; }
         public NumberRoundMode RoundMode { get; set; }
         public XWNumberFormat NumberFormat { get; set; }
+        public int DecimalDigits { get; set; }
 
         protected override string DoGetDisplayText(object value)
         {
@@ -260,6 +263,8 @@ namespace Carpa.Windows.Controls
         public bool AllowDistributing { get; set; }
         public bool AllowGrouping { get; set; }
         public string ExpandDataField { get; set; }
+        public bool AllowBaseInfoFilter { get; set; }
+        public bool OnlyExpandVisible { get; set; }
     }
 
     public class XWSelectorColumn : Column
@@ -320,6 +325,25 @@ namespace Carpa.Windows.Controls
     /// <summary>The pager of a grid: the server-side data source it pages through.</summary>
     public class GridPager
     {
+        public GridPager()
+        {
+            this.PageSize = 20;
+        }
+
+        public int PageSize { get; set; }
+        public int PageIndex { get; set; }
+
+        /// <summary>Moves to the page given, then calls back.</summary>
+        public void RefreshPage(IHashObject pageParams, int pageIndex, Action callback)
+        {
+            this.PageIndex = pageIndex;
+            this.RefreshState(pageParams);
+            if (callback != null)
+            {
+                callback();
+            }
+        }
+
         public event EventHandler<PagerRefreshEventArgs> StateRefreshing;
 
         /// <summary>Asks the server side of the grid to refresh with the command given.</summary>
@@ -345,6 +369,7 @@ namespace Carpa.Windows.Controls
     public class DataGrid : Control
     {
         private readonly ColumnCollection columns;
+        private readonly GridPager pager = new GridPager();
         private HashObjectList rows = new HashObjectList();
         private int selectedRowIndex = -1;
 
@@ -360,8 +385,10 @@ namespace Carpa.Windows.Controls
 
         public bool IsReadOnly { get; set; }
 
+        public GridPager Pager { get { return this.pager; } }
+
         /// <summary>The rows: any list of hash objects.</summary>
-        public object DataSource
+        public IList DataSource
         {
             get { return this.rows; }
             set
@@ -438,7 +465,7 @@ namespace Carpa.Windows.Controls
             this.columns.Insert(index < 0 ? this.columns.Count : index + 1, newColumn);
         }
 
-        public void Refresh(object dataSource)
+        public void Refresh(IList dataSource)
         {
             this.DataSource = dataSource;
         }
@@ -523,16 +550,37 @@ namespace Carpa.Windows.Controls
 
     public class XWGrid : DataGrid
     {
-        private readonly GridPager pager = new GridPager();
-
         public XWGrid()
         {
             this.AllowDorneLix = true;
             this.AllowExport = true;
+            this.AllowExpression = true;
         }
 
-        public string ConfigID { get; set; }
-        public GridPager Pager { get { return this.pager; } }
+        public int ConfigID { get; set; }
+        public bool AllowExpression { get; set; }
+        public bool NeedRowIndex { get; set; }
+
+        /// <summary>The column whose cell has the focus.</summary>
+        public Column FocusedColumn { get; set; }
+
+        /// <summary>Enter on a row: the handlers may cancel the move to the next cell.</summary>
+        public event EventHandler<System.ComponentModel.CancelEventArgs> RowEnterPress;
+
+        public void FocusSelectedRowColumn(string columnName)
+        {
+            this.FocusedColumn = this.FindColumn(columnName);
+        }
+
+        public bool DoRowEnterPress()
+        {
+            System.ComponentModel.CancelEventArgs e = new System.ComponentModel.CancelEventArgs();
+            if (this.RowEnterPress != null)
+            {
+                this.RowEnterPress(this, e);
+            }
+            return !e.Cancel;
+        }
         public XWGridState XWGridState { get; set; }
         public bool AllowCollapse { get; set; }
         public bool AllowGrouping { get; set; }

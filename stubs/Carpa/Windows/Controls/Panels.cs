@@ -78,7 +78,10 @@ namespace Carpa.Windows.Controls
         public string ReportName { get; set; }
         public bool AllowSaveBaseStyle { get; set; }
         public bool CreateReport { get; set; }
-        public XWGrid Grid { get; set; }
+        /// <summary>The name of the grid the report prints.</summary>
+        public string Grid { get; set; }
+        public bool AllowPrint { get; set; }
+        public bool AllowExport { get; set; }
         public string ServerCookie { get; set; }
 
         public IList<object> Items

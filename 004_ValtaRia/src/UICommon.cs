@@ -31,7 +31,8 @@ namespace ValtaRia
         Show,
         Confirm,
         Ask,
-        Prompt
+        Prompt,
+        CommonWarn = Ask,
     }
 
     public interface ICloumnChange

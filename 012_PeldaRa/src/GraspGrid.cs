@@ -1,7 +1,6 @@
 using Carpa.Windows.Common;
 using Carpa.Windows.Controls;
 using MenuItem = Carpa.Windows.Controls.MenuItem;
-using ItemCollection = Carpa.Windows.Controls.ItemCollection;
 using Carpa.Windows.Controls.DorneLix;
 using Carpa.Windows.Controls.DorneLix.UI;
 using System;

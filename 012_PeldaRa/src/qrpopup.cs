@@ -16,6 +16,7 @@ public class QRPopup : DependencyObject
 {
     #region 私有变量
     static Popup TipPopup;
+    internal static Popup OpenTipPopup { get { return TipPopup; } }
     static Callout TipCallout;
     static Image image;
     static bool NotifyPropertyChangeIf;

@@ -21,6 +21,7 @@ namespace BelroVia.Input
         /// <summary>
         /// 库存
         /// </summary>
-        Stock = 3
+        Stock = 3,
+        None = Cancle,
     }
 }

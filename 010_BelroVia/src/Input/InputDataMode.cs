@@ -17,6 +17,7 @@ namespace BelroVia.Input
         /// <summary>
         /// 带*标记数据
         /// </summary>
-        OnlyStar = 2
+        OnlyStar = 2,
+        None = NoData,
     }
 }

@@ -2,12 +2,12 @@ using System;
 using System.Collections.Generic;
 using System.ComponentModel;
 
-using Galbenia.Collections;
-using Galbenia.Data;
-using Galbenia.Windows.Controls;
-using Galbenia.Windows.Controls.DorneLix;
-using Galbenia.Windows.Gaml;
-using Galbenia.Windows.Common;
+using Carpa.Collections;
+using Carpa.Data;
+using Carpa.Windows.Controls;
+using Carpa.Windows.Controls.DorneLix;
+using Carpa.Windows.Gaml;
+using Carpa.Windows.Common;
 
 using System.Windows;
 using System.Windows.Input;

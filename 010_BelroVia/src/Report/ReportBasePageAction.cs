@@ -11,6 +11,7 @@ using Carpa.Silverlight.Data;
 using Carpa.Silverlight.Common;
 using Carpa.Windows.Common;
 using Carpa.Windows.Controls;
+using MenuItem = Carpa.Windows.Controls.MenuItem;
 using Carpa.Windows.Gaml;
 
 using Carpa.Windows.Controls.Primitives;
@@ -118,7 +119,7 @@ namespace BelroVia.Report
             BusinessComm.WriteLog(Log, "查看", "", 0);
             Form.Grid.PopopMenuLoading += DoGridPopopMenuLoading;
             // Without this right, grid expressions are turned off.
-            if (!Common.LimitUtils.Limit(441, OperatorLimit.MenuOptions_NewModelMenu, 0))
+            if (!ValtaRia.Common.LimitUtils.Limit(441, OperatorLimit.MenuOptions_NewModelMenu, 0))
             {
                 Form.Grid.AllowExpression = false;
             }

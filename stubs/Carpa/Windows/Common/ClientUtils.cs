@@ -88,3 +88,52 @@ namespace Carpa.Common
         }
     }
 }
+
+namespace Carpa.Common
+{
+    using System.Text;
+
+    public static partial class StringUtils
+    {
+        // The first GB2312 code of each initial, in pinyin order (level-1 characters are sorted by pinyin).
+        private static readonly int[] pinyinStarts = { 0xB0A1, 0xB0C5, 0xB2C1, 0xB4EE, 0xB6EA, 0xB7A2, 0xB8C1, 0xB9FE, 0xBBF7, 0xBFA6, 0xC0AC, 0xC2E8, 0xC4C3, 0xC5B6, 0xC5BE, 0xC6DA, 0xC8BB, 0xC8F6, 0xCBFA, 0xCDDA, 0xCEF4, 0xD1B9, 0xD4D1, 0xD7FA };
+        private const string pinyinInitials = "ABCDEFGHJKLMNOPQRSTWXYZ";
+
+        /// <summary>
+        /// The pinyin initials of a name, as typed to find it: a Chinese character gives its initial in capitals, other
+        /// characters stay as they are; a character without a known initial is left out.
+        /// </summary>
+        public static string GetPinyinCode(string text)
+        {
+            if (string.IsNullOrEmpty(text))
+            {
+                return string.Empty;
+            }
+            Encoding gb2312 = Encoding.GetEncoding(936);
+            StringBuilder code = new StringBuilder();
+            foreach (char c in text)
+            {
+                if (c < 128)
+                {
+                    code.Append(c);
+                    continue;
+                }
+                byte[] bytes = gb2312.GetBytes(c.ToString());
+                if (bytes.Length != 2)
+                {
+                    continue;
+                }
+                int value = bytes[0] * 256 + bytes[1];
+                for (int i = pinyinInitials.Length - 1; i >= 0; i--)
+                {
+                    if (value >= pinyinStarts[i] && value < pinyinStarts[i + 1])
+                    {
+                        code.Append(pinyinInitials[i]);
+                        break;
+                    }
+                }
+            }
+            return code.ToString();
+        }
+    }
+}

@@ -99,6 +99,16 @@ namespace Carpa.Windows.Common
         {
             shown.Add(message);
         }
+
+        /// <summary>Shows the message; closed is called once the user closes the box.</summary>
+        public static void Show(string message, Action closed)
+        {
+            shown.Add(message);
+            if (closed != null)
+            {
+                closed();
+            }
+        }
     }
 
     /// <summary>The list class of the Silverlight client's base library, which has no System.Collections.ArrayList.</summary>

@@ -107,22 +107,31 @@ namespace Carpa.Windows.Controls
         }
     }
 
-    public class ItemCollection : List<object>
+    /// <summary>Silverlight's item collection of a menu: a WPF ItemCollection, made when first used.</summary>
+    internal static class MenuItems
     {
+        internal static System.Windows.Controls.ItemCollection Get(ref object items)
+        {
+            if (items == null)
+            {
+                items = new System.Windows.Controls.ItemsControl().Items;
+            }
+            return (System.Windows.Controls.ItemCollection)items;
+        }
     }
 
     public class MenuItem : Control
     {
-        private readonly ItemCollection items = new ItemCollection();
+        private object items;
 
         public string Text { get; set; }
         public Shortcut Shortcut { get; set; }
         public bool DisableShortcut { get; set; }
         public bool BeginGroup { get; set; }
 
-        public ItemCollection Items
+        public System.Windows.Controls.ItemCollection Items
         {
-            get { return this.items; }
+            get { return MenuItems.Get(ref this.items); }
         }
 
         public event EventHandler Click;
@@ -138,11 +147,11 @@ namespace Carpa.Windows.Controls
 
     public class PopupMenu : Control
     {
-        private readonly ItemCollection items = new ItemCollection();
+        private object items;
 
-        public ItemCollection Items
+        public System.Windows.Controls.ItemCollection Items
         {
-            get { return this.items; }
+            get { return MenuItems.Get(ref this.items); }
         }
 
         public event EventHandler<MenuItemIsVisibleChangedEventArgs> ItemIsVisibleChanged;

@@ -6,6 +6,7 @@ namespace Carpa.Windows.Controls
     using System.Collections;
     using System.Collections.Generic;
     using System.ComponentModel;
+    using Carpa.Collections;
     using Carpa.Windows.Common;
 
     public interface IEditControl : IControl
@@ -16,6 +17,7 @@ namespace Carpa.Windows.Controls
     public interface ITextEditControl : IEditControl
     {
         string Text { get; set; }
+        bool IsReadOnly { get; set; }
     }
 
     /// <summary>The text box inside an editor: its text and caret.</summary>
@@ -58,6 +60,13 @@ namespace Carpa.Windows.Controls
             {
                 this.value = value;
             }
+        }
+
+        /// <summary>The value as text.</summary>
+        public virtual string Text
+        {
+            get { return this.Value == null ? string.Empty : Convert.ToString(this.Value); }
+            set { this.Value = value; }
         }
 
         /// <summary>Called when the user has changed the value.</summary>
@@ -109,7 +118,9 @@ namespace Carpa.Windows.Controls
         public string FilterChars { get; set; }
         public CharsKind CharsKind { get; set; }
 
-        public string Text
+        public event EventHandler TextChanged;
+
+        public override string Text
         {
             get { return this.GetText(); }
             set
@@ -137,6 +148,10 @@ namespace Carpa.Windows.Controls
 
         protected virtual void DoTextChanged()
         {
+            if (this.TextChanged != null)
+            {
+                this.TextChanged(this, EventArgs.Empty);
+            }
         }
 
         protected virtual void DoDoubleClick()
@@ -184,8 +199,8 @@ namespace Carpa.Windows.Controls
 
         public int DecimalPrecision { get; set; }
         public int DecimalScale { get; set; }
-        public double? MaxValue { get; set; }
-        public double? MinValue { get; set; }
+        public decimal? MaxValue { get; set; }
+        public decimal? MinValue { get; set; }
         public bool ShowCalculator { get; set; }
         public NumberType NumberType { get; set; }
 
@@ -199,9 +214,9 @@ namespace Carpa.Windows.Controls
             }
         }
 
-        public decimal Decimal
+        public decimal? Decimal
         {
-            get { return this.number == null ? 0m : (decimal)this.number; }
+            get { return (decimal?)this.number; }
         }
     }
 
@@ -271,19 +286,34 @@ namespace Carpa.Windows.Controls
             set { this.selectedIndex = value; }
         }
 
-        public ListItem SelectedItem
+        private ListItem SelectedListItem
         {
             get { return this.selectedIndex >= 0 && this.selectedIndex < this.items.Count ? this.items[this.selectedIndex] : null; }
         }
 
-        public string Text
+        /// <summary>The selected entry: its row of the data source, else its text and value ("text", "value").</summary>
+        public IHashObject SelectedItem
         {
-            get { return this.SelectedItem == null ? string.Empty : this.SelectedItem.Text; }
+            get
+            {
+                IList rows = this.DataSource as IList;
+                if (rows != null && this.selectedIndex >= 0 && this.selectedIndex < rows.Count)
+                {
+                    return rows[this.selectedIndex] as IHashObject;
+                }
+                ListItem item = this.SelectedListItem;
+                return item == null ? null : new HashObject(new object[] { "text", item.Text, "value", item.Value });
+            }
+        }
+
+        public override string Text
+        {
+            get { return this.SelectedListItem == null ? string.Empty : this.SelectedListItem.Text; }
         }
 
         public override object Value
         {
-            get { return this.SelectedItem == null ? null : this.SelectedItem.Value; }
+            get { return this.SelectedListItem == null ? null : this.SelectedListItem.Value; }
             set
             {
                 this.selectedIndex = -1;
@@ -360,8 +390,10 @@ namespace Carpa.Windows.Controls
 
     public class CheckBox : EditBase
     {
-        public bool? IsChecked { get; set; }
-        public string Text { get; set; }
+        public bool IsChecked { get; set; }
+
+        /// <summary>The caption beside the box.</summary>
+        public new string Text { get; set; }
         public event EventHandler Click;
     }
 

@@ -93,16 +93,11 @@ namespace Carpa.Windows.Controls
 
     public class DataGridRowRenderingEventArgs : EventArgs
     {
-        private object textColor;
-
         public IHashObject RowData { get; set; }
         public int RowIndex { get; set; }
 
-        public System.Windows.Media.Color TextColor
-        {
-            get { return this.textColor == null ? default(System.Windows.Media.Color) : (System.Windows.Media.Color)this.textColor; }
-            set { this.textColor = value; }
-        }
+        /// <summary>The row's text colour by name ("red"); null keeps the grid's.</summary>
+        public string TextColor { get; set; }
     }
 
     public class DataGridRowKeyDownEventArgs : EventArgs
@@ -152,17 +147,22 @@ namespace Carpa.Windows.Controls
         public object Value { get; set; }
     }
 
+    /// <summary>The rows a report prints in its detail part, and the fields printed beside the grid's columns.</summary>
     public class ReportInitDetailListEventArgs : EventArgs
     {
-        public IList<string> List { get; set; }
+        private readonly HashObjectList detailFields = new HashObjectList();
 
-        public void AddDetailField(string field)
+        public IHashObjectList List { get; set; }
+
+        /// <summary>The fields added: "caption", "field", "visible".</summary>
+        public IHashObjectList DetailFields
         {
-            if (this.List == null)
-            {
-                this.List = new List<string>();
-            }
-            this.List.Add(field);
+            get { return this.detailFields; }
+        }
+
+        public void AddDetailField(string caption, string field, bool visible)
+        {
+            this.detailFields.Add(new HashObject(new object[] { "caption", caption, "field", field, "visible", visible }));
         }
     }
 

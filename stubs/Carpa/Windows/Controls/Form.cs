@@ -88,6 +88,54 @@ namespace Carpa.Windows.Controls
         public IHashObject PageParams
         {
             get { return this.Action != null ? this.Action.PageParams : this.pageParams; }
+            set
+            {
+                if (this.Action != null)
+                {
+                    this.Action.PageParams = value;
+                }
+                else
+                {
+                    this.pageParams = value ?? new HashObject();
+                }
+            }
+        }
+
+        /// <summary>True while the form is shown as a dialog.</summary>
+        public bool IsModal { get; private set; }
+
+        public System.Windows.Input.KeyboardNavigationMode TabNavigation
+        {
+            get { return this.tabNavigation == null ? System.Windows.Input.KeyboardNavigationMode.Continue : (System.Windows.Input.KeyboardNavigationMode)this.tabNavigation; }
+            set { this.tabNavigation = value; }
+        }
+
+        private object tabNavigation;
+
+        /// <summary>The values of the form's editors by data field; setting it fills them.</summary>
+        public IHashObject DataSource
+        {
+            get { return this.SaveData(false); }
+            set
+            {
+                if (value != null)
+                {
+                    foreach (string key in value.Keys)
+                    {
+                        this.DataController.SetValue(key, value[key]);
+                    }
+                }
+            }
+        }
+
+        /// <summary>Lays the controls out again; there is no layout here.</summary>
+        public void ResetControls()
+        {
+        }
+
+        /// <summary>Draws the form again; there is no drawing here.</summary>
+        public void Refresh()
+        {
         }
 
         public ControlCollection Controls
@@ -102,6 +150,9 @@ namespace Carpa.Windows.Controls
         public bool IsOk { get; private set; }
 
         public event EventHandler Loading;
+
+        /// <summary>Raised once the form is shown.</summary>
+        public new event EventHandler Loaded;
         public event EventHandler Closed;
         public event EventHandler<CancelEventArgs> Ok;
         public event EventHandler<CancelEventArgs> Closing;
@@ -168,6 +219,7 @@ namespace Carpa.Windows.Controls
         /// <summary>Shows the form and waits for it to close; here it raises Loading, then each control's and the form's Loaded.</summary>
         public void ShowModal()
         {
+            this.IsModal = true;
             this.Show();
         }
 
@@ -189,7 +241,10 @@ namespace Carpa.Windows.Controls
                     c.RaiseLoaded();
                 }
             }
-            this.RaiseLoaded();
+            if (this.Loaded != null)
+            {
+                this.Loaded(this, EventArgs.Empty);
+            }
         }
 
         /// <summary>The user confirms: the Ok handlers may cancel; else the form closes.</summary>
@@ -220,13 +275,21 @@ namespace Carpa.Windows.Controls
         /// <summary>Validates the form's editors (a failure stops the job) and returns their values by data field.</summary>
         public IHashObject SaveData()
         {
+            return this.SaveData(true);
+        }
+
+        public IHashObject SaveData(bool validate)
+        {
             IHashObject data = new HashObject();
             foreach (IControl control in this.controls)
             {
                 EditBase edit = control as EditBase;
                 if (edit != null && edit.DataField != null)
                 {
-                    edit.DoValidate();
+                    if (validate)
+                    {
+                        edit.DoValidate();
+                    }
                     data[edit.DataField] = edit.Value;
                 }
             }
@@ -235,16 +298,23 @@ namespace Carpa.Windows.Controls
 
         public void Close()
         {
+            this.Close(false);
+        }
+
+        /// <summary>Closes the form; force closes it even when a Closing handler cancels.</summary>
+        public void Close(bool force)
+        {
             CancelEventArgs e = new CancelEventArgs();
             if (this.Closing != null)
             {
                 this.Closing(this, e);
             }
-            if (e.Cancel)
+            if (e.Cancel && !force)
             {
                 return;
             }
             this.IsShown = false;
+            this.IsModal = false;
             PageManager.MDIForms.Remove(this);
             if (this.Closed != null)
             {
@@ -324,6 +394,57 @@ namespace Carpa.Windows.Controls
         protected virtual TForm CreateForm()
         {
             return (TForm)Activator.CreateInstance(typeof(TForm));
+        }
+    }
+}
+
+namespace Carpa.Windows.Controls
+{
+    using System;
+    using Carpa.Collections;
+    using Carpa.Windows.Controls.DorneLix;
+
+    /// <summary>
+    /// A page that drives a shared main page action (a bill or report page) with a service of its own: the main
+    /// action's form is the page's form, and the main action is told its target page (IXWPageAction).
+    /// </summary>
+    public class XWPageAction<TAction, TService> : PageAction
+        where TAction : PageAction
+    {
+        public XWPageAction()
+        {
+            this.MainAction = (TAction)Activator.CreateInstance(typeof(TAction));
+            this.SelfService = (TService)Activator.CreateInstance(typeof(TService));
+            this.Form = this.MainAction.Form;
+            this.MainAction.PageParams = this.PageParams;
+            IXWPageAction target = this.MainAction as IXWPageAction;
+            if (target != null)
+            {
+                target.SetTargetAction(this);
+            }
+        }
+
+        public TAction MainAction { get; private set; }
+
+        public TService SelfService { get; private set; }
+
+        /// <summary>Sets the grid configuration ids, then the form's tag, then initializes the main action.</summary>
+        public override void Initialize()
+        {
+            this.SetConfigID();
+            this.Form.Tag = this.FormTag();
+            this.MainAction.PageParams = this.PageParams;
+            this.MainAction.Initialize();
+        }
+
+        /// <summary>The data the form carries for the server (the page's service, ...).</summary>
+        public virtual HashObject FormTag()
+        {
+            return new HashObject();
+        }
+
+        protected virtual void SetConfigID()
+        {
         }
     }
 }

@@ -92,7 +92,31 @@ namespace Carpa.Windows.Controls
         public bool AllowSummary { get; set; }
         public bool AllowDisplayNumberFormat { get; set; }
         public string ReplaceText { get; set; }
-        public string DataType { get; set; }
+        public DataType DataType { get; set; }
+        public DataFilterType FilterType { get; set; }
+        public string Footer { get; set; }
+
+        /// <summary>The column's sum over the grid's rows (null when the column has no grid).</summary>
+        public decimal? SummaryValue
+        {
+            get
+            {
+                if (this.OwningGrid == null)
+                {
+                    return null;
+                }
+                decimal sum = 0m;
+                foreach (IHashObject row in this.OwningGrid.DataSource)
+                {
+                    decimal value;
+                    if (row != null && decimal.TryParse(Convert.ToString(row[this.DataField], System.Globalization.CultureInfo.InvariantCulture), System.Globalization.NumberStyles.Any, System.Globalization.CultureInfo.InvariantCulture, out value))
+                    {
+                        sum += value;
+                    }
+                }
+                return sum;
+            }
+        }
         public ColumnSortOrder SortOrder { get; set; }
         public ColumnSummaryKind SummaryKind { get; set; }
         public DataGrid OwningGrid { get; set; }
@@ -196,6 +220,7 @@ namespace Carpa.Windows.Controls
 
     public class NumberColumn : Column
     {
+        public bool IsUpperCase { get; set; }
         public int DecimalDigits { get; set; }
         public int DecimalPrecision { get; set; }
         public int DecimalScale { get; set; }
@@ -333,6 +358,16 @@ namespace Carpa.Windows.Controls
         public int PageSize { get; set; }
         public int PageIndex { get; set; }
 
+        public void Refresh()
+        {
+            this.RefreshState(new HashObject());
+        }
+
+        public void RefreshPage(int pageIndex, Action callback)
+        {
+            this.RefreshPage(new HashObject(), pageIndex, callback);
+        }
+
         /// <summary>Moves to the page given, then calls back.</summary>
         public void RefreshPage(IHashObject pageParams, int pageIndex, Action callback)
         {
@@ -384,8 +419,44 @@ namespace Carpa.Windows.Controls
         }
 
         public bool IsReadOnly { get; set; }
+        public int DefaultRowCount { get; set; }
 
         public GridPager Pager { get { return this.pager; } }
+
+        public event EventHandler AfterDataBind;
+        public event EventHandler<DataGridRowRenderingEventArgs> RowRendering;
+        public event EventHandler RowDoubleClick;
+        public event EventHandler<DataGridRowKeyDownEventArgs> RowKeyDown;
+        public event EventHandler<DataGridRowToggleExpandedEventArgs> RowToggleExpanded;
+
+        /// <summary>Asks the RowRendering handlers how the row of that index is drawn.</summary>
+        public DataGridRowRenderingEventArgs RenderRow(int rowIndex)
+        {
+            DataGridRowRenderingEventArgs e = new DataGridRowRenderingEventArgs { RowIndex = rowIndex, RowData = this.GetRowData(rowIndex) };
+            if (this.RowRendering != null)
+            {
+                this.RowRendering(this, e);
+            }
+            return e;
+        }
+
+        /// <summary>The user double-clicks the row of that index.</summary>
+        public void DoubleClickRow(int rowIndex)
+        {
+            this.SelectedRowIndex = rowIndex;
+            if (this.RowDoubleClick != null)
+            {
+                this.RowDoubleClick(this, EventArgs.Empty);
+            }
+        }
+
+        public void PressRowKey(DataGridRowKeyDownEventArgs e)
+        {
+            if (this.RowKeyDown != null)
+            {
+                this.RowKeyDown(this, e);
+            }
+        }
 
         /// <summary>The rows: any list of hash objects.</summary>
         public IList DataSource
@@ -393,16 +464,28 @@ namespace Carpa.Windows.Controls
             get { return this.rows; }
             set
             {
-                this.rows = new HashObjectList();
-                IEnumerable list = value as IEnumerable;
-                if (list != null)
+                this.unfilteredRows = null;
+                this.SetRows(value);
+            }
+        }
+
+        /// <summary>All rows while a filter hides some of them (null when none does).</summary>
+        protected HashObjectList unfilteredRows;
+
+        protected void SetRows(IList value)
+        {
+            this.rows = new HashObjectList();
+            if (value != null)
+            {
+                foreach (object item in value)
                 {
-                    foreach (object item in list)
-                    {
-                        this.rows.Add(item as IHashObject);
-                    }
+                    this.rows.Add(item as IHashObject);
                 }
-                this.selectedRowIndex = this.rows.Count > 0 ? 0 : -1;
+            }
+            this.selectedRowIndex = this.rows.Count > 0 ? 0 : -1;
+            if (this.AfterDataBind != null)
+            {
+                this.AfterDataBind(this, EventArgs.Empty);
             }
         }
 
@@ -536,6 +619,16 @@ namespace Carpa.Windows.Controls
 
         protected virtual void DoRowToggleExpanded(DataGridRowToggleExpandedEventArgs e)
         {
+            if (this.RowToggleExpanded != null)
+            {
+                this.RowToggleExpanded(this, e);
+            }
+        }
+
+        /// <summary>The user expands or collapses a row of a tree grid.</summary>
+        public void ToggleRow(DataGridRowToggleExpandedEventArgs e)
+        {
+            this.DoRowToggleExpanded(e);
         }
     }
 
@@ -558,6 +651,41 @@ namespace Carpa.Windows.Controls
         }
 
         public int ConfigID { get; set; }
+        public bool AllowLocate { get; set; }
+        public bool AllowCopyCellText { get; set; }
+        public bool AllowDisplayNumberFormat { get; set; }
+        public bool AllowDistributingReport { get; set; }
+        public bool AllowCustomization { get; set; }
+        public bool AllowFilter { get; set; }
+        public bool FocusCurrentCellWhenUpKeyDowm { get; set; }
+
+        /// <summary>The page parameter that holds the parent id of a layered grid.</summary>
+        public string ParentIdParam { get; set; }
+
+        /// <summary>The last filter applied by FilterEx, in its hash form (null when none).</summary>
+        public IHashObject LastExFilter { get; private set; }
+
+        /// <summary>Shows only the rows the filter passes; the default root shows all rows again.</summary>
+        public void FilterEx(GridFilterTreeNode filter)
+        {
+            if (this.unfilteredRows == null)
+            {
+                this.unfilteredRows = this.SaveData();
+            }
+            HashObjectList rows = new HashObjectList();
+            foreach (IHashObject row in this.unfilteredRows)
+            {
+                if (filter.Match(row))
+                {
+                    rows.Add(row);
+                }
+            }
+            bool all = filter == GridFilterTreeNode.DefaultRootInstance;
+            this.LastExFilter = all ? null : filter.Data;
+            HashObjectList unfiltered = all ? null : this.unfilteredRows;
+            this.SetRows(rows);
+            this.unfilteredRows = unfiltered;
+        }
         public bool AllowExpression { get; set; }
         public bool NeedRowIndex { get; set; }
 
@@ -701,6 +829,7 @@ namespace Carpa.Windows.Controls
     public class TreeNode
     {
         public string Text { get; set; }
+        public string Icon { get; set; }
         public object Data { get; set; }
         public bool IsExpanded { get; set; }
         public bool IsChecked { get; set; }
@@ -737,6 +866,13 @@ namespace Carpa.Windows.Controls
             set { this.dataSource = value; }
         }
 
+        /// <summary>The root nodes.</summary>
+        public TreeNodeCollection ChildNodes
+        {
+            get { return this.dataSource; }
+        }
+
+        public event EventHandler SelectionChanged;
         public event EventHandler TreeNodeClick;
         public event EventHandler TreeNodeDoubleClick;
         public event EventHandler<TreeNodeToggleExpandedEventArgs> TreeNodeToggleExpanded;
@@ -744,7 +880,12 @@ namespace Carpa.Windows.Controls
         /// <summary>The user clicks a node.</summary>
         public void ClickNode(TreeNode node)
         {
+            bool changed = this.SelectedNode != node;
             this.SelectedNode = node;
+            if (changed && this.SelectionChanged != null)
+            {
+                this.SelectionChanged(this, EventArgs.Empty);
+            }
             if (this.TreeNodeClick != null)
             {
                 this.TreeNodeClick(this, EventArgs.Empty);

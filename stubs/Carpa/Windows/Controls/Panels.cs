@@ -65,10 +65,21 @@ namespace Carpa.Windows.Controls
     {
     }
 
+    /// <summary>A logical page of a printed report: the header fields it prints.</summary>
+    public class ReportItem
+    {
+        private readonly List<string> fields = new List<string>();
+
+        public IList<string> Fields
+        {
+            get { return this.fields; }
+        }
+    }
+
     /// <summary>Prints a report of a grid; there is no printer here.</summary>
     public class ReportAction : IReportControl
     {
-        private readonly List<object> items = new List<object>();
+        private readonly List<ReportItem> items = new List<ReportItem> { new ReportItem() };
 
         public string Name { get; set; }
         public bool IsEnabled { get; set; }
@@ -84,7 +95,7 @@ namespace Carpa.Windows.Controls
         public bool AllowExport { get; set; }
         public string ServerCookie { get; set; }
 
-        public IList<object> Items
+        public IList<ReportItem> Items
         {
             get { return this.items; }
         }

@@ -1,7 +1,6 @@
 using System;
+using System.Net;
 using System.Threading;
-using AllaLia.Alipay.Proxy;
-using AllaLia.Bill.Proxy;
 using Carpa.Collections;
 using Carpa.Net;
 using Xunit;
@@ -9,7 +8,39 @@ using Xunit;
 namespace Proxies.Tests
 {
     /// <summary>
-    /// The client proxies calling the running web application (HH_WEB_URL, default http://127.0.0.1:8080/).
+    /// A proxy in the generated proxies' form, for the web application's test service (tests/Web.Tests
+    /// TestServices.cs, which that project's build puts in WebApp/bin).
+    /// </summary>
+    public class TestServiceProxy : PageServiceProxy
+    {
+        public TestServiceProxy()
+            : base("Test/Web.Tests.TestService.ajax")
+        {
+        }
+
+        public string Repeat(IHashObject data, int count)
+        {
+            return base.Invoke<string>("Repeat", new HashObject(new string[] { "data", "count" }, new object[] { data, count }));
+        }
+
+        public void Repeat(IHashObject data, int count, WebServiceSucceedEventHandler<string> onSuccess)
+        {
+            base.Invoke<string>("Repeat", new HashObject(new string[] { "data", "count" }, new object[] { data, count }), onSuccess, null);
+        }
+
+        public void Fail(string message)
+        {
+            base.Invoke("Fail", new HashObject(new string[] { "message" }, new object[] { message }));
+        }
+
+        public void Fail(string message, WebServiceSucceedEventHandler onSuccess)
+        {
+            base.Invoke("Fail", new HashObject(new string[] { "message" }, new object[] { message }), onSuccess, null);
+        }
+    }
+
+    /// <summary>
+    /// Proxies calling the running web application (HH_WEB_URL, default http://127.0.0.1:8080/).
     /// </summary>
     public class ProxyCallTests
     {
@@ -19,21 +50,18 @@ namespace Proxies.Tests
         }
 
         [Fact]
-        public void SynchronousCallReturnsTheServersReply()
+        public void SynchronousCallReturnsTheServersResult()
         {
-            IHashObject reply = new AlipayMicroPayServiceProxy().CheckAlipay("NO-SUCH-BILL", 11);
-
-            Assert.False(reply.GetValue<bool>("result"));
-            Assert.False(string.IsNullOrEmpty(reply.GetValue<string>("msg")));
+            Assert.Equal("abab", new TestServiceProxy().Repeat(new HashObject("text", "ab"), 2));
         }
 
         [Fact]
-        public void AsynchronousCallCallsBackWithTheReply()
+        public void AsynchronousCallCallsBackWithTheResult()
         {
-            IHashObject reply = null;
+            string reply = null;
             using (ManualResetEvent done = new ManualResetEvent(false))
             {
-                new AlipayMicroPayServiceProxy().CheckAlipay("NO-SUCH-BILL", 11, result =>
+                new TestServiceProxy().Repeat(new HashObject("text", "x"), 3, result =>
                 {
                     reply = result;
                     done.Set();
@@ -41,17 +69,16 @@ namespace Proxies.Tests
                 Assert.True(done.WaitOne(60000));
             }
 
-            Assert.False(reply.GetValue<bool>("result", true));
+            Assert.Equal("xxx", reply);
         }
 
         [Fact]
         public void ServerErrorRaisesTheExceptionOrTheFailedCallback()
         {
-            // PassVchBillService needs a signed-in session, and this client has none.
-            PassVchBillServiceProxy proxy = new PassVchBillServiceProxy();
-            Exception thrown = Assert.ThrowsAny<Exception>(() => proxy.CheckVchData(new HashObject()));
-            Assert.IsType<Exception>(thrown); // the server's error reply, not the transport's WebException
-            Assert.False(string.IsNullOrEmpty(thrown.Message));
+            TestServiceProxy proxy = new TestServiceProxy();
+            Exception thrown = Assert.ThrowsAny<Exception>(() => proxy.Fail("库存不足"));
+            Assert.IsNotType<WebException>(thrown);
+            Assert.Equal("库存不足", thrown.Message);
 
             Exception failed = null;
             bool succeeded = false;
@@ -62,12 +89,18 @@ namespace Proxies.Tests
                     failed = e;
                     done.Set();
                 };
-                proxy.CheckVchData(new HashObject(), result => succeeded = true);
+                proxy.Fail("库存不足", () => succeeded = true);
                 Assert.True(done.WaitOne(60000));
             }
 
             Assert.False(succeeded);
-            Assert.Equal(thrown.Message, failed.Message);
+            Assert.Equal("库存不足", failed.Message);
+        }
+
+        [Fact]
+        public void ServiceMissingOnTheServerRaisesTheTransportError()
+        {
+            Assert.Throws<WebException>(() => new AllaLia.Bill.Proxy.GoodsBasePageServiceProxy().GetVSFHeaderMust("Btype"));
         }
     }
 }

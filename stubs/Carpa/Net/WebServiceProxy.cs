@@ -165,6 +165,7 @@ namespace Carpa.Net
                 }
             }
             string text;
+            string status = (int)response.StatusCode + " " + response.StatusDescription;
             using (response)
             using (StreamReader reader = new StreamReader(response.GetResponseStream(), Encoding.UTF8))
             {
@@ -180,7 +181,7 @@ namespace Carpa.Net
             }
             if (reply == null)
             {
-                throw new WebException(url + ": " + (int)response.StatusCode + " " + response.StatusDescription);
+                throw new WebException(url + ": " + status);
             }
             JToken error = reply["error"];
             if (error != null && error.Type != JTokenType.Null)

@@ -69,10 +69,14 @@ namespace Carpa.Net
         {
             this.BeginCall(methodName, args, result =>
             {
-                if (onSuccess != null)
+                T value = (T)HashObject.ConvertTo(result, typeof(T));
+                return () =>
                 {
-                    onSuccess((T)HashObject.ConvertTo(result, typeof(T)));
-                }
+                    if (onSuccess != null)
+                    {
+                        onSuccess(value);
+                    }
+                };
             }, onFailed);
         }
 
@@ -83,7 +87,7 @@ namespace Carpa.Net
 
         protected void Invoke(string methodName, IHashObject args, WebServiceSucceedEventHandler onSuccess, WebServiceFailedEventHandler onFailed)
         {
-            this.BeginCall(methodName, args, result =>
+            this.BeginCall(methodName, args, result => () =>
             {
                 if (onSuccess != null)
                 {
@@ -93,37 +97,32 @@ namespace Carpa.Net
         }
 
         /// <summary>
-        /// Runs the call on a pool thread and hands its result (or error) to the call-backs on the caller's
-        /// synchronization context, where it has one (the UI thread), as the browser's client did.
+        /// Runs the call on a pool thread (with the reply's conversion, so that a reply of the wrong type fails the
+        /// call) and hands the result or the error to the call-backs on the caller's synchronization context, where
+        /// it has one (the UI thread), as the browser's client did.
         /// </summary>
-        private void BeginCall(string methodName, IHashObject args, Action<object> onResult, WebServiceFailedEventHandler onFailed)
+        private void BeginCall(string methodName, IHashObject args, Func<object, Action> onResult, WebServiceFailedEventHandler onFailed)
         {
             SynchronizationContext context = SynchronizationContext.Current;
             ThreadPool.QueueUserWorkItem(state =>
             {
-                object result = null;
-                Exception error = null;
+                SendOrPostCallback done;
                 try
                 {
-                    result = this.Call(methodName, args);
+                    Action succeeded = onResult(this.Call(methodName, args));
+                    done = s => succeeded();
                 }
                 catch (Exception e)
                 {
-                    error = e;
+                    done = s =>
+                    {
+                        WebServiceFailedEventHandler failed = onFailed ?? this.FailedCallback;
+                        if (failed != null)
+                        {
+                            failed(e);
+                        }
+                    };
                 }
-                SendOrPostCallback done = s =>
-                {
-                    if (error == null)
-                    {
-                        onResult(result);
-                        return;
-                    }
-                    WebServiceFailedEventHandler failed = onFailed ?? this.FailedCallback;
-                    if (failed != null)
-                    {
-                        failed(error);
-                    }
-                };
                 if (context != null)
                 {
                     context.Post(done, null);

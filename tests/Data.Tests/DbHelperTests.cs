@@ -60,6 +60,7 @@ namespace Data.Tests
                 Assert.Equal(1, db.ExecuteNonQuerySQL("insert into dbo.employee ([etypeid], fullname) values (@id, @name)"));
                 IHashObject row = db.SelectFirstRow("select [FullName] from dbo.employee where etypeid = 'T-ROLLBACK' and fullname = 'dbo.[x] ''q'''");
                 Assert.Equal("dbo.[x] 'q'", row.GetValue<string>("fullname"));
+                Assert.Equal("dbo.[x] 'q'", db.ExecuteScalerSQL("SELECT TOP 1 ISNULL(fullname, 'none') FROM dbo.employee WHERE etypeid = 'T-ROLLBACK' AND GETDATE() > '2000-01-01' ORDER BY etypeid"));
                 db.RollbackTransaction();
                 Assert.Equal(0, db.ExecuteIntSQL("select count(*) from employee where etypeid = 'T-ROLLBACK'"));
                 Assert.Null(db.SelectFirstRow("select * from employee where etypeid = 'T-ROLLBACK'"));

@@ -482,9 +482,22 @@ namespace Galbenia.Web.Script
         }
 
         /// <summary>
-        /// SQL Server's syntax that MySql writes otherwise: outside quoted text, the default
-        /// schema "dbo." is dropped (MySql has no schemas; "db.dbo.t" becomes "db.t") and [name]
-        /// becomes `name`.
+        /// SQL Server's spellings that MySql writes otherwise, replaced outside quoted text: the
+        /// default schema "dbo." is dropped (MySql has no schemas; "db.dbo.t" becomes "db.t").
+        /// </summary>
+        private static readonly string[,] mySqlWords =
+        {
+            { "dbo.", "" },
+            { "isnull(", "ifnull(" },
+            { "getdate()", "now()" }
+        };
+
+        private static readonly System.Text.RegularExpressions.Regex leadingTop = new System.Text.RegularExpressions.Regex(
+            @"^(\s*select\s+)top\s+(\d+)\s", System.Text.RegularExpressions.RegexOptions.IgnoreCase);
+
+        /// <summary>
+        /// The SQL Server text as MySql writes it: the words above, [name] as `name`, and a
+        /// single statement "select top n ..." as "select ... limit n".
         /// </summary>
         internal static string ToMySqlText(string sql)
         {
@@ -511,15 +524,30 @@ namespace Galbenia.Web.Script
                     i = end;
                     continue;
                 }
-                else if ((c == 'd' || c == 'D') && string.Compare(sql, i, "dbo.", 0, 4, StringComparison.OrdinalIgnoreCase) == 0
-                    && (i == 0 || !(char.IsLetterOrDigit(sql[i - 1]) || sql[i - 1] == '_' || sql[i - 1] == '@' || sql[i - 1] == '#')))
+                else if (i == 0 || !(char.IsLetterOrDigit(sql[i - 1]) || sql[i - 1] == '_' || sql[i - 1] == '@' || sql[i - 1] == '#'))
                 {
-                    i += 3;
-                    continue;
+                    int word = 0;
+                    while (word < mySqlWords.GetLength(0)
+                        && string.Compare(sql, i, mySqlWords[word, 0], 0, mySqlWords[word, 0].Length, StringComparison.OrdinalIgnoreCase) != 0)
+                    {
+                        word++;
+                    }
+                    if (word < mySqlWords.GetLength(0))
+                    {
+                        result.Append(mySqlWords[word, 1]);
+                        i += mySqlWords[word, 0].Length - 1;
+                        continue;
+                    }
                 }
                 result.Append(c);
             }
-            return result.ToString();
+            string text = result.ToString();
+            System.Text.RegularExpressions.Match top = leadingTop.Match(text);
+            if (top.Success && text.IndexOf(';') < 0)
+            {
+                text = top.Groups[1].Value + text.Substring(top.Length).TrimEnd() + " limit " + top.Groups[2].Value;
+            }
+            return text;
         }
 
         private string ReturnValueName

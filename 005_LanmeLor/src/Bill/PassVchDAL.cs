@@ -14,7 +14,7 @@ using Galbenia.Web.Script;
 namespace LanmeLor.Bill
 {
 
-    public class PassVchDAL
+    public partial class PassVchDAL
     {
         private const string RETURN_VALUE = "returnValue";
 

@@ -1,18 +1,25 @@
 using System;
 using System.Configuration;
 using System.Data.Common;
+using System.Data.SqlClient;
 
 namespace DBConfig.Helpers
 {
     /// <summary>
-    /// Connection helpers. The ADO.NET provider is the appSettings key "DbProvider" (an invariant
-    /// name registered in DbProviderFactories), System.Data.SqlClient when it is not set.
+    /// Connection helpers. The ADO.NET provider is the appSettings key "DbProvider" of this
+    /// program's configuration file (the provider's factory type), SqlClient when it is not set.
     /// </summary>
     public static class DBHelper
     {
         private static DbProviderFactory Factory
         {
-            get { return DbProviderFactories.GetFactory(ConfigurationManager.AppSettings["DbProvider"] ?? "System.Data.SqlClient"); }
+            get
+            {
+                var setting = ConfigurationManager.OpenExeConfiguration(typeof(DBHelper).Assembly.Location).AppSettings.Settings["DbProvider"];
+                if (setting == null)
+                    return SqlClientFactory.Instance;
+                return (DbProviderFactory)Type.GetType(setting.Value, true).GetField("Instance").GetValue(null);
+            }
         }
 
         public static string BuildConnectionString(string server, string database, string user, string pwd, int timeout)

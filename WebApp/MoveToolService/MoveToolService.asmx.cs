@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Data;
 using System.Data.Common;
 using System.Web.Configuration;
-using System.Web.Script.Serialization;
 using System.Web.Services;
 using Galbenia.Web.Script;
 using LanmeLor.Other;
@@ -12,7 +11,7 @@ namespace WebApp.MoveToolService
 {
     /// <summary>
     /// 基本信息搬移工具的服务端（015 MoveTool 的 SOAP 服务），数据访问经 LanmeLor.Other.MoveToolDAL。
-    /// 连接串 "MoveTool" 指向账套库所在服务器的主库（GraspcwZt 所在库）；按账套访问时换成账套库。
+    /// 连接串 "Master" 指向账套库所在服务器的主库（GraspcwZt 所在库）；按账套访问时换成账套库。
     /// </summary>
     [WebService(Namespace = "http://tempuri.org/")]
     [WebServiceBinding(ConformsTo = WsiProfiles.BasicProfile1_1)]
@@ -37,7 +36,7 @@ namespace WebApp.MoveToolService
 
         private static string MasterConnectionString
         {
-            get { return WebConfigurationManager.OpenWebConfiguration("~/MoveToolService").ConnectionStrings.ConnectionStrings["MoveTool"].ConnectionString; }
+            get { return WebConfigurationManager.ConnectionStrings["Master"].ConnectionString; }
         }
 
         /// <summary>
@@ -59,17 +58,9 @@ namespace WebApp.MoveToolService
             return basicType;
         }
 
-        private static string ToJson(DataTable table)
+        private static string ToJson(object value)
         {
-            var rows = new List<Dictionary<string, object>>();
-            foreach (DataRow row in table.Rows)
-            {
-                var item = new Dictionary<string, object>();
-                foreach (DataColumn column in table.Columns)
-                    item[column.ColumnName] = row.IsNull(column) ? null : row[column];
-                rows.Add(item);
-            }
-            return new JavaScriptSerializer { MaxJsonLength = int.MaxValue }.Serialize(rows);
+            return Galbenia.Web.Ajax.JavaScriptSerializer.CreateInstance().Serialize(value);
         }
 
         [WebMethod]
@@ -107,10 +98,7 @@ namespace WebApp.MoveToolService
         [WebMethod]
         public string QueryProfile(string dogno)
         {
-            var rows = new List<IDictionary<string, object>>();
-            foreach (IHashObject item in dal.QueryProfile(MasterConnectionString, string.Empty))
-                rows.Add(new Dictionary<string, object>(item));
-            return new JavaScriptSerializer().Serialize(rows);
+            return ToJson(dal.QueryProfile(MasterConnectionString, string.Empty));
         }
 
         /// <summary>

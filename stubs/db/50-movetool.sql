@@ -12,6 +12,12 @@ ALTER TABLE GraspcwZt
   ADD COLUMN IF NOT EXISTS IISName VARCHAR(128) NOT NULL DEFAULT '',
   ADD COLUMN IF NOT EXISTS DogNo VARCHAR(50) NOT NULL DEFAULT '';
 
+-- SQL Server's master database as the account-set list reads it (master.dbo.graspcwzt joined with
+-- master.dbo.sysdatabases): views onto this database's GraspcwZt and the server's databases.
+CREATE DATABASE IF NOT EXISTS master;
+EXECUTE IMMEDIATE CONCAT('CREATE OR REPLACE VIEW master.graspcwzt AS SELECT * FROM `', DATABASE(), '`.GraspcwZt');
+CREATE OR REPLACE VIEW master.sysdatabases AS SELECT SCHEMA_NAME AS name FROM information_schema.SCHEMATA;
+
 CREATE TABLE IF NOT EXISTS CloudIIS (IISName VARCHAR(128) NOT NULL PRIMARY KEY);
 
 CREATE TABLE IF NOT EXISTS loginuser (etypeid VARCHAR(50) NOT NULL PRIMARY KEY);

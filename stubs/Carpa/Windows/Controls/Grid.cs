@@ -82,6 +82,8 @@ namespace Carpa.Windows.Controls
         }
 
         public new double? Width { get; set; }
+        public int DisplayIndex { get; set; }
+        public bool ConfigVisible { get; set; }
         public bool IsReadOnly { get; set; }
         public bool DesignVisible { get; set; }
         public bool ReportVisible { get; set; }
@@ -90,7 +92,31 @@ namespace Carpa.Windows.Controls
         public bool AllowSummary { get; set; }
         public bool AllowDisplayNumberFormat { get; set; }
         public string ReplaceText { get; set; }
-        public string DataType { get; set; }
+        public DataType DataType { get; set; }
+        public DataFilterType FilterType { get; set; }
+        public string Footer { get; set; }
+
+        /// <summary>The column's sum over the grid's rows (null when the column has no grid).</summary>
+        public decimal? SummaryValue
+        {
+            get
+            {
+                if (this.OwningGrid == null)
+                {
+                    return null;
+                }
+                decimal sum = 0m;
+                foreach (IHashObject row in this.OwningGrid.DataSource)
+                {
+                    decimal value;
+                    if (row != null && decimal.TryParse(Convert.ToString(row[this.DataField], System.Globalization.CultureInfo.InvariantCulture), System.Globalization.NumberStyles.Any, System.Globalization.CultureInfo.InvariantCulture, out value))
+                    {
+                        sum += value;
+                    }
+                }
+                return sum;
+            }
+        }
         public ColumnSortOrder SortOrder { get; set; }
         public ColumnSummaryKind SummaryKind { get; set; }
         public DataGrid OwningGrid { get; set; }
@@ -194,6 +220,7 @@ namespace Carpa.Windows.Controls
 
     public class NumberColumn : Column
     {
+        public bool IsUpperCase { get; set; }
         public int DecimalDigits { get; set; }
         public int DecimalPrecision { get; set; }
         public int DecimalScale { get; set; }
@@ -210,6 +237,7 @@ namespace Carpa.Windows.Controls
         public NumberType NumberType { get; set; }
         public NumberRoundMode RoundMode { get; set; }
         public XWNumberFormat NumberFormat { get; set; }
+        public int DecimalDigits { get; set; }
 
         protected override string DoGetDisplayText(object value)
         {
@@ -260,6 +288,8 @@ namespace Carpa.Windows.Controls
         public bool AllowDistributing { get; set; }
         public bool AllowGrouping { get; set; }
         public string ExpandDataField { get; set; }
+        public bool AllowBaseInfoFilter { get; set; }
+        public bool OnlyExpandVisible { get; set; }
     }
 
     public class XWSelectorColumn : Column
@@ -320,6 +350,35 @@ namespace Carpa.Windows.Controls
     /// <summary>The pager of a grid: the server-side data source it pages through.</summary>
     public class GridPager
     {
+        public GridPager()
+        {
+            this.PageSize = 20;
+        }
+
+        public int PageSize { get; set; }
+        public int PageIndex { get; set; }
+
+        public void Refresh()
+        {
+            this.RefreshState(new HashObject());
+        }
+
+        public void RefreshPage(int pageIndex, Action callback)
+        {
+            this.RefreshPage(new HashObject(), pageIndex, callback);
+        }
+
+        /// <summary>Moves to the page given, then calls back.</summary>
+        public void RefreshPage(IHashObject pageParams, int pageIndex, Action callback)
+        {
+            this.PageIndex = pageIndex;
+            this.RefreshState(pageParams);
+            if (callback != null)
+            {
+                callback();
+            }
+        }
+
         public event EventHandler<PagerRefreshEventArgs> StateRefreshing;
 
         /// <summary>Asks the server side of the grid to refresh with the command given.</summary>
@@ -345,6 +404,7 @@ namespace Carpa.Windows.Controls
     public class DataGrid : Control
     {
         private readonly ColumnCollection columns;
+        private readonly GridPager pager = new GridPager();
         private HashObjectList rows = new HashObjectList();
         private int selectedRowIndex = -1;
 
@@ -359,23 +419,73 @@ namespace Carpa.Windows.Controls
         }
 
         public bool IsReadOnly { get; set; }
+        public int DefaultRowCount { get; set; }
+
+        public GridPager Pager { get { return this.pager; } }
+
+        public event EventHandler AfterDataBind;
+        public event EventHandler<DataGridRowRenderingEventArgs> RowRendering;
+        public event EventHandler RowDoubleClick;
+        public event EventHandler<DataGridRowKeyDownEventArgs> RowKeyDown;
+        public event EventHandler<DataGridRowToggleExpandedEventArgs> RowToggleExpanded;
+
+        /// <summary>Asks the RowRendering handlers how the row of that index is drawn.</summary>
+        public DataGridRowRenderingEventArgs RenderRow(int rowIndex)
+        {
+            DataGridRowRenderingEventArgs e = new DataGridRowRenderingEventArgs { RowIndex = rowIndex, RowData = this.GetRowData(rowIndex) };
+            if (this.RowRendering != null)
+            {
+                this.RowRendering(this, e);
+            }
+            return e;
+        }
+
+        /// <summary>The user double-clicks the row of that index.</summary>
+        public void DoubleClickRow(int rowIndex)
+        {
+            this.SelectedRowIndex = rowIndex;
+            if (this.RowDoubleClick != null)
+            {
+                this.RowDoubleClick(this, EventArgs.Empty);
+            }
+        }
+
+        public void PressRowKey(DataGridRowKeyDownEventArgs e)
+        {
+            if (this.RowKeyDown != null)
+            {
+                this.RowKeyDown(this, e);
+            }
+        }
 
         /// <summary>The rows: any list of hash objects.</summary>
-        public object DataSource
+        public IList DataSource
         {
             get { return this.rows; }
             set
             {
-                this.rows = new HashObjectList();
-                IEnumerable list = value as IEnumerable;
-                if (list != null)
+                this.unfilteredRows = null;
+                this.SetRows(value);
+            }
+        }
+
+        /// <summary>All rows while a filter hides some of them (null when none does).</summary>
+        protected HashObjectList unfilteredRows;
+
+        protected void SetRows(IList value)
+        {
+            this.rows = new HashObjectList();
+            if (value != null)
+            {
+                foreach (object item in value)
                 {
-                    foreach (object item in list)
-                    {
-                        this.rows.Add(item as IHashObject);
-                    }
+                    this.rows.Add(item as IHashObject);
                 }
-                this.selectedRowIndex = this.rows.Count > 0 ? 0 : -1;
+            }
+            this.selectedRowIndex = this.rows.Count > 0 ? 0 : -1;
+            if (this.AfterDataBind != null)
+            {
+                this.AfterDataBind(this, EventArgs.Empty);
             }
         }
 
@@ -438,7 +548,7 @@ namespace Carpa.Windows.Controls
             this.columns.Insert(index < 0 ? this.columns.Count : index + 1, newColumn);
         }
 
-        public void Refresh(object dataSource)
+        public void Refresh(IList dataSource)
         {
             this.DataSource = dataSource;
         }
@@ -509,6 +619,16 @@ namespace Carpa.Windows.Controls
 
         protected virtual void DoRowToggleExpanded(DataGridRowToggleExpandedEventArgs e)
         {
+            if (this.RowToggleExpanded != null)
+            {
+                this.RowToggleExpanded(this, e);
+            }
+        }
+
+        /// <summary>The user expands or collapses a row of a tree grid.</summary>
+        public void ToggleRow(DataGridRowToggleExpandedEventArgs e)
+        {
+            this.DoRowToggleExpanded(e);
         }
     }
 
@@ -523,16 +643,72 @@ namespace Carpa.Windows.Controls
 
     public class XWGrid : DataGrid
     {
-        private readonly GridPager pager = new GridPager();
-
         public XWGrid()
         {
             this.AllowDorneLix = true;
             this.AllowExport = true;
+            this.AllowExpression = true;
         }
 
-        public string ConfigID { get; set; }
-        public GridPager Pager { get { return this.pager; } }
+        public int ConfigID { get; set; }
+        public bool AllowLocate { get; set; }
+        public bool AllowCopyCellText { get; set; }
+        public bool AllowDisplayNumberFormat { get; set; }
+        public bool AllowDistributingReport { get; set; }
+        public bool AllowCustomization { get; set; }
+        public bool AllowFilter { get; set; }
+        public bool FocusCurrentCellWhenUpKeyDowm { get; set; }
+
+        /// <summary>The page parameter that holds the parent id of a layered grid.</summary>
+        public string ParentIdParam { get; set; }
+
+        /// <summary>The last filter applied by FilterEx, in its hash form (null when none).</summary>
+        public IHashObject LastExFilter { get; private set; }
+
+        /// <summary>Shows only the rows the filter passes; the default root shows all rows again.</summary>
+        public void FilterEx(GridFilterTreeNode filter)
+        {
+            if (this.unfilteredRows == null)
+            {
+                this.unfilteredRows = this.SaveData();
+            }
+            HashObjectList rows = new HashObjectList();
+            foreach (IHashObject row in this.unfilteredRows)
+            {
+                if (filter.Match(row))
+                {
+                    rows.Add(row);
+                }
+            }
+            bool all = filter == GridFilterTreeNode.DefaultRootInstance;
+            this.LastExFilter = all ? null : filter.Data;
+            HashObjectList unfiltered = all ? null : this.unfilteredRows;
+            this.SetRows(rows);
+            this.unfilteredRows = unfiltered;
+        }
+        public bool AllowExpression { get; set; }
+        public bool NeedRowIndex { get; set; }
+
+        /// <summary>The column whose cell has the focus.</summary>
+        public Column FocusedColumn { get; set; }
+
+        /// <summary>Enter on a row: the handlers may cancel the move to the next cell.</summary>
+        public event EventHandler<System.ComponentModel.CancelEventArgs> RowEnterPress;
+
+        public void FocusSelectedRowColumn(string columnName)
+        {
+            this.FocusedColumn = this.FindColumn(columnName);
+        }
+
+        public bool DoRowEnterPress()
+        {
+            System.ComponentModel.CancelEventArgs e = new System.ComponentModel.CancelEventArgs();
+            if (this.RowEnterPress != null)
+            {
+                this.RowEnterPress(this, e);
+            }
+            return !e.Cancel;
+        }
         public XWGridState XWGridState { get; set; }
         public bool AllowCollapse { get; set; }
         public bool AllowGrouping { get; set; }
@@ -653,6 +829,7 @@ namespace Carpa.Windows.Controls
     public class TreeNode
     {
         public string Text { get; set; }
+        public string Icon { get; set; }
         public object Data { get; set; }
         public bool IsExpanded { get; set; }
         public bool IsChecked { get; set; }
@@ -689,6 +866,13 @@ namespace Carpa.Windows.Controls
             set { this.dataSource = value; }
         }
 
+        /// <summary>The root nodes.</summary>
+        public TreeNodeCollection ChildNodes
+        {
+            get { return this.dataSource; }
+        }
+
+        public event EventHandler SelectionChanged;
         public event EventHandler TreeNodeClick;
         public event EventHandler TreeNodeDoubleClick;
         public event EventHandler<TreeNodeToggleExpandedEventArgs> TreeNodeToggleExpanded;
@@ -696,7 +880,12 @@ namespace Carpa.Windows.Controls
         /// <summary>The user clicks a node.</summary>
         public void ClickNode(TreeNode node)
         {
+            bool changed = this.SelectedNode != node;
             this.SelectedNode = node;
+            if (changed && this.SelectionChanged != null)
+            {
+                this.SelectionChanged(this, EventArgs.Empty);
+            }
             if (this.TreeNodeClick != null)
             {
                 this.TreeNodeClick(this, EventArgs.Empty);

@@ -167,7 +167,7 @@ namespace Carpa.Windows.Controls.DorneLix.UI
 
         public bool IsResetVisible()
         {
-            return this.grid.ConfigID != null;
+            return this.grid.ConfigID != 0;
         }
 
         public void ResetGrid()

@@ -24,7 +24,7 @@ namespace Client.Tests
             Assert.IsType<GraspControlTagLibrary>(library);
             Assert.Equal(typeof(GraspTextEdit), library.GetTag("GraspTextEdit").Type);
             TagInfo grid = library.GetTag("GraspGrid");
-            Assert.Equal(typeof(GraspGrid), grid.Type);
+            Assert.Equal("PeldaRa.GraspGrid", grid.Type.FullName);
             Assert.Equal("PagerDataSource", grid.ServerContextPropName);
             Assert.True(grid.IsUIObjectContainer);
         }

@@ -18,6 +18,17 @@ namespace Client.Tests
         }
 
         [Fact]
+        public void TextEditCutsTextOverItsByteLength()
+        {
+            // A character above 128 counts two against MaxLength.
+            GraspTextEdit edit = new GraspTextEdit { MaxLength = 5 };
+            edit.Text = "中文ab";
+            Assert.Equal("中文a", edit.Text);
+            edit.Text = "abcde";
+            Assert.Equal("abcde", edit.Text);
+        }
+
+        [Fact]
         public void TagLibraryOfThePrefixRegistersTheControls()
         {
             TagLibrary library = TagLibrary.GetLibrary("PeldaRa");

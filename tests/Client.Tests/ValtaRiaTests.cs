@@ -27,6 +27,44 @@ namespace Client.Tests
         }
 
         [Fact]
+        public void QuantitySplitsOverTheProductsUnits()
+        {
+            // A box (unit 2) holds 6 pieces, a case (unit 3) 24.
+            XWClientBaseInfoCache.Put("ptype", "qtymix", new HashObject(new object[] { "unit1", "个", "unit2", "盒", "unit3", "箱", "uassrate1", 6, "uassrate2", 24 }));
+            CalculateHandler.GridRowData data = new CalculateHandler.GridRowData { ptypeid = "qtymix", qty = 2, unit = 1 };
+            CalculateHandler.ToQtyMix(data);
+            Assert.Equal("12", data.baseqty);
+            Assert.Equal("2", data.secqty1);
+            Assert.Equal("2盒", data.mixqty);
+            data.qty = 31;
+            data.unit = 0;
+            CalculateHandler.ToQtyMix(data);
+            Assert.Equal("1箱1盒1个", data.mixqty);
+            Assert.Equal("1", data.secqty2);
+        }
+
+        [Fact]
+        public void OperatorRightsAreReadByOperation()
+        {
+            try
+            {
+                // Right 1 (a bill): view and add granted, post and print not.
+                new UserInfo().SetData(new HashObject(new object[] { "etypeid", "00002", "lim", "1100" }));
+                ValtaRia.Common.LimitUtils.ALimit.Clear();
+                ValtaRia.Common.LimitUtils.ALimit.Add(new HashObject(new object[] { "limitID", 1, "limitPageNo", 1, "limitName", "进货单" }));
+                Assert.True(ValtaRia.Common.LimitUtils.Limit(1, OperatorLimit.opeView, 1));
+                Assert.True(ValtaRia.Common.LimitUtils.Limit(1, OperatorLimit.opeAdd, 1));
+                Assert.False(ValtaRia.Common.LimitUtils.Limit(1, OperatorLimit.opePrint));
+                UIErrorException e = Assert.Throws<UIErrorException>(() => ValtaRia.Common.LimitUtils.Limit(1, OperatorLimit.opeMod, 1));
+                Assert.Equal("您没有“进货单【过账】”权限！", e.Message);
+            }
+            finally
+            {
+                ValtaRia.Common.LimitUtils.ALimit.Clear();
+            }
+        }
+
+        [Fact]
         public void ClientDocumentKindsClassifyAsTheServersCodes()
         {
             // SaleOrder is the client's name of the server's sales order (8), SaleOut of its sale (11).

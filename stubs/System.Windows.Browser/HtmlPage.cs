@@ -1,9 +1,8 @@
 // Stand-in for Silverlight's browser bridge System.Windows.Browser: the page that hosts the client. There is no browser
-// here: CreateInstance finds no ActiveX object (as in a browser where the control is not installed) unless a test
-// registered a factory for its ProgID, and Navigate records the address the page was sent to.
+// here: CreateInstance finds no ActiveX object (as in a browser where the control is not installed), and Navigate
+// goes nowhere.
 namespace System.Windows.Browser
 {
-    using System.Collections.Generic;
 
     public class ScriptObject
     {
@@ -16,36 +15,14 @@ namespace System.Windows.Browser
 
     public class HtmlWindow : ScriptObject
     {
-        private readonly Dictionary<string, Func<ScriptObject>> activeXObjects = new Dictionary<string, Func<ScriptObject>>();
-
-        /// <summary>The addresses the page was sent to, oldest first.</summary>
-        public IList<string> Navigated { get; } = new List<string>();
-
-        /// <summary>Makes new ActiveXObject(progId) give what the factory returns.</summary>
-        public void RegisterActiveXObject(string progId, Func<ScriptObject> factory)
-        {
-            this.activeXObjects[progId] = factory;
-        }
-
-        /// <summary>new typeName(args) in the page's script: only "ActiveXObject" with a registered ProgID gives an object.</summary>
+        /// <summary>new typeName(args) in the page's script: no ActiveX object is installed here.</summary>
         public ScriptObject CreateInstance(string typeName, params object[] args)
         {
-            Func<ScriptObject> factory;
-            if (typeName == "ActiveXObject" && args.Length > 0 && this.activeXObjects.TryGetValue(Convert.ToString(args[0]), out factory))
-            {
-                return factory();
-            }
             throw new InvalidOperationException("Automation server can't create object: " + (args.Length > 0 ? args[0] : typeName));
         }
 
         public void Navigate(Uri navigateToUri, string target)
         {
-            this.Navigated.Add(navigateToUri.ToString());
-        }
-
-        public void Navigate(Uri navigateToUri)
-        {
-            this.Navigate(navigateToUri, "_self");
         }
     }
 

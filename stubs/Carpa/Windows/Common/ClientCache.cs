@@ -34,34 +34,6 @@ namespace Carpa.Windows.Common
             consumer.SetData(new ClientCacheServiceProxy().GetData(GetCacheName(consumer.GetType())));
         }
 
-        /// <summary>Loads every client cache consumer of the assemblies given (the client's parts).</summary>
-        public static IList<IClientCacheConsumer> LoadAll(params Assembly[] assemblies)
-        {
-            List<IClientCacheConsumer> consumers = new List<IClientCacheConsumer>();
-            foreach (Assembly assembly in assemblies)
-            {
-                Type[] types;
-                try
-                {
-                    types = assembly.GetTypes();
-                }
-                catch (ReflectionTypeLoadException e)
-                {
-                    types = e.Types;
-                }
-                foreach (Type type in types)
-                {
-                    if (type != null && typeof(IClientCacheConsumer).IsAssignableFrom(type) && !type.IsAbstract && GetCacheName(type) != null)
-                    {
-                        IClientCacheConsumer consumer = (IClientCacheConsumer)Activator.CreateInstance(type);
-                        Load(consumer);
-                        consumers.Add(consumer);
-                    }
-                }
-            }
-            return consumers;
-        }
-
         private class ClientCacheServiceProxy : WebServiceProxy
         {
             public ClientCacheServiceProxy()

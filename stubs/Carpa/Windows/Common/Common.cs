@@ -18,13 +18,10 @@ namespace Carpa.Windows.Common
     /// <summary>Raised by UIUtils.CheckError/CheckAlert: the message stops the running job and is shown to the user.</summary>
     public class UIErrorException : Exception
     {
-        public UIErrorException(string message, bool isAlert)
+        public UIErrorException(string message)
             : base(message)
         {
-            this.IsAlert = isAlert;
         }
-
-        public bool IsAlert { get; private set; }
     }
 
     public static class UIUtils
@@ -50,7 +47,7 @@ namespace Carpa.Windows.Common
         {
             if (condition)
             {
-                throw new UIErrorException(message, false);
+                throw new UIErrorException(message);
             }
         }
 
@@ -58,7 +55,7 @@ namespace Carpa.Windows.Common
         {
             if (condition)
             {
-                throw new UIErrorException(message, true);
+                throw new UIErrorException(message);
             }
         }
 
@@ -80,30 +77,16 @@ namespace Carpa.Windows.Common
         }
     }
 
+    /// <summary>The client's message box; there is no screen here to show it on.</summary>
     public static class MessageBox
     {
-        private static readonly List<string> shown = new List<string>();
-
-        /// <summary>The messages shown so far, oldest first.</summary>
-        public static IList<string> Shown
-        {
-            get { return shown; }
-        }
-
         public static void Show(string message)
         {
-            shown.Add(message);
-        }
-
-        public static void Show(string message, string caption)
-        {
-            shown.Add(message);
         }
 
         /// <summary>Shows the message; closed is called once the user closes the box.</summary>
         public static void Show(string message, Action closed)
         {
-            shown.Add(message);
             if (closed != null)
             {
                 closed();
@@ -129,7 +112,6 @@ namespace Carpa.Windows.Common
     {
         public static bool IsAltKeyDown { get; set; }
         public static bool IsControlKeyDown { get; set; }
-        public static bool IsShiftKeyDown { get; set; }
     }
 
     public static class ClientSettings

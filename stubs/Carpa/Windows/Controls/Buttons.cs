@@ -68,12 +68,10 @@ namespace Carpa.Windows.Controls
 
     public class ImageButton : Button
     {
-        public string ImageSource { get; set; }
     }
 
     public class XWMenuButton : Button
     {
-        public string DropDownMenu { get; set; }
     }
 
     public class XWNextLayerButton : Button
@@ -97,14 +95,6 @@ namespace Carpa.Windows.Controls
     {
         public Shortcut Shortcut { get; set; }
         public event EventHandler Execute;
-
-        public void DoExecute()
-        {
-            if (this.Execute != null)
-            {
-                this.Execute(this, EventArgs.Empty);
-            }
-        }
     }
 
     /// <summary>Silverlight's item collection of a menu: a WPF ItemCollection, made when first used.</summary>
@@ -160,14 +150,6 @@ namespace Carpa.Windows.Controls
         public void PopupAt(Point point)
         {
             this.IsVisible = true;
-        }
-
-        protected void RaiseItemIsVisibleChanged(MenuItem item)
-        {
-            if (this.ItemIsVisibleChanged != null)
-            {
-                this.ItemIsVisibleChanged(this, new MenuItemIsVisibleChangedEventArgs(item));
-            }
         }
     }
 

@@ -25,7 +25,7 @@ namespace Carpa.Windows.Controls
 
     public class Control : FrameworkElement, IControl
     {
-        private Delegate loaded, mouseMove, mouseLeave, lostFocus, gotFocus;
+        private Delegate loaded, mouseMove, mouseLeave, lostFocus;
         private object margin, visibility;
         private bool isVisible = true;
         private bool isEnabled = true;
@@ -77,8 +77,6 @@ namespace Carpa.Windows.Controls
 
         public bool IsInitialized { get; private set; }
 
-        public bool IsFocused { get; private set; }
-
         public Dispatcher Dispatcher
         {
             get { return Dispatcher.CurrentDispatcher; }
@@ -106,12 +104,6 @@ namespace Carpa.Windows.Controls
         {
             add { this.lostFocus = Delegate.Combine(this.lostFocus, value); }
             remove { this.lostFocus = Delegate.Remove(this.lostFocus, value); }
-        }
-
-        public event RoutedEventHandler GotFocus
-        {
-            add { this.gotFocus = Delegate.Combine(this.gotFocus, value); }
-            remove { this.gotFocus = Delegate.Remove(this.gotFocus, value); }
         }
 
         /// <summary>Runs the control's one-time set-up (the page loader calls it once the form's controls exist).</summary>
@@ -147,11 +139,6 @@ namespace Carpa.Windows.Controls
             {
                 return false;
             }
-            this.IsFocused = true;
-            if (this.gotFocus != null)
-            {
-                this.gotFocus.DynamicInvoke(this, null);
-            }
             this.DoGotFocus(null);
             return true;
         }
@@ -181,7 +168,6 @@ namespace Carpa.Windows.Controls
 
         protected virtual void OnLostFocus(RoutedEventArgs e)
         {
-            this.IsFocused = false;
             this.DoLostFocus(e);
             if (this.lostFocus != null)
             {

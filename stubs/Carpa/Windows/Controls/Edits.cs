@@ -32,7 +32,6 @@ namespace Carpa.Windows.Controls
         }
 
         public int SelectionStart { get; set; }
-        public int SelectionLength { get; set; }
     }
 
     public class LabelBase : Control
@@ -76,17 +75,6 @@ namespace Carpa.Windows.Controls
             {
                 this.Change(this, EventArgs.Empty);
             }
-        }
-
-        /// <summary>Enter in the editor: the handlers may cancel the move to the next control.</summary>
-        public bool DoEnterPress()
-        {
-            EnterPressEventArgs e = new EnterPressEventArgs();
-            if (this.EnterPress != null)
-            {
-                this.EnterPress(this, e);
-            }
-            return !e.Cancel;
         }
 
         /// <summary>Runs the Validate handlers; the first that fails stops the job with its message.</summary>
@@ -158,19 +146,6 @@ namespace Carpa.Windows.Controls
         {
         }
 
-        /// <summary>Types a character: DoKeyPress may refuse it; else it goes into the text.</summary>
-        public void TypeChar(char c)
-        {
-            KeyPressEventArgs e = new KeyPressEventArgs(c);
-            this.DoKeyPress(e);
-            if (!e.Handled)
-            {
-                this.textBox.Text = this.textBox.Text + c;
-                this.DoTextChanged();
-                this.DoChange();
-            }
-        }
-
         public void DisableInputMethod()
         {
         }
@@ -190,7 +165,6 @@ namespace Carpa.Windows.Controls
 
     public class ButtonEdit : TextEditBase
     {
-        public event EventHandler ButtonClick;
     }
 
     public class NumberEdit : TextEditBase
@@ -345,7 +319,6 @@ namespace Carpa.Windows.Controls
 
         /// <summary>Raised with the selector's form as sender, before it pops up.</summary>
         public event EventHandler BeforePopup;
-        public event EventHandler<SelectorSelectedEventArgs> SelectorSelected;
 
         public SelectorInfo Selector
         {
@@ -358,18 +331,6 @@ namespace Carpa.Windows.Controls
 
         protected virtual void DoSelectorSelected(SelectorSelectedEventArgs e)
         {
-            if (this.SelectorSelected != null)
-            {
-                this.SelectorSelected(this, e);
-            }
-        }
-
-        protected void RaiseBeforePopup(Form form)
-        {
-            if (this.BeforePopup != null)
-            {
-                this.BeforePopup(form, EventArgs.Empty);
-            }
         }
     }
 
@@ -394,12 +355,10 @@ namespace Carpa.Windows.Controls
 
         /// <summary>The caption beside the box.</summary>
         public new string Text { get; set; }
-        public event EventHandler Click;
     }
 
     public class RadioButton : CheckBox
     {
-        public string GroupName { get; set; }
     }
 
     public class RadioButtonList : EditBase
@@ -448,6 +407,5 @@ namespace Carpa.Windows.Controls
 
     public class Image : Control
     {
-        public string Source { get; set; }
     }
 }

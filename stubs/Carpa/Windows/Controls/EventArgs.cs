@@ -154,12 +154,6 @@ namespace Carpa.Windows.Controls
 
         public IHashObjectList List { get; set; }
 
-        /// <summary>The fields added: "caption", "field", "visible".</summary>
-        public IHashObjectList DetailFields
-        {
-            get { return this.detailFields; }
-        }
-
         public void AddDetailField(string caption, string field, bool visible)
         {
             this.detailFields.Add(new HashObject(new object[] { "caption", caption, "field", field, "visible", visible }));

@@ -143,12 +143,6 @@ namespace Carpa.Windows.Controls
             get { return this.controls; }
         }
 
-        /// <summary>True while the form is shown.</summary>
-        public bool IsShown { get; private set; }
-
-        /// <summary>True once the user confirmed the form (DoOk) and no Ok handler cancelled it.</summary>
-        public bool IsOk { get; private set; }
-
         public event EventHandler Loading;
 
         /// <summary>Raised once the form is shown.</summary>
@@ -225,8 +219,6 @@ namespace Carpa.Windows.Controls
 
         public void Show()
         {
-            this.IsShown = true;
-            this.IsOk = false;
             PageManager.MDIForms.Add(this);
             if (this.Loading != null)
             {
@@ -257,7 +249,6 @@ namespace Carpa.Windows.Controls
             }
             if (!e.Cancel)
             {
-                this.IsOk = true;
                 this.Close();
             }
         }
@@ -313,7 +304,6 @@ namespace Carpa.Windows.Controls
             {
                 return;
             }
-            this.IsShown = false;
             this.IsModal = false;
             PageManager.MDIForms.Remove(this);
             if (this.Closed != null)

@@ -11,8 +11,6 @@ namespace Carpa.Windows.Controls
 
     public class DataGridRow
     {
-        public int Index { get; set; }
-        public object DataContext { get; set; }
     }
 
     public class DataGridCell
@@ -139,19 +137,6 @@ namespace Carpa.Windows.Controls
         }
 
         public event EventHandler<ColumnGetDisplayTextEventArgs> GetDisplayText;
-
-        /// <summary>The text shown for a cell's value.</summary>
-        public string GetCellText(object value)
-        {
-            string text = this.DoGetDisplayText(value);
-            if (this.GetDisplayText != null)
-            {
-                ColumnGetDisplayTextEventArgs e = new ColumnGetDisplayTextEventArgs(value, text);
-                this.GetDisplayText(this, e);
-                text = e.Text;
-            }
-            return text;
-        }
 
         protected virtual string DoGetDisplayText(object value)
         {
@@ -379,26 +364,10 @@ namespace Carpa.Windows.Controls
             }
         }
 
-        public event EventHandler<PagerRefreshEventArgs> StateRefreshing;
-
-        /// <summary>Asks the server side of the grid to refresh with the command given.</summary>
+        /// <summary>Asks the server side of the grid (its pager data source) to refresh with the command given; no page is served here.</summary>
         public void RefreshState(IHashObject args)
         {
-            if (this.StateRefreshing != null)
-            {
-                this.StateRefreshing(this, new PagerRefreshEventArgs(args));
-            }
         }
-    }
-
-    public class PagerRefreshEventArgs : EventArgs
-    {
-        public PagerRefreshEventArgs(IHashObject args)
-        {
-            this.Args = args;
-        }
-
-        public IHashObject Args { get; private set; }
     }
 
     public class DataGrid : Control
@@ -428,35 +397,6 @@ namespace Carpa.Windows.Controls
         public event EventHandler RowDoubleClick;
         public event EventHandler<DataGridRowKeyDownEventArgs> RowKeyDown;
         public event EventHandler<DataGridRowToggleExpandedEventArgs> RowToggleExpanded;
-
-        /// <summary>Asks the RowRendering handlers how the row of that index is drawn.</summary>
-        public DataGridRowRenderingEventArgs RenderRow(int rowIndex)
-        {
-            DataGridRowRenderingEventArgs e = new DataGridRowRenderingEventArgs { RowIndex = rowIndex, RowData = this.GetRowData(rowIndex) };
-            if (this.RowRendering != null)
-            {
-                this.RowRendering(this, e);
-            }
-            return e;
-        }
-
-        /// <summary>The user double-clicks the row of that index.</summary>
-        public void DoubleClickRow(int rowIndex)
-        {
-            this.SelectedRowIndex = rowIndex;
-            if (this.RowDoubleClick != null)
-            {
-                this.RowDoubleClick(this, EventArgs.Empty);
-            }
-        }
-
-        public void PressRowKey(DataGridRowKeyDownEventArgs e)
-        {
-            if (this.RowKeyDown != null)
-            {
-                this.RowKeyDown(this, e);
-            }
-        }
 
         /// <summary>The rows: any list of hash objects.</summary>
         public IList DataSource
@@ -561,34 +501,9 @@ namespace Carpa.Windows.Controls
             return list;
         }
 
-        public void AppendRowData(IHashObject rowData)
-        {
-            this.rows.Add(rowData);
-        }
-
         public void InsertRowAt(int rowIndex)
         {
             this.rows.Insert(rowIndex, new HashObject());
-        }
-
-        public void InsertRowData(int rowIndex, IHashObject rowData)
-        {
-            this.rows.Insert(rowIndex, rowData);
-        }
-
-        public void RemoveRowAt(int rowIndex)
-        {
-            this.rows.RemoveAt(rowIndex);
-            if (this.selectedRowIndex >= this.rows.Count)
-            {
-                this.selectedRowIndex = this.rows.Count - 1;
-            }
-        }
-
-        public void ClearRows()
-        {
-            this.rows.Clear();
-            this.selectedRowIndex = -1;
         }
 
         public void ModifyRowData(int rowIndex, IHashObject rowData)
@@ -623,12 +538,6 @@ namespace Carpa.Windows.Controls
             {
                 this.RowToggleExpanded(this, e);
             }
-        }
-
-        /// <summary>The user expands or collapses a row of a tree grid.</summary>
-        public void ToggleRow(DataGridRowToggleExpandedEventArgs e)
-        {
-            this.DoRowToggleExpanded(e);
         }
     }
 
@@ -699,16 +608,6 @@ namespace Carpa.Windows.Controls
         {
             this.FocusedColumn = this.FindColumn(columnName);
         }
-
-        public bool DoRowEnterPress()
-        {
-            System.ComponentModel.CancelEventArgs e = new System.ComponentModel.CancelEventArgs();
-            if (this.RowEnterPress != null)
-            {
-                this.RowEnterPress(this, e);
-            }
-            return !e.Cancel;
-        }
         public XWGridState XWGridState { get; set; }
         public bool AllowCollapse { get; set; }
         public bool AllowGrouping { get; set; }
@@ -722,15 +621,12 @@ namespace Carpa.Windows.Controls
         public event EventHandler<XWGridPopopMenuEventArgs> PopopMenuLoading;
         public event EventHandler<XWGridPopopMenuEventArgs> PopopMenuLoaded;
         public event EventHandler<DataGridContextMenuEventArgs> ContextMenu;
-        public event EventHandler<ColumnChangeEventArgs> ColumnChange;
 
         /// <summary>Moves a layered (tree) grid to the layer under the id given.</summary>
         public void GotoLayer(string id)
         {
-            this.CurrentLayer = id;
+            this.Pager.RefreshState(new HashObject(new object[] { "Command", "GotoLayer", "Data", id }));
         }
-
-        public string CurrentLayer { get; private set; }
 
         public void SaveConfig()
         {
@@ -809,16 +705,6 @@ namespace Carpa.Windows.Controls
 
         protected virtual void DoAfterColumnRaiseChange(ColumnChangeEventArgs e)
         {
-            if (this.ColumnChange != null)
-            {
-                this.ColumnChange(this, e);
-            }
-        }
-
-        /// <summary>A cell of the column has changed to the value given.</summary>
-        public void RaiseColumnChange(Column column, object value)
-        {
-            this.DoAfterColumnRaiseChange(new ColumnChangeEventArgs(column, value));
         }
     }
 
@@ -876,44 +762,9 @@ namespace Carpa.Windows.Controls
         public event EventHandler TreeNodeClick;
         public event EventHandler TreeNodeDoubleClick;
         public event EventHandler<TreeNodeToggleExpandedEventArgs> TreeNodeToggleExpanded;
-
-        /// <summary>The user clicks a node.</summary>
-        public void ClickNode(TreeNode node)
-        {
-            bool changed = this.SelectedNode != node;
-            this.SelectedNode = node;
-            if (changed && this.SelectionChanged != null)
-            {
-                this.SelectionChanged(this, EventArgs.Empty);
-            }
-            if (this.TreeNodeClick != null)
-            {
-                this.TreeNodeClick(this, EventArgs.Empty);
-            }
-        }
-
-        public void DoubleClickNode(TreeNode node)
-        {
-            this.SelectedNode = node;
-            if (this.TreeNodeDoubleClick != null)
-            {
-                this.TreeNodeDoubleClick(this, EventArgs.Empty);
-            }
-        }
-
-        /// <summary>The user expands or collapses a node.</summary>
-        public void ToggleNode(TreeNode node)
-        {
-            node.IsExpanded = !node.IsExpanded;
-            if (this.TreeNodeToggleExpanded != null)
-            {
-                this.TreeNodeToggleExpanded(this, new TreeNodeToggleExpandedEventArgs(node));
-            }
-        }
     }
 
     public class TabList : Control
     {
-        public int SelectedIndex { get; set; }
     }
 }

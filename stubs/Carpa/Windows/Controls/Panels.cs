@@ -46,7 +46,6 @@ namespace Carpa.Windows.Controls
 
     public class PageControl : PanelBase
     {
-        public int SelectedIndex { get; set; }
     }
 
     public class HSpacer : Control

@@ -27,11 +27,6 @@ namespace Carpa.Windows.Gaml
 
         public string Prefix { get; private set; }
 
-        public IDictionary<string, TagInfo> Tags
-        {
-            get { return this.tags; }
-        }
-
         public void RegisterTag(Type type)
         {
             this.tags[type.Name] = new TagInfo { Type = type };

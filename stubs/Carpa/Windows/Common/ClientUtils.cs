@@ -59,9 +59,6 @@ namespace Carpa.Common
                 case NumberRoundMode.Down:
                     number = decimal.Truncate(number * factor) / factor;
                     break;
-                case NumberRoundMode.Up:
-                    number = (number < 0 ? decimal.Floor(number * factor) : decimal.Ceiling(number * factor)) / factor;
-                    break;
                 default:
                     number = Round(number, decimalScale);
                     break;

@@ -9,7 +9,6 @@ namespace Carpa.Windows.Controls
     public enum ButtonKind
     {
         Normal,
-        Ok,
         Cancel
     }
 
@@ -26,11 +25,6 @@ namespace Carpa.Windows.Controls
     /// <summary>Confirms the form: DoClick runs the handlers, then the form's DoOk.</summary>
     public class OkButton : Button
     {
-        public OkButton()
-        {
-            this.buttonKind = ButtonKind.Ok;
-        }
-
         public bool Cancel { get; set; }
 
         public override void DoClick()
@@ -157,10 +151,16 @@ namespace Carpa.Windows.Controls
     {
         None,
         Enter,
-        F1, F2, F3, F4, F5, F6, F7, F8, F9, F10, F11, F12,
-        Ctrl_A, Ctrl_B, Ctrl_C, Ctrl_D, Ctrl_E, Ctrl_F, Ctrl_G, Ctrl_H, Ctrl_I, Ctrl_J, Ctrl_K, Ctrl_L, Ctrl_M,
-        Ctrl_N, Ctrl_O, Ctrl_P, Ctrl_Q, Ctrl_R, Ctrl_S, Ctrl_T, Ctrl_U, Ctrl_V, Ctrl_W, Ctrl_X, Ctrl_Y, Ctrl_Z,
-        AltA, AltB, AltC, AltD, AltE, AltF, AltG, AltH, AltI, AltJ, AltK, AltL, AltM,
-        AltN, AltO, AltP, AltQ, AltR, AltS, AltT, AltU, AltV, AltW, AltX, AltY, AltZ
+        F5,
+        Ctrl_C,
+        Ctrl_D,
+        Ctrl_N,
+        Ctrl_O,
+        Ctrl_S,
+        Ctrl_Y,
+        AltE,
+        AltF,
+        AltG,
+        AltL
     }
 }

@@ -164,8 +164,6 @@ namespace Carpa.Windows.Controls
     {
         Default,
         None,
-        Number,
-        English,
         ChnEngNum
     }
 
@@ -181,23 +179,19 @@ namespace Carpa.Windows.Controls
     public enum NumberRoundMode
     {
         Round,
-        Up,
         Down
     }
 
     public enum XWNumberFormat
     {
-        None,
-        FloatPoint,
-        Fixed
+        FloatPoint
     }
 
     /// <summary>What a date editor's value holds.</summary>
     public enum ValueType
     {
         Date,
-        DateTime,
-        String
+        DateTime
     }
 
 }

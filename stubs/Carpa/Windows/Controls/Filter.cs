@@ -12,9 +12,7 @@ namespace Carpa.Windows.Controls
     {
         Value,
         Range,
-        Bool,
-        Enum,
-        Date
+        Bool
     }
 
     public enum DataType
@@ -22,10 +20,7 @@ namespace Carpa.Windows.Controls
         String,
         Integer,
         Double,
-        Currency,
-        Date,
-        DateTime,
-        Boolean
+        Currency
     }
 
     public enum FieldType
@@ -141,14 +136,8 @@ namespace Carpa.Windows.Controls
             {
                 case ConditionType.Equal:
                     return compare == 0;
-                case ConditionType.NotEqual:
-                    return compare != 0;
-                case ConditionType.Greater:
-                    return compare > 0;
                 case ConditionType.GreaterEqual:
                     return compare >= 0;
-                case ConditionType.Less:
-                    return compare < 0;
                 default:
                     return compare <= 0;
             }

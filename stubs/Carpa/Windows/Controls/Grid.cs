@@ -28,11 +28,7 @@ namespace Carpa.Windows.Controls
     public enum ColumnSummaryKind
     {
         None,
-        Sum,
-        Average,
-        Count,
-        Max,
-        Min
+        Sum
     }
 
     public class ColumnCollection : List<Column>

@@ -27,10 +27,7 @@ namespace Carpa.Windows.Controls.Primitives
     {
         None,
         Equal,
-        NotEqual,
-        Greater,
         GreaterEqual,
-        Less,
         LessEqual,
         Contains,
         IsEmpty

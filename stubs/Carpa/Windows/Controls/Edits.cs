@@ -77,7 +77,7 @@ namespace Carpa.Windows.Controls
             }
         }
 
-        /// <summary>Runs the Validate handlers; the first that fails stops the job with its message.</summary>
+        /// <summary>Runs the Validate handlers; a failure they report stops the job with its message.</summary>
         public void DoValidate()
         {
             ValidateEventArgs e = new ValidateEventArgs();

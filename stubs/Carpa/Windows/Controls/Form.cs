@@ -44,19 +44,6 @@ namespace Carpa.Windows.Controls
                 }
             }
         }
-
-        public object GetValue(string dataField)
-        {
-            foreach (IControl control in this.form.Controls)
-            {
-                EditBase edit = control as EditBase;
-                if (edit != null && edit.DataField == dataField)
-                {
-                    return edit.Value;
-                }
-            }
-            return null;
-        }
     }
 
     public class Form : Control

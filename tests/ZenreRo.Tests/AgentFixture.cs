@@ -52,7 +52,11 @@ namespace ZenreRo.Tests
             agent = Process.Start(start);
             // the first connection gets a guid from the relay, the next one registers with it
             for (int i = 0; i < 150 && Relay.LastGuid == null; i++) Thread.Sleep(100);
-            Assert.NotNull(Relay.LastGuid);
+            if (Relay.LastGuid == null)
+            {
+                Dispose();
+                throw new InvalidOperationException("ZenreRo did not register with the relay");
+            }
         }
 
         public object Scalar(string sql, params object[] args)
@@ -68,7 +72,7 @@ namespace ZenreRo.Tests
 
         public void Dispose()
         {
-            agent.Kill();
+            if (!agent.HasExited) agent.Kill();
             agent.WaitForExit();
             Relay.Stop();
             DingTalk.Stop();

@@ -11,6 +11,7 @@ using DorneLix.Utils;
 using LanmeLor;
 using CarpaDataBaseUtils;
 using Carpa.DotNetAPI;
+using DorneLix.Proxy;
 
 namespace DorneLix
 {

@@ -218,6 +218,9 @@ namespace DorneLix
         //终端工程项目
 	    VCH_PROJSTORE_VCHTYPE=904,//项目领货
 	    VCH_PROJUSED_VCHTYPE=905,//项目领用
+        // Named by BillUtils' piece-goods layout; no file gives their codes, so they take codes no other kind uses.
+        PROCESS_IN_VCHTYPE = 1101,
+        FOLD_VCHTYPE = 1102,
     }
 
     /// <summary>

@@ -14,7 +14,7 @@ namespace DorneLix
         /// <param name="Fvchtype"></param>
         /// <param name="arrVchtype"></param>
         /// <returns></returns>
-        public static bool CheckExists(VchType Fvchtype, VchType[] arrVchtype)
+        public static bool CheckExists(VchType Fvchtype, params VchType[] arrVchtype)
         {
             // Linear scan in array order, so position in a list has no effect on the result. An
             // empty array yields false. A null array throws NullReferenceException from the

@@ -45,7 +45,7 @@ namespace DorneLix.CommonPages
                         }
                         if (count == 0)
                         {
-                            objD["uname"] = AppUtils.GetUnitBaseInfo("name", objD.GetValue<string>("ptypeid"), objD.GetValue<int>("unit"));
+                            objD["uname"] = BillUtils.GetUnitBaseInfo("name", objD.GetValue<string>("ptypeid"), objD.GetValue<int>("unit"));
                             listRslt.Add(objD);
                         }
                     }
@@ -76,7 +76,7 @@ namespace DorneLix.CommonPages
                 //取对应的单位名称
                 foreach (IHashObject obj in listRslt)
                 {
-                    obj["uname"] = AppUtils.GetUnitBaseInfo("name", obj.GetValue<string>("ptypeid"), obj.GetValue<int>("unit"));
+                    obj["uname"] = BillUtils.GetUnitBaseInfo("name", obj.GetValue<string>("ptypeid"), obj.GetValue<int>("unit"));
                 }
             }
             return listRslt;

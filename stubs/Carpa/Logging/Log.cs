@@ -15,5 +15,10 @@ namespace Carpa.Logging
         {
             Trace.WriteLine(message, "ERROR");
         }
+
+        public static void Error(object message, System.Exception exception)
+        {
+            Trace.WriteLine(message + ": " + exception, "ERROR");
+        }
     }
 }

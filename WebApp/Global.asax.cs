@@ -1,6 +1,8 @@
 using System;
 using System.Configuration;
 using System.Web;
+using DorneLix;
+using Galbenia.DorneLix.Script;
 using Galbenia.Web.Handlers;
 using Galbenia.Web.Script;
 using Galbenia.Web.Script.DbHelpers;
@@ -21,13 +23,17 @@ namespace WebApp
         }
 
         /// <summary>
-        /// Hook for the services' registrations (006 DorneLix, once it builds): the client-cache
-        /// providers SysConClientCacheProvider ("syscon"), UserInfoClientCacheProvider ("userinfo"),
-        /// SysDataClientCacheProvider, DitDefInfoClientCacheProvider, and the XW providers
-        /// XWCommon.ProfileBaseInfoProvider and XWCommon.XWColumnPermitProvider.
+        /// The services' registrations (006 DorneLix): the client-cache providers and the base-information
+        /// profiles with their column permissions.
         /// </summary>
         private static void RegisterProviders()
         {
+            Settings.RegisterClientCacheProvider(SysConClientCacheProvider.CacheName, new SysConClientCacheProvider());
+            Settings.RegisterClientCacheProvider(DitDefInfoClientCacheProvider.CacheName, new DitDefInfoClientCacheProvider());
+            Settings.RegisterClientCacheProvider(SysDataClientCacheProvider.CacheName, new SysDataClientCacheProvider());
+            Settings.RegisterClientCacheProvider(UserInfoClientCacheProvider.CacheName, new UserInfoClientCacheProvider());
+            new XWCommon.ProfileBaseInfoProvider().RegisterProfileBaseInfo();
+            XWSettings.ColumnPermitProvider = new XWCommon.XWColumnPermitProvider();
         }
 
         protected void Application_End(object sender, EventArgs e)

@@ -5,7 +5,7 @@ using LanmeLor;
 namespace DorneLix
 {
     /// <summary>
-    /// The user-defined fields (Xw_BS_BaseBsf) of the base-information kinds.
+    /// The user-defined fields (XW_BS_BsfField) of the base-information kinds.
     /// </summary>
     public static class BaseInfoUtils
     {
@@ -17,7 +17,7 @@ namespace DorneLix
             using (DbHelper db = AppUtils.CreateDbHelper())
             {
                 db.AddParameter("@mode", mode);
-                return db.Select("SELECT FieldName, Caption FROM Xw_BS_BaseBsf WHERE Mode = @mode AND Visible = 1");
+                return db.Select("SELECT FieldName, Caption FROM XW_BS_BsfField WHERE Mode = @mode AND Visible = 1");
             }
         }
 

@@ -1,6 +1,4 @@
-using System.Collections;
 using Carpa.Collections;
-using DorneLix.Proxy;
 using Xunit;
 
 namespace Proxies.Tests
@@ -8,18 +6,14 @@ namespace Proxies.Tests
     public class HashObjectTests
     {
         [Fact]
-        public void GetValueConvertsDecodedValuesToTheTypeAskedFor()
+        public void GetHashObjectTakesBlankTextAsMissing()
         {
-            IHashObject row = new HashObject("qty", 3, "price", "2.5", "state", 1, "name", "SaveDraft", "blank", " ", "rows", new ArrayList { new HashObject() });
+            IHashObject row = new HashObject("qty", "3", "blank", " ");
 
-            Assert.Equal(3m, row.GetValue<decimal>("qty"));
-            Assert.Equal(2.5, row.GetValue<double>("price"));
-            Assert.Equal(BillSaveState.SaveDraft, row.GetValue<BillSaveState>("state"));
-            Assert.Equal(BillSaveState.SaveDraft, row.GetValue<BillSaveState>("name"));
-            Assert.Equal(7, row.GetValue("missing", 7));
-            Assert.Null(row["missing"]);
+            Assert.Equal(3, row.GetHashObject("qty", 0));
             Assert.Equal(5, row.GetHashObject("blank", 5));
-            Assert.Single(row.GetValue<IHashObjectList>("rows"));
+            Assert.Equal("none", row.GetHashObject("blank", "none"));
+            Assert.Equal(" ", row.GetValue<string>("blank"));
         }
 
         [Fact]

@@ -4,7 +4,7 @@ namespace Carpa.Collections
     using System.Collections;
     using System.Collections.Generic;
 
-    public class HashObjectList : List<IHashObject>, IHashObjectList
+    public class HashObjectList : Galbenia.Web.Script.HashObjectList, IHashObjectList
     {
         public HashObjectList()
         {
@@ -15,6 +15,20 @@ namespace Carpa.Collections
             foreach (object item in items)
             {
                 this.Add((IHashObject)item);
+            }
+        }
+
+        public new IHashObject this[int index]
+        {
+            get { return (IHashObject)base[index]; }
+            set { base[index] = value; }
+        }
+
+        public new IEnumerator<IHashObject> GetEnumerator()
+        {
+            for (int i = 0; i < this.Count; i++)
+            {
+                yield return this[i];
             }
         }
     }

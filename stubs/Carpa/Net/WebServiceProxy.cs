@@ -52,7 +52,7 @@ namespace Carpa.Net
 
         protected T Invoke<T>(string methodName, IHashObject args)
         {
-            return (T)HashObject.ConvertTo(this.Call(methodName, args), typeof(T));
+            return ConvertResult<T>(this.Call(methodName, args));
         }
 
         protected void Invoke(string methodName, IHashObject args)
@@ -69,7 +69,7 @@ namespace Carpa.Net
         {
             this.BeginCall(methodName, args, result =>
             {
-                T value = (T)HashObject.ConvertTo(result, typeof(T));
+                T value = ConvertResult<T>(result);
                 return () =>
                 {
                     if (onSuccess != null)
@@ -94,6 +94,12 @@ namespace Carpa.Net
                     onSuccess();
                 }
             }, onFailed);
+        }
+
+        /// <summary>The decoded result as T, converted as a hash object's value is.</summary>
+        private static T ConvertResult<T>(object result)
+        {
+            return new HashObject(new string[] { "result" }, result).GetValue<T>("result");
         }
 
         /// <summary>

@@ -1,5 +1,6 @@
 using System.Web;
 using Galbenia.Web.Script;
+using Galbenia.Web.Script.DbHelpers;
 using Senparc.Weixin.MP;
 using ValroVik.Manager;
 using Xunit;
@@ -16,6 +17,7 @@ namespace ROSUtils.Tests
         public WxCardTests()
         {
             WeChatApiSettings.BaseUrl = weChat.BaseUrl;
+            Settings.DbHelperCreator = new ConnectionStringDbHelperCreator(DbProxyTests.ConnectionString);
             Sql("DELETE FROM VIPCards WHERE CardTypeID = 801 OR CardNo LIKE 'WX%'");
             Sql("DELETE FROM WxPublicCardBind WHERE CardTypeID = 801");
             Sql("DELETE FROM VIPCardTypes WHERE CardTypeID = 801");

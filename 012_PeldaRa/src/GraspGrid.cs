@@ -1,5 +1,6 @@
 using Carpa.Windows.Common;
 using Carpa.Windows.Controls;
+using MenuItem = Carpa.Windows.Controls.MenuItem;
 using Carpa.Windows.Controls.DorneLix;
 using Carpa.Windows.Controls.DorneLix.UI;
 using System;

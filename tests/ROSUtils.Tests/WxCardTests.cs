@@ -60,6 +60,13 @@ namespace ROSUtils.Tests
             Assert.Equal("openid-1", card.GetValue<string>("wxopenid", ""));
             Assert.Equal(code, card.GetValue<string>("wxcardcode", ""));
 
+            IHashObject info = WxPublicCardManager.GetInfo("openid-1", "shop1");
+            Assert.True(info.GetValue<bool>("isbinding", false));
+            Assert.Equal("pCARD1", info.GetValue<string>("cardid", ""));
+            IHashObject open = WxPublicCardManager.getMemberCard("openid-1", "shop1");
+            Assert.Equal(0, open.GetValue<int>("result", -99));
+            Assert.Equal("pCARD1", open.GetValue<string>("cardid", ""));
+
             Assert.Equal(-3, WxPublicCardManager.BindVipCard("openid-2", null, null, "V001", "pCARD1", HttpUtility.UrlEncode(encrypt), "cardno").GetValue<int>("result", 0));
 
             IHashObject unbound = WxPublicCardManager.UnBingding("openid-1", "shop1");

@@ -20,7 +20,7 @@ namespace AllaLia.AlipayBase
         /// file is read from a per-database folder.
         /// </summary>
         private IAopClient client = new DefaultAopClient(
-                "https://openapi.alipay.com/gateway.do", //正式环境
+                System.Configuration.ConfigurationManager.AppSettings["Alipay.GatewayUrl"] ?? "https://openapi.alipay.com/gateway.do", //正式环境
                 SysData.AliAppID, //AliPayInput.app_id,请填写开发者自己的appid  
                 System.Web.HttpContext.Current.Server.MapPath("~/GraspData/AlipayCert/") + UserInfo.Database + "/" + "app_private_key.pem",  //<pkcs8格式的应用私钥文件路径>  
                 "json",

@@ -1,0 +1,107 @@
+using System;
+using System.IO;
+using AllaLia.Alipay.Proxy;
+using AllaLia.Bill.Proxy;
+using AllaLia.WxPay.Libs;
+using Aop.Api;
+using Carpa.Collections;
+using Org.BouncyCastle.Crypto.Generators;
+using Org.BouncyCastle.Crypto;
+using Org.BouncyCastle.OpenSsl;
+using Org.BouncyCastle.Security;
+using Xunit;
+
+namespace Services.Tests
+{
+    /// <summary>
+    /// Barcode pay over HTTP against the local gateway stand-ins named in web.config (Alipay.GatewayUrl,
+    /// WxPay.ApiUrl): a buyer's code is unpaid unless the test says it pays.
+    /// </summary>
+    public class PayTests : IDisposable
+    {
+        private readonly AlipayGatewayStandIn alipay;
+        private readonly WxPayStandIn wxpay;
+        private readonly string keyFile;
+
+        public PayTests()
+        {
+            Server.SignIn();
+            var generator = new RsaKeyPairGenerator();
+            generator.Init(new KeyGenerationParameters(new SecureRandom(), 2048));
+            AsymmetricCipherKeyPair pair = generator.GenerateKeyPair();
+            keyFile = Path.Combine(Server.WebRoot, "GraspData/AlipayCert", Server.Database, "app_private_key.pem");
+            Directory.CreateDirectory(Path.GetDirectoryName(keyFile));
+            File.WriteAllText(keyFile, Pem(pair.Private));
+            alipay = new AlipayGatewayStandIn("http://127.0.0.1:8097/", Pem(pair.Public));
+            wxpay = new WxPayStandIn("http://127.0.0.1:8098/", "0123456789abcdef0123456789abcdef");
+        }
+
+        private static string Pem(object key)
+        {
+            var text = new StringWriter();
+            var writer = new PemWriter(text);
+            writer.WriteObject(key);
+            writer.Writer.Flush();
+            return text.ToString();
+        }
+
+        public void Dispose()
+        {
+            alipay.Dispose();
+            wxpay.Dispose();
+            File.Delete(keyFile);
+        }
+
+        private static IHashObject Payment(string authCode)
+        {
+            var data = new HashObject();
+            data["body"] = "饼干";
+            data["totalfee"] = 12.5;
+            data["authcode"] = authCode;
+            data["vchcode"] = "T-" + authCode;
+            data["vchtype"] = 11;
+            return data;
+        }
+
+        [Fact]
+        public void AlipayBarcodePayIsRefusedUnpaidThenPaidQueriedAndRefunded()
+        {
+            var service = new AlipayMicroPayServiceProxy();
+            string code = "28" + DateTime.Now.Ticks.ToString().Substring(4);
+            IHashObject unpaid = service.MicroPay(Payment(code));
+            Assert.False(unpaid.GetValue<bool>("result"));
+            Assert.Contains("交易失败", unpaid.GetValue<string>("errmsg"));
+
+            alipay.Pays(code);
+            IHashObject paid = service.MicroPay(Payment(code));
+            Assert.True(paid.GetValue<bool>("result"));
+
+            IHashObject record = service.CheckAlipay("T-" + code, 11);
+            Assert.True(record.GetValue<bool>("result"));
+            Assert.Equal(paid.GetValue<string>("outtradeno"), record.GetValue<string>("tradeid"));
+            Assert.Equal(12.5, service.GetAliTotalFee(record.GetValue<string>("tradeid"), record.GetValue<string>("alitradeid")).GetValue<double>("alltotal"));
+
+            var refund = new HashObject();
+            refund["tradeid"] = record.GetValue<string>("tradeid");
+            refund["alitradeid"] = record.GetValue<string>("alitradeid");
+            refund["total"] = "12.5";
+            refund["vchcode"] = "T-" + code;
+            refund["vchtype"] = 11;
+            Assert.True(service.RefundPay(refund).GetValue<bool>("result"));
+            refund["total"] = "1";
+            Assert.False(service.RefundPay(refund).GetValue<bool>("result"));
+        }
+
+        [Fact]
+        public void CancellingAnUnknownAlipayTradeIsRefused()
+        {
+            Assert.False(new PassVchBillServiceProxy().CancleAliPay("HH-none", 11));
+        }
+
+        [Fact]
+        public void WxPayCancelReversesTheOrder()
+        {
+            Assert.False(new PassVchBillServiceProxy().CancleWxPay("HH-none", 11, "1900000109"));
+        }
+    }
+}

@@ -1,5 +1,5 @@
 // Stand-in for the WeChat Pay API library (service-provider mode): WxPayData (the signed XML message),
-// WxPayConfig (settings) and WxPayApi (barcode pay, order query, reverse, bill download), posting to the
+// WxPayConfig (settings) and WxPayApi (barcode pay, order query, reverse, refund, bill download), posting to the
 // API base URL of the setting WxPay.ApiUrl (appSettings; a local stand-in on this machine).
 using System;
 using System.Collections.Generic;
@@ -113,6 +113,18 @@ namespace AllaLia.WxPay.Libs
         public static WxPayData Reverse(WxPayData data, string subMchId, int timeOut = 6)
         {
             return Post("secapi/pay/reverse", data, subMchId, timeOut);
+        }
+
+        /// <summary>Refunds refund_fee of the order's total_fee (cents) under out_refund_no.</summary>
+        public static WxPayData Refund(WxPayData data, string subMchId, int timeOut = 6)
+        {
+            return Post("secapi/pay/refund", data, subMchId, timeOut);
+        }
+
+        /// <summary>What has been refunded on the order (refund_fee, cents).</summary>
+        public static WxPayData RefundQuery(WxPayData data, string subMchId, int timeOut = 6)
+        {
+            return Post("pay/refundquery", data, subMchId, timeOut);
         }
 
         /// <summary>The day's bill as text under "result", or the API's error message.</summary>

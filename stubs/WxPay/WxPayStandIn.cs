@@ -1,5 +1,5 @@
 // Stand-in for the WeChat Pay API (service-provider mode) on this machine, for tests: it checks each
-// request's signature and answers barcode pay, order query, reverse and bill download from the orders it
+// request's signature and answers barcode pay, order query, reverse, refund and bill download from the orders it
 // was sent. A buyer's payment code is unpaid (NOTENOUGH) unless the test's own call Pays() it.
 using System;
 using System.Collections.Generic;
@@ -16,7 +16,8 @@ namespace AllaLia.WxPay.Libs
         private class Order
         {
             public string OutTradeNo, TransactionId, SubMchId, State, Day;
-            public int TotalFee;
+            public int TotalFee, Refunded;
+            public readonly HashSet<string> Refunds = new HashSet<string>();
         }
 
         private readonly HttpListener listener = new HttpListener();
@@ -93,7 +94,8 @@ namespace AllaLia.WxPay.Libs
             if (sign != request.MakeSign(key)) return Fail("签名错误").ToXml();
             string outTradeNo = Convert.ToString(request.GetValue("out_trade_no"));
             Order order;
-            orders.TryGetValue(outTradeNo ?? string.Empty, out order);
+            if (!orders.TryGetValue(outTradeNo ?? string.Empty, out order))
+                order = orders.Values.FirstOrDefault(o => o.TransactionId == Convert.ToString(request.GetValue("transaction_id")));
             WxPayData reply;
             switch (path)
             {
@@ -129,6 +131,33 @@ namespace AllaLia.WxPay.Libs
                     reply = order == null ? Success(request, "ORDERNOTEXIST", "订单不存在") : Success(request, null, null);
                     reply.SetValue("recall", "N");
                     if (order != null) order.State = order.State == "SUCCESS" ? "REFUND" : "REVOKED";
+                    return Signed(reply);
+                case "secapi/pay/refund":
+                    if (order == null) return Signed(Success(request, "ORDERNOTEXIST", "订单不存在"));
+                    int fee = int.Parse(Convert.ToString(request.GetValue("refund_fee")), CultureInfo.InvariantCulture);
+                    string refundNo = Convert.ToString(request.GetValue("out_refund_no"));
+                    if (!order.Refunds.Contains(refundNo))
+                    {
+                        if (order.State != "SUCCESS" && order.State != "REFUND") return Signed(Success(request, "TRADE_STATE_ERROR", "订单状态错误"));
+                        if (Convert.ToString(request.GetValue("total_fee")) != order.TotalFee.ToString(CultureInfo.InvariantCulture))
+                            return Signed(Success(request, "PARAM_ERROR", "订单金额不符"));
+                        if (fee <= 0 || order.Refunded + fee > order.TotalFee) return Signed(Success(request, "INVALID_REQUEST", "退款金额超过订单可退金额"));
+                        order.Refunded += fee;
+                        order.Refunds.Add(refundNo);
+                        order.State = "REFUND";
+                    }
+                    reply = Success(request, null, null);
+                    reply.SetValue("out_trade_no", order.OutTradeNo);
+                    reply.SetValue("transaction_id", order.TransactionId);
+                    reply.SetValue("out_refund_no", refundNo);
+                    reply.SetValue("refund_id", "50" + order.TransactionId.Substring(2) + order.Refunds.Count);
+                    reply.SetValue("refund_fee", fee);
+                    return Signed(reply);
+                case "pay/refundquery":
+                    if (order == null || order.Refunded == 0) return Signed(Success(request, "REFUNDNOTEXIST", "退款订单查询失败"));
+                    reply = Success(request, null, null);
+                    reply.SetValue("out_trade_no", order.OutTradeNo);
+                    reply.SetValue("refund_fee", order.Refunded);
                     return Signed(reply);
                 case "pay/downloadbill":
                     string day = Convert.ToString(request.GetValue("bill_date"));

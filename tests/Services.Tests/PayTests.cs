@@ -2,6 +2,8 @@ using System;
 using System.IO;
 using AllaLia.Alipay.Proxy;
 using AllaLia.Bill.Proxy;
+using AllaLia.Wx.Proxy;
+using AllaLia.WxPay.Business;
 using AllaLia.WxPay.Libs;
 using Aop.Api;
 using Carpa.Collections;
@@ -99,9 +101,41 @@ namespace Services.Tests
         }
 
         [Fact]
-        public void WxPayCancelReversesTheOrder()
+        public void WxBarcodePayIsRefusedUnpaidThenPaidBilledRefundedAndCancelled()
         {
-            Assert.False(new PassVchBillServiceProxy().CancleWxPay("HH-none", 11, "1900000109"));
+            var service = new WxMicroPayServiceProxy();
+            string code = "13" + DateTime.Now.Ticks.ToString().Substring(2, 16);
+            IHashObject payment = Payment(code);
+            payment["totalfee"] = 1250.0;
+            payment["wxmchid"] = "1900000109";
+            payment["vchtype"] = (int)DorneLix.VchType.SaleDly;
+            IHashObject unpaid = service.MicroPay(payment);
+            Assert.False(unpaid.GetValue<bool>("result"));
+            Assert.Contains("余额不足", unpaid.GetValue<string>("errmsg"));
+
+            wxpay.Pays(code);
+            IHashObject paid = service.MicroPay(payment);
+            Assert.True(paid.GetValue<bool>("result"));
+            IHashObject record = service.CheckWxpay("T-" + code, (int)DorneLix.VchType.SaleBill);
+            Assert.Equal(paid.GetValue<string>("outtradeno"), record.GetValue<string>("tradeid"));
+            Assert.Equal(12.5, service.GetWxTotalFee(record.GetValue<string>("tradeid"), record.GetValue<string>("wxtradeid"), "1900000109").GetValue<double>("alltotal"));
+
+            string bill = DownloadWxBill.Run(DateTime.Now.ToString("yyyyMMdd"), "ALL", "1900000109").GetValue("result").ToString();
+            Assert.Contains(record.GetValue<string>("tradeid"), bill);
+
+            var refund = new HashObject();
+            refund["tradeid"] = record.GetValue<string>("tradeid");
+            refund["wxtradeid"] = record.GetValue<string>("wxtradeid");
+            refund["total"] = 500;
+            refund["alltotal"] = 1250;
+            refund["wxmchid"] = "1900000109";
+            Assert.True(service.RefundPay(refund).GetValue<bool>("result"));
+            Assert.Equal(5.0, service.GetRefundData(refund.GetValue<string>("tradeid"), refund.GetValue<string>("wxtradeid"), "1900000109").GetValue<double>("refund_fee"));
+            refund["total"] = 800;
+            Assert.False(service.RefundPay(refund).GetValue<bool>("result"));
+
+            Assert.True(new PassVchBillServiceProxy().CancleWxPay(record.GetValue<string>("tradeid"), (int)DorneLix.VchType.SaleDly, "1900000109"));
+            Assert.False(service.CheckWxpay("T-" + code, (int)DorneLix.VchType.SaleBill).GetValue<bool>("result"));
         }
     }
 }

@@ -154,12 +154,6 @@ namespace Carpa.Windows.Controls
 
         public IHashObjectList List { get; set; }
 
-        /// <summary>The fields added: "caption", "field", "visible".</summary>
-        public IHashObjectList DetailFields
-        {
-            get { return this.detailFields; }
-        }
-
         public void AddDetailField(string caption, string field, bool visible)
         {
             this.detailFields.Add(new HashObject(new object[] { "caption", caption, "field", field, "visible", visible }));
@@ -170,8 +164,6 @@ namespace Carpa.Windows.Controls
     {
         Default,
         None,
-        Number,
-        English,
         ChnEngNum
     }
 
@@ -187,23 +179,19 @@ namespace Carpa.Windows.Controls
     public enum NumberRoundMode
     {
         Round,
-        Up,
         Down
     }
 
     public enum XWNumberFormat
     {
-        None,
-        FloatPoint,
-        Fixed
+        FloatPoint
     }
 
     /// <summary>What a date editor's value holds.</summary>
     public enum ValueType
     {
         Date,
-        DateTime,
-        String
+        DateTime
     }
 
 }

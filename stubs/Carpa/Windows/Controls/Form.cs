@@ -44,19 +44,6 @@ namespace Carpa.Windows.Controls
                 }
             }
         }
-
-        public object GetValue(string dataField)
-        {
-            foreach (IControl control in this.form.Controls)
-            {
-                EditBase edit = control as EditBase;
-                if (edit != null && edit.DataField == dataField)
-                {
-                    return edit.Value;
-                }
-            }
-            return null;
-        }
     }
 
     public class Form : Control
@@ -143,12 +130,6 @@ namespace Carpa.Windows.Controls
             get { return this.controls; }
         }
 
-        /// <summary>True while the form is shown.</summary>
-        public bool IsShown { get; private set; }
-
-        /// <summary>True once the user confirmed the form (DoOk) and no Ok handler cancelled it.</summary>
-        public bool IsOk { get; private set; }
-
         public event EventHandler Loading;
 
         /// <summary>Raised once the form is shown.</summary>
@@ -225,8 +206,6 @@ namespace Carpa.Windows.Controls
 
         public void Show()
         {
-            this.IsShown = true;
-            this.IsOk = false;
             PageManager.MDIForms.Add(this);
             if (this.Loading != null)
             {
@@ -257,7 +236,6 @@ namespace Carpa.Windows.Controls
             }
             if (!e.Cancel)
             {
-                this.IsOk = true;
                 this.Close();
             }
         }
@@ -313,7 +291,6 @@ namespace Carpa.Windows.Controls
             {
                 return;
             }
-            this.IsShown = false;
             this.IsModal = false;
             PageManager.MDIForms.Remove(this);
             if (this.Closed != null)

@@ -31,7 +31,7 @@ BEGIN
 END //
 
 -- Saves draft lines, one value per line in each packed column (InsertBillDetailProc); returns the
--- lines saved, and -1 when the bill is not a draft.
+-- saved lines and 0, or -1 when the bill is not a draft.
 DROP PROCEDURE IF EXISTS Z_InsertBakdly //
 CREATE PROCEDURE Z_InsertBakdly(IN szRowId TEXT, IN vchcode VARCHAR(20), IN atypeid TEXT, IN btypeid TEXT,
     IN etypeid TEXT, IN ktypeid TEXT, IN PtypeId TEXT, IN Qty TEXT, IN Price TEXT, IN total TEXT, IN `Comment` TEXT,
@@ -51,7 +51,7 @@ BEGIN
             SET n = n + 1;
         END WHILE;
         SELECT * FROM bakdly b WHERE b.vchcode = vchcode ORDER BY rowid;
-        SET returnValue = nlines;
+        SET returnValue = 0;
     END IF;
 END //
 

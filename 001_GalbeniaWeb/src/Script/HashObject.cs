@@ -11,7 +11,7 @@ namespace Galbenia.Web.Script
     /// absent key through the indexer gives null.
     /// </summary>
     [Serializable]
-    public class HashObject : IHashObject, ICloneable
+    public class HashObject : IHashObject, IDictionary, ICloneable
     {
         private readonly Dictionary<string, object> values;
         private readonly List<string> keys = new List<string>();
@@ -235,6 +235,36 @@ namespace Galbenia.Web.Script
         bool ICollection<KeyValuePair<string, object>>.Remove(KeyValuePair<string, object> item)
         {
             return ((ICollection<KeyValuePair<string, object>>)this).Contains(item) && Remove(item.Key);
+        }
+
+        // The non-generic dictionary view, for libraries that write any IDictionary as a JSON object
+        // (LitJson in 007's Alipay calls).
+        object IDictionary.this[object key]
+        {
+            get { return this[(string)key]; }
+            set { this[(string)key] = value; }
+        }
+
+        ICollection IDictionary.Keys { get { return Ordered().Keys; } }
+        ICollection IDictionary.Values { get { return Ordered().Values; } }
+        bool IDictionary.IsFixedSize { get { return false; } }
+        bool IDictionary.IsReadOnly { get { return false; } }
+        bool ICollection.IsSynchronized { get { return false; } }
+        object ICollection.SyncRoot { get { return values; } }
+        void IDictionary.Add(object key, object value) { Add((string)key, value); }
+        bool IDictionary.Contains(object key) { return key is string && ContainsKey((string)key); }
+        void IDictionary.Remove(object key) { Remove((string)key); }
+        void ICollection.CopyTo(Array array, int index) { Ordered().CopyTo(array, index); }
+        IDictionaryEnumerator IDictionary.GetEnumerator() { return Ordered().GetEnumerator(); }
+
+        private System.Collections.Specialized.OrderedDictionary Ordered()
+        {
+            var ordered = new System.Collections.Specialized.OrderedDictionary();
+            foreach (string key in keys)
+            {
+                ordered.Add(key, values[key]);
+            }
+            return ordered;
         }
 
         private int IndexOfKey(string key)

@@ -72,7 +72,7 @@ namespace Services.Tests
             string code = "28" + DateTime.Now.Ticks.ToString().Substring(4);
             IHashObject unpaid = service.MicroPay(Payment(code));
             Assert.False(unpaid.GetValue<bool>("result"));
-            Assert.Contains("交易失败", unpaid.GetValue<string>("errmsg"));
+            Assert.Equal("交易失败，如有退款已成功退款！", unpaid.GetValue<string>("errmsg"));
 
             alipay.Pays(code);
             IHashObject paid = service.MicroPay(Payment(code));

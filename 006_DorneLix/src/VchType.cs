@@ -221,6 +221,17 @@ namespace DorneLix
         // Named by BillUtils' piece-goods layout; no file gives their codes, so they take codes no other kind uses.
         PROCESS_IN_VCHTYPE = 1101,
         FOLD_VCHTYPE = 1102,
+        // The names 007's services use for kinds above: payments are kept under the sale (SaleDly) or
+        // purchase (BuyDly), refunded from a sale return (SaleBill); 147/184 and 160/161 as PassVchDAL
+        // chooses their procedures, offline retail as retail.
+        SaleDly = SALE_VCHTYPE,
+        SaleBill = SALEBACK_VCHTYPE,
+        BuyDly = BUY_VCHTYPE,
+        线下零售 = RETAIL_VCHTYPE,
+        系统通知 = APPLYGOODS_VCHTYPE,
+        仓库派工 = 184,
+        购物车销售订单 = VCHITEMSALEORDER_VCHTYPE,
+        移动端销售单 = VCHITEMSALE_VCHTYPE,
     }
 
     /// <summary>

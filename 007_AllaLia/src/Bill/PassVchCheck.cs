@@ -150,7 +150,7 @@ namespace AllaLia.Bill
             {
                 //订货单
                 //零售单
-                this.BillIndex.IsModi = false;
+                this.BillIndex.IsModi = 0;
             }
             // Stock-count vouchers are treated as modified only when the bill was opened in state
             // 1.
@@ -158,11 +158,11 @@ namespace AllaLia.Bill
             {
                 if (this.BillIndex.BillOpenState == 1)
                 {
-                    this.BillIndex.IsModi = true;
+                    this.BillIndex.IsModi = 1;
                 }
                 else
                 {
-                    this.BillIndex.IsModi = false;
+                    this.BillIndex.IsModi = 0;
                 }
             }
             // The flag tells the DAL to use the stock-count draft tables.
@@ -334,17 +334,17 @@ namespace AllaLia.Bill
                       // values are the same each time.
                       if (VchTypeHelper.OrderVchtypes((VchType)(this.BillIndex.VchType)) || vchType == VchType.线下零售)
                       {//订货单 零售单
-                          this.BillIndex.IsModi = false;
+                          this.BillIndex.IsModi = 0;
                       }
                       if (VchTypeHelper.PhysicalStocksVchtypes((VchType)(this.BillIndex.VchType)))
                       {
                           if (this.BillIndex.BillOpenState == 1)
                           {
-                              this.BillIndex.IsModi = true;
+                              this.BillIndex.IsModi = 1;
                           }
                           else
                           {
-                              this.BillIndex.IsModi = false;
+                              this.BillIndex.IsModi = 0;
                           }
                       }
                       int nowCk = 0;

@@ -17,8 +17,9 @@ END //
 -- Saves a bill index (BillIndexProc); returns the new bill's vchcode, -1 without a bill type.
 DROP PROCEDURE IF EXISTS Z_Insertdlyndx //
 CREATE PROCEDURE Z_Insertdlyndx(IN `Date` VARCHAR(10), IN `Number` VARCHAR(50), IN VchType INT,
-    IN Summary VARCHAR(250), IN `Comment` VARCHAR(250), IN btypeid VARCHAR(50), IN etypeid VARCHAR(50),
-    IN ktypeid VARCHAR(50), IN Atypeid VARCHAR(50), IN nTotal DECIMAL(18,4), OUT returnValue INT)
+    IN Summary VARCHAR(250), IN `Comment` VARCHAR(250), IN btypeid VARCHAR(50), IN zctypeid TEXT, IN etypeid VARCHAR(50),
+    IN ktypeid VARCHAR(50), IN Atypeid VARCHAR(50), IN inputno TEXT, IN szPostNo TEXT, IN draft TEXT,
+    IN szGatheringDate TEXT, IN guid TEXT, IN nTotal DECIMAL(18,4), OUT returnValue INT)
 BEGIN
     IF VchType IS NULL OR VchType = 0 THEN
         SET returnValue = -1;
@@ -30,12 +31,27 @@ BEGIN
     END IF;
 END //
 
--- Saves draft lines, one value per line in each packed column (InsertBillDetailProc); returns the
--- saved lines and 0, or -1 when the bill is not a draft.
+-- Saves draft lines, one value per line in each packed column (InsertBillDetailProc, which names every
+-- parameter below; the stand-in keeps goods, warehouse, quantity, price, total and comment);
+-- returns the saved lines and 0, or -1 when the bill is not a draft.
 DROP PROCEDURE IF EXISTS Z_InsertBakdly //
-CREATE PROCEDURE Z_InsertBakdly(IN szRowId TEXT, IN vchcode VARCHAR(20), IN atypeid TEXT, IN btypeid TEXT,
-    IN etypeid TEXT, IN ktypeid TEXT, IN PtypeId TEXT, IN Qty TEXT, IN Price TEXT, IN total TEXT, IN `Comment` TEXT,
-    IN vchtype VARCHAR(20), OUT returnValue INT)
+CREATE PROCEDURE Z_InsertBakdly(
+    IN `szRowId` TEXT, IN `vchcode` VARCHAR(20), IN `ColRowNo` TEXT, IN `atypeid` TEXT, IN `btypeid` TEXT,
+    IN `etypeid` TEXT, IN `ktypeid` TEXT, IN `ktypeid2` TEXT, IN `kwtypeid` TEXT, IN `PtypeId` TEXT,
+    IN `Qty` TEXT, IN `discount` TEXT, IN `DiscountPrice` TEXT, IN `CostTotal` TEXT, IN `CostPrice` TEXT,
+    IN `Blockno` TEXT, IN `goodsno` TEXT, IN `Price` TEXT, IN `total` TEXT, IN `Prodate` TEXT,
+    IN `UsefulEndDate` TEXT, IN `TaxPrice` TEXT, IN `TaxTotal` TEXT, IN `Comment` TEXT, IN `date` TEXT,
+    IN `usedtype` TEXT, IN `period` TEXT, IN `Tax_total` TEXT, IN `tax` TEXT, IN `discounttotal` TEXT,
+    IN `dAssQty` TEXT, IN `dAssPrice` TEXT, IN `dAssDiscountPrice` TEXT, IN `dAssTaxPrice` TEXT,
+    IN `dUnitRate` TEXT, IN `vchtype` VARCHAR(20), IN `nCostMode` TEXT, IN `unit` TEXT, IN `nOrderCode` TEXT,
+    IN `nOrderDlyCode` TEXT, IN `nOrderVchtype` TEXT, IN `dInvoceTotal` TEXT, IN `szProjectid` TEXT,
+    IN `RetailPrice` TEXT, IN `nHandInputZero` TEXT, IN `nPstatus` TEXT, IN `nVipCardID` TEXT,
+    IN `nPromoVchCode` TEXT, IN `dFeeTotal` TEXT, IN `dInPrice` TEXT, IN `dstuffTotal` TEXT,
+    IN `dMenTotal` TEXT, IN `dProdureTotal` TEXT, IN `dInTotal` TEXT, IN `SideQty` TEXT, IN `pgManCode` TEXT,
+    IN `SnManCode` TEXT, IN `pgholqty` TEXT, IN `dpgholInqty` TEXT, IN `ndlyorder` TEXT,
+    IN `OrderuniqueID` TEXT, IN `GoodsBatchID` TEXT, IN `upNumber` TEXT, IN `szUbarcode` TEXT,
+    IN `AcceptQty` TEXT, IN `AcceptPgHolQty` TEXT, IN `AcceptPhHolInQty` TEXT, IN `AcceptSideQty` TEXT,
+    IN `uniqueID` TEXT, IN `AssAcceptQty` TEXT, IN `sltypeid` TEXT, IN `sltypeid2` TEXT, OUT returnValue INT)
 BEGIN
     DECLARE n INT DEFAULT 1;
     DECLARE nlines INT DEFAULT IF(LEFT(IFNULL(szRowId, ''), 3) = 'ǎǒǜ', (CHAR_LENGTH(szRowId) - CHAR_LENGTH(REPLACE(szRowId, 'ǎǒǜ', ''))) / 3, 1);

@@ -66,7 +66,7 @@ DROP PROCEDURE IF EXISTS xw_BS_GetBasicData //
 CREATE PROCEDURE xw_BS_GetBasicData(IN cMode VARCHAR(10), IN nUpdateTag INT, IN EtypeID VARCHAR(50))
 BEGIN
     IF cMode = 'P' THEN
-        SELECT ptypeid, pusercode, pfullname, unit1, updatetag FROM ptype WHERE updatetag > nUpdateTag ORDER BY ptypeid;
+        SELECT ptypeid, pusercode, pfullname, unit1, updatetag FROM ptype WHERE updatetag > nUpdateTag OR nUpdateTag = 0 ORDER BY ptypeid;
     ELSE
         SELECT NULL AS id FROM DUAL WHERE 1 = 0;
     END IF;

@@ -48,6 +48,45 @@ namespace DorneLix.Tests
             }
         }
 
+        // The stock check before a bill is saved opens its page with the bill's lines: lines of one product are
+        // merged and named by their unit, for a signed-in operator only.
+        [Fact]
+        public void CheckSaveBillPageMergesTheLinesOfOneProduct()
+        {
+            using (DbHelper db = Open())
+            {
+                db.ExecuteNonQuerySQL("REPLACE INTO ptype (ptypeid, pusercode, pfullname, unit1, updatetag) VALUES ('T0002', 'T2', 'goods', 'bag', 1)");
+            }
+            var cookies = new CookieContainer();
+            const string page = "DorneLix/DorneLix.CommonPages.CheckSaveBillService.ajax";
+            const string lines = "{\"isRetail\":1,\"checkmode\":-514,\"table\":[{\"ptypeid\":\"T0002\",\"qty\":1,\"unit\":0,\"costprice\":2},{\"ptypeid\":\"T0002\",\"qty\":2,\"unit\":0,\"costprice\":3}]}";
+            Assert.Contains("NeedLoginException", Post(cookies, page, lines));
+            Assert.Contains("\"result\":true", Post(cookies, "SignIn/SignIn.SignInService.ajax/SignIn", "{\"userID\":\"00001\",\"password\":\"123\"}"));
+            string reply = Post(cookies, page, lines);
+            Assert.Contains("\"data\":[{", reply);
+            Assert.Contains("\"qty\":3", reply);
+            Assert.Contains("\"costprice\":3", reply);
+            Assert.Contains("\"uname\":\"bag\"", reply);
+        }
+
+        private static string Post(CookieContainer cookies, string path, string json)
+        {
+            var request = (HttpWebRequest)WebRequest.Create((Environment.GetEnvironmentVariable("HH_WEB_URL") ?? "http://127.0.0.1:8080/") + path);
+            request.Method = "POST";
+            request.CookieContainer = cookies;
+            request.ContentType = "application/json; charset=utf-8";
+            byte[] body = Encoding.UTF8.GetBytes(json);
+            using (Stream stream = request.GetRequestStream())
+            {
+                stream.Write(body, 0, body.Length);
+            }
+            using (var response = (HttpWebResponse)request.GetResponse())
+            using (var reader = new StreamReader(response.GetResponseStream()))
+            {
+                return reader.ReadToEnd();
+            }
+        }
+
         // A registered base-information profile loads its rows through its provider (xw_BS_GetBasicData) and
         // takes the rows changed later on Refresh.
         [Fact]

@@ -19,6 +19,9 @@
  *              error for the user), "NeedLoginException", or the exception's simple type name
  *              (e.g. "MissingMethodException" for an unknown method).
  *          An unknown class answers HTTP 404.
+ * Page     POST {app}/{dir}/{Namespace.Class}.ajax (no {Method}) opens the page: the posted object
+ *          joins the query string as PageParams, Initialize runs, and the result is the service's
+ *          Context (the values the page shows).
  */
 using System;
 using System.Collections;
@@ -82,7 +85,15 @@ namespace Galbenia.Web.Ajax
             {
                 if (m.Name == MethodName && m.IsDefined(typeof(WebMethodAttribute), true)) method = m;
             }
-            if (method == null) throw new MissingMethodException(ServiceType.FullName, MethodName);
+            bool pageLoad = MethodName.Length == 0 && typeof(PageService).IsAssignableFrom(ServiceType);
+            if (method == null && !pageLoad) throw new MissingMethodException(ServiceType.FullName, MethodName);
+
+            string body;
+            using (StreamReader reader = new StreamReader(context.Request.InputStream, Encoding.UTF8))
+            {
+                body = reader.ReadToEnd();
+            }
+            IHashObject args = string.IsNullOrWhiteSpace(body) ? new HashObject() : serializer.Deserialize<IHashObject>(body);
 
             object service = Activator.CreateInstance(ServiceType);
             PageService page = service as PageService;
@@ -93,16 +104,14 @@ namespace Galbenia.Web.Ajax
                 {
                     if (key != null) pageParams[key] = context.Request.QueryString[key];
                 }
+                if (pageLoad)
+                {
+                    foreach (KeyValuePair<string, object> pair in args) pageParams[pair.Key] = pair.Value;
+                }
                 page.PageParams = pageParams;
                 page.Initialize();
+                if (pageLoad) return page.Context;
             }
-
-            string body;
-            using (StreamReader reader = new StreamReader(context.Request.InputStream, Encoding.UTF8))
-            {
-                body = reader.ReadToEnd();
-            }
-            IHashObject args = string.IsNullOrWhiteSpace(body) ? new HashObject() : serializer.Deserialize<IHashObject>(body);
 
             ParameterInfo[] parameters = method.GetParameters();
             object[] values = new object[parameters.Length];

@@ -1,4 +1,7 @@
 using System;
+using System.Collections;
+using Carpa.Net;
+using DorneLix.CommonPages.Proxy;
 using System.IO;
 using System.Net;
 using System.Security.Cryptography;
@@ -48,8 +51,8 @@ namespace DorneLix.Tests
             }
         }
 
-        // The stock check before a bill is saved opens its page with the bill's lines: lines of one product are
-        // merged and named by their unit, for a signed-in operator only.
+        // The stock check before a bill is saved opens its page with the bill's lines through its proxy: lines of
+        // one product are merged and named by their unit, for a signed-in operator only.
         [Fact]
         public void CheckSaveBillPageMergesTheLinesOfOneProduct()
         {
@@ -57,33 +60,28 @@ namespace DorneLix.Tests
             {
                 db.ExecuteNonQuerySQL("REPLACE INTO ptype (ptypeid, pusercode, pfullname, unit1, updatetag) VALUES ('T0002', 'T2', 'goods', 'bag', 1)");
             }
-            var cookies = new CookieContainer();
-            const string page = "DorneLix/DorneLix.CommonPages.CheckSaveBillService.ajax";
-            const string lines = "{\"isRetail\":1,\"checkmode\":-514,\"table\":[{\"ptypeid\":\"T0002\",\"qty\":1,\"unit\":0,\"costprice\":2},{\"ptypeid\":\"T0002\",\"qty\":2,\"unit\":0,\"costprice\":3}]}";
-            Assert.Contains("NeedLoginException", Post(cookies, page, lines));
-            Assert.Contains("\"result\":true", Post(cookies, "SignIn/SignIn.SignInService.ajax/SignIn", "{\"userID\":\"00001\",\"password\":\"123\"}"));
-            string reply = Post(cookies, page, lines);
-            Assert.Contains("\"data\":[{", reply);
-            Assert.Contains("\"qty\":3", reply);
-            Assert.Contains("\"costprice\":3", reply);
-            Assert.Contains("\"uname\":\"bag\"", reply);
+            WebServiceProxy.BaseAddress = Environment.GetEnvironmentVariable("HH_WEB_URL") ?? "http://127.0.0.1:8080/";
+            var line1 = new Carpa.Collections.HashObject(new[] { "ptypeid", "qty", "unit", "costprice" }, "T0002", 1, 0, 2);
+            var line2 = new Carpa.Collections.HashObject(new[] { "ptypeid", "qty", "unit", "costprice" }, "T0002", 2, 0, 3);
+            var pageParams = new Carpa.Collections.HashObject(new[] { "isRetail", "checkmode", "table" }, 1, -514, new ArrayList { line1, line2 });
+            var proxy = new CheckSaveBillServiceProxy();
+
+            Assert.Contains("登录", Assert.ThrowsAny<Exception>(() => proxy.LoadPage(pageParams)).Message);
+            Assert.True(new SignInProxy().SignIn("00001", "123"));
+            IList data = proxy.LoadPage(pageParams).GetValue<IList>("data");
+            var line = (Carpa.Collections.IHashObject)Assert.Single(data);
+            Assert.Equal(3m, line.GetValue<decimal>("qty"));
+            Assert.Equal(3m, line.GetValue<decimal>("costprice"));
+            Assert.Equal("bag", line.GetValue<string>("uname"));
         }
 
-        private static string Post(CookieContainer cookies, string path, string json)
+        private class SignInProxy : PageServiceProxy
         {
-            var request = (HttpWebRequest)WebRequest.Create((Environment.GetEnvironmentVariable("HH_WEB_URL") ?? "http://127.0.0.1:8080/") + path);
-            request.Method = "POST";
-            request.CookieContainer = cookies;
-            request.ContentType = "application/json; charset=utf-8";
-            byte[] body = Encoding.UTF8.GetBytes(json);
-            using (Stream stream = request.GetRequestStream())
+            public SignInProxy() : base("SignIn/SignIn.SignInService.ajax") { }
+
+            public bool SignIn(string userID, string password)
             {
-                stream.Write(body, 0, body.Length);
-            }
-            using (var response = (HttpWebResponse)request.GetResponse())
-            using (var reader = new StreamReader(response.GetResponseStream()))
-            {
-                return reader.ReadToEnd();
+                return this.Invoke<bool>("SignIn", new Carpa.Collections.HashObject(new[] { "userID", "password" }, userID, password));
             }
         }
 

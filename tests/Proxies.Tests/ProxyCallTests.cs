@@ -100,7 +100,7 @@ namespace Proxies.Tests
         [Fact]
         public void ServiceMissingOnTheServerRaisesTheTransportError()
         {
-            Assert.Throws<WebException>(() => new AllaLia.Bill.Proxy.GoodsBasePageServiceProxy().GetVSFHeaderMust("Btype"));
+            Assert.Throws<WebException>(() => new CarpaServer.Init.Proxy.IniWtServiceProxy().GetPgManCode("00001"));
         }
     }
 }

@@ -8,5 +8,14 @@ namespace Carpa.Net
             : base(servicePath)
         {
         }
+
+        /// <summary>
+        /// Opens the service's page on the server (the .ajax URL without a method): the service is initialized with
+        /// the page parameters, and its context, the values the page shows, comes back.
+        /// </summary>
+        public Carpa.Collections.IHashObject LoadPage(Carpa.Collections.IHashObject pageParams)
+        {
+            return this.Invoke<Carpa.Collections.IHashObject>(string.Empty, pageParams);
+        }
     }
 }

@@ -323,17 +323,24 @@ namespace Carpa.Windows.Controls
         {
         }
 
-        /// <summary>Opens the page as a dialog: Initialize, then the form is shown.</summary>
+        /// <summary>Opens the page as a dialog: the server's page is loaded, Initialize runs, then the form is shown.</summary>
         public void ExecuteModal()
         {
+            this.LoadServerContext();
             this.Initialize();
             this.Form.ShowModal();
         }
 
         public void Execute()
         {
+            this.LoadServerContext();
             this.Initialize();
             this.Form.Show();
+        }
+
+        /// <summary>Fills ServerContext from the page's service on the server.</summary>
+        protected virtual void LoadServerContext()
+        {
         }
 
         protected void JoinForm(Form form)
@@ -367,6 +374,18 @@ namespace Carpa.Windows.Controls
         }
 
         public TService Service { get; private set; }
+
+        protected override void LoadServerContext()
+        {
+            Carpa.Net.PageServiceProxy proxy = this.Service as Carpa.Net.PageServiceProxy;
+            if (proxy != null)
+            {
+                foreach (System.Collections.Generic.KeyValuePair<string, object> pair in proxy.LoadPage(this.PageParams))
+                {
+                    this.ServerContext[pair.Key] = pair.Value;
+                }
+            }
+        }
 
         protected virtual TForm CreateForm()
         {

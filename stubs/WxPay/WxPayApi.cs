@@ -18,18 +18,24 @@ namespace AllaLia.WxPay.Libs
         public WxPayException(string message) : base(message) { }
     }
 
+    /// <summary>
+    /// The service provider's application id, merchant id and API key (the shop is the sub-merchant), and
+    /// where the API is reached: appSettings WxPay.AppID, WxPay.MchID, WxPay.Key, WxPay.ApiUrl.
+    /// </summary>
     public static class WxPayConfig
     {
-        private static string Setting(string name, string defaultValue)
+        static WxPayConfig()
         {
-            return ConfigurationManager.AppSettings[name] ?? defaultValue;
+            APPID = ConfigurationManager.AppSettings["WxPay.AppID"] ?? string.Empty;
+            MCHID = ConfigurationManager.AppSettings["WxPay.MchID"] ?? string.Empty;
+            KEY = ConfigurationManager.AppSettings["WxPay.Key"] ?? string.Empty;
+            ApiUrl = ConfigurationManager.AppSettings["WxPay.ApiUrl"] ?? "http://127.0.0.1:8098/";
         }
 
-        /// <summary>The service provider's application id, merchant id and API key; the shop is the sub-merchant.</summary>
-        public static string APPID { get { return Setting("WxPay.AppID", string.Empty); } }
-        public static string MCHID { get { return Setting("WxPay.MchID", string.Empty); } }
-        public static string KEY { get { return Setting("WxPay.Key", string.Empty); } }
-        public static string ApiUrl { get { return Setting("WxPay.ApiUrl", "http://127.0.0.1:8098/"); } }
+        public static string APPID { get; set; }
+        public static string MCHID { get; set; }
+        public static string KEY { get; set; }
+        public static string ApiUrl { get; set; }
     }
 
     /// <summary>

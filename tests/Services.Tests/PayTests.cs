@@ -24,6 +24,8 @@ namespace Services.Tests
         private readonly AlipayGatewayStandIn alipay;
         private readonly WxPayStandIn wxpay;
         private readonly string keyFile;
+        // The WeChat Pay key of WebApp/web.config.
+        private const string Key = "0123456789abcdef0123456789abcdef";
 
         public PayTests()
         {
@@ -35,7 +37,7 @@ namespace Services.Tests
             Directory.CreateDirectory(Path.GetDirectoryName(keyFile));
             File.WriteAllText(keyFile, Pem(pair.Private));
             alipay = new AlipayGatewayStandIn("http://127.0.0.1:8097/", Pem(pair.Public));
-            wxpay = new WxPayStandIn("http://127.0.0.1:8098/", "0123456789abcdef0123456789abcdef");
+            wxpay = new WxPayStandIn("http://127.0.0.1:8098/", Key);
         }
 
         private static string Pem(object key)
@@ -61,7 +63,7 @@ namespace Services.Tests
             data["totalfee"] = 12.5;
             data["authcode"] = authCode;
             data["vchcode"] = "T-" + authCode;
-            data["vchtype"] = 11;
+            data["vchtype"] = (int)DorneLix.VchType.SaleDly;
             return data;
         }
 
@@ -78,7 +80,7 @@ namespace Services.Tests
             IHashObject paid = service.MicroPay(Payment(code));
             Assert.True(paid.GetValue<bool>("result"));
 
-            IHashObject record = service.CheckAlipay("T-" + code, 11);
+            IHashObject record = service.CheckAlipay("T-" + code, (int)DorneLix.VchType.SaleBill);
             Assert.True(record.GetValue<bool>("result"));
             Assert.Equal(paid.GetValue<string>("outtradeno"), record.GetValue<string>("tradeid"));
             Assert.Equal(12.5, service.GetAliTotalFee(record.GetValue<string>("tradeid"), record.GetValue<string>("alitradeid")).GetValue<double>("alltotal"));
@@ -88,7 +90,7 @@ namespace Services.Tests
             refund["alitradeid"] = record.GetValue<string>("alitradeid");
             refund["total"] = "12.5";
             refund["vchcode"] = "T-" + code;
-            refund["vchtype"] = 11;
+            refund["vchtype"] = (int)DorneLix.VchType.SaleBill;
             Assert.True(service.RefundPay(refund).GetValue<bool>("result"));
             refund["total"] = "1";
             Assert.False(service.RefundPay(refund).GetValue<bool>("result"));
@@ -108,7 +110,6 @@ namespace Services.Tests
             IHashObject payment = Payment(code);
             payment["totalfee"] = 1250.0;
             payment["wxmchid"] = "1900000109";
-            payment["vchtype"] = (int)DorneLix.VchType.SaleDly;
             IHashObject unpaid = service.MicroPay(payment);
             Assert.False(unpaid.GetValue<bool>("result"));
             Assert.Contains("余额不足", unpaid.GetValue<string>("errmsg"));
@@ -120,8 +121,10 @@ namespace Services.Tests
             Assert.Equal(paid.GetValue<string>("outtradeno"), record.GetValue<string>("tradeid"));
             Assert.Equal(12.5, service.GetWxTotalFee(record.GetValue<string>("tradeid"), record.GetValue<string>("wxtradeid"), "1900000109").GetValue<double>("alltotal"));
 
-            string bill = DownloadWxBill.Run(DateTime.Now.ToString("yyyyMMdd"), "ALL", "1900000109").GetValue("result").ToString();
-            Assert.Contains(record.GetValue<string>("tradeid"), bill);
+            WxPayConfig.KEY = Key;
+            WxPayData bill = DownloadWxBill.Run(DateTime.Now.ToString("yyyyMMdd"), "ALL", "1900000109");
+            Assert.True(bill.IsSet("result"), bill.ToXml());
+            Assert.Contains(record.GetValue<string>("tradeid"), bill.GetValue("result").ToString());
 
             var refund = new HashObject();
             refund["tradeid"] = record.GetValue<string>("tradeid");

@@ -1,5 +1,6 @@
 using System.Web;
 using Galbenia.Web.Script;
+using Galbenia.Web.Script.DbHelpers;
 using Senparc.Weixin.MP;
 using ValroVik.Manager;
 using Xunit;
@@ -16,6 +17,7 @@ namespace ROSUtils.Tests
         public WxCardTests()
         {
             WeChatApiSettings.BaseUrl = weChat.BaseUrl;
+            Settings.DbHelperCreator = new ConnectionStringDbHelperCreator(DbProxyTests.ConnectionString);
             Sql("DELETE FROM VIPCards WHERE CardTypeID = 801 OR CardNo LIKE 'WX%'");
             Sql("DELETE FROM WxPublicCardBind WHERE CardTypeID = 801");
             Sql("DELETE FROM VIPCardTypes WHERE CardTypeID = 801");
@@ -57,6 +59,13 @@ namespace ROSUtils.Tests
             IHashObject card = Card("V001");
             Assert.Equal("openid-1", card.GetValue<string>("wxopenid", ""));
             Assert.Equal(code, card.GetValue<string>("wxcardcode", ""));
+
+            IHashObject info = WxPublicCardManager.GetInfo("openid-1", "shop1");
+            Assert.True(info.GetValue<bool>("isbinding", false));
+            Assert.Equal("pCARD1", info.GetValue<string>("cardid", ""));
+            IHashObject open = WxPublicCardManager.getMemberCard("openid-1", "shop1");
+            Assert.Equal(0, open.GetValue<int>("result", -99));
+            Assert.Equal("pCARD1", open.GetValue<string>("cardid", ""));
 
             Assert.Equal(-3, WxPublicCardManager.BindVipCard("openid-2", null, null, "V001", "pCARD1", HttpUtility.UrlEncode(encrypt), "cardno").GetValue<int>("result", 0));
 

@@ -35,7 +35,37 @@ CREATE TABLE IF NOT EXISTS dlyndx (
   inputno2 VARCHAR(50) NOT NULL DEFAULT '',
   inputno3 VARCHAR(50) NOT NULL DEFAULT '',
   inputno4 VARCHAR(50) NOT NULL DEFAULT '',
-  inputno5 VARCHAR(50) NOT NULL DEFAULT ''
+  inputno5 VARCHAR(50) NOT NULL DEFAULT '',
+  defdiscount DECIMAL(18,4) NOT NULL DEFAULT 100,
+  lsretail INT NOT NULL DEFAULT 0
+);
+
+-- retail bill index (RetailDAL): draft 100 once finished
+CREATE TABLE IF NOT EXISTS dlyndxretail (
+  vchcode INT NOT NULL AUTO_INCREMENT PRIMARY KEY,
+  bakvchcode INT NOT NULL DEFAULT 0,
+  worknum INT NOT NULL DEFAULT 0,
+  draft INT NOT NULL DEFAULT 1
+);
+
+-- settlements of posted bills by gathering (receipt / payment) bills
+CREATE TABLE IF NOT EXISTS gatheringdly (
+  id INT NOT NULL AUTO_INCREMENT PRIMARY KEY,
+  btypeid VARCHAR(50) NOT NULL DEFAULT '',
+  vchcode INT NOT NULL,
+  gvchcode INT NOT NULL DEFAULT 0,
+  total DECIMAL(18,4) NOT NULL DEFAULT 0,
+  ntype INT NOT NULL DEFAULT 0,
+  isfee INT NOT NULL DEFAULT 0
+);
+
+-- bill attachments (BillWebDAL.UpdateBillAttachment): MoudleNo is the bill's vchcode
+CREATE TABLE IF NOT EXISTS Xw_Accessory (
+  id INT NOT NULL AUTO_INCREMENT PRIMARY KEY,
+  GUID VARCHAR(40) NOT NULL DEFAULT '',
+  MoudleNo INT NOT NULL DEFAULT 0,
+  MoudleType INT NOT NULL DEFAULT 0,
+  FileName VARCHAR(250) NOT NULL DEFAULT ''
 );
 
 -- the draft lines of a bill (bakdly) and the posted ones (dly)

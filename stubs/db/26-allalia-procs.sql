@@ -154,4 +154,42 @@ BEGIN
     END IF;
 END //
 
+-- Deletes a retail bill's draft (DeleteMutuRetailDlyProc): the unfinished retail index and the
+-- bak bill's draft.
+DROP PROCEDURE IF EXISTS p_hh_DeleteMutuRetailDly //
+CREATE PROCEDURE p_hh_DeleteMutuRetailDly(IN PRODUCT_TRADE INT, IN SaveOption INT, IN RetailVCHCODE INT,
+    IN BakVCHCODE INT, OUT returnValue INT)
+BEGIN
+    DELETE FROM dlyndxretail WHERE vchcode = RetailVCHCODE AND draft <> 100;
+    DELETE b FROM bakdly b JOIN dlyndx d ON d.vchcode = b.vchcode WHERE d.vchcode = BakVCHCODE AND d.draft = 1;
+    DELETE FROM dlyndx WHERE vchcode = BakVCHCODE AND draft = 1;
+    SET returnValue = 0;
+END //
+
+-- Settles a posted bill with a gathering bill (SaveToGatheringProc): the settlement is kept and the
+-- unit's receivable (nType 0) or payable (else) goes down by it; -1 when the bill is not posted.
+DROP PROCEDURE IF EXISTS Lcb_SaveToGatheringDly //
+CREATE PROCEDURE Lcb_SaveToGatheringDly(IN szBTypeID VARCHAR(50), IN nVchCode INT, IN nGatheringVchCode INT,
+    IN dTotal DECIMAL(18,4), IN nType INT, IN lsFee INT, OUT returnValue INT)
+BEGIN
+    IF NOT EXISTS (SELECT 1 FROM dlyndx WHERE vchcode = nVchCode AND draft = 0) THEN
+        SET returnValue = -1;
+    ELSE
+        INSERT INTO gatheringdly (btypeid, vchcode, gvchcode, total, ntype, isfee)
+        VALUES (IFNULL(szBTypeID, ''), nVchCode, IFNULL(nGatheringVchCode, 0), IFNULL(dTotal, 0), IFNULL(nType, 0), IFNULL(lsFee, 0));
+        UPDATE btype SET artotal = artotal - IF(IFNULL(nType, 0) = 0, IFNULL(dTotal, 0), 0),
+            aptotal = aptotal - IF(IFNULL(nType, 0) = 0, 0, IFNULL(dTotal, 0)) WHERE btypeid = szBTypeID;
+        SET returnValue = 0;
+    END IF;
+END //
+
+-- The same per goods line (SaveToGatheringPtypeProc, balance mode 2).
+DROP PROCEDURE IF EXISTS Lcb_SaveToGatheringPtypeDly //
+CREATE PROCEDURE Lcb_SaveToGatheringPtypeDly(IN szBTypeID VARCHAR(50), IN nVchCode INT, IN nGatheringVchCode INT,
+    IN szPTypeID VARCHAR(50), IN dQty DECIMAL(18,4), IN dTotal DECIMAL(18,4), IN nType INT, IN nDlyorder INT,
+    IN lsFee INT, IN dealPreferenFlag INT, OUT returnValue INT)
+BEGIN
+    CALL Lcb_SaveToGatheringDly(szBTypeID, nVchCode, nGatheringVchCode, dTotal, nType, lsFee, returnValue);
+END //
+
 DELIMITER ;

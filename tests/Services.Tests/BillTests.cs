@@ -94,8 +94,15 @@ namespace Services.Tests
             {
                 Assert.Equal(0, db.ExecuteIntSQL("SELECT draft FROM dlyndx WHERE vchcode = " + vchcode));
                 Assert.Equal(3, db.ExecuteIntSQL("SELECT qty FROM GoodsStocks WHERE ptypeid = 'T-P1'"));
-                Assert.Equal(20, db.ExecuteIntSQL("SELECT artotal FROM btype WHERE btypeid = 'T-B1'"));
             }
+            Assert.Equal(20m, service.GetGatherBtypeTotalInfo("T-B1").GetValue<decimal>("preartotal"));
+
+            IHashObject gathering = new HashObject();
+            gathering["btypeid"] = "T-B1";
+            gathering["vchcode"] = vchcode;
+            gathering["total"] = 20;
+            Assert.Equal(0, Call<int>(done => service.SaveToGatheringDlyA(gathering, done)));
+            Assert.Equal(0m, service.GetGatherBtypeTotalInfo("T-B1").GetValue<decimal>("preartotal"));
         }
 
         [Fact]

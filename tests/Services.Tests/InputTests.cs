@@ -1,34 +1,45 @@
 using System;
-using System.Data;
 using System.Threading;
 using AllaLia.Input.Proxy;
+using Carpa.Collections;
 using Xunit;
 
 namespace Services.Tests
 {
     /// <summary>
-    /// InputBasePageService over HTTP: the page's set-up (Initialize, run before each call) and SavaData.
+    /// InputBasePageService over HTTP: SavaData keeps the operator's input settings, and opening the page
+    /// (Initialize) shows them.
     /// </summary>
     public class InputTests
     {
+        private class InputPage : InputBasePageServiceProxy
+        {
+            public IHashObject Open()
+            {
+                return Invoke<IHashObject>(string.Empty, new HashObject());
+            }
+        }
+
         [Fact]
-        public void InputSettingsAreSavedForTheEmployee()
+        public void SavedInputSettingsAreShownWhenThePageOpens()
         {
             Server.SignIn();
-            var service = new InputBasePageServiceProxy();
+            var page = new InputPage();
             Exception error = null;
             using (var done = new ManualResetEvent(false))
             {
-                service.FailedCallback = e => { error = e; done.Set(); };
-                service.SavaData(true, "T-E1", "2026-01-01", "2026-01-31", 1, 0, () => done.Set());
+                page.FailedCallback = e => { error = e; done.Set(); };
+                page.SavaData(true, "00001", "2026-01-01", "2026-01-31", 1, 0, () => done.Set());
                 Assert.True(done.WaitOne(60000));
             }
             Assert.Null(error);
-            using (var db = Server.Db())
-            {
-                DataRow row = db.ExecuteFirstRowSQL("SELECT IsCheck, BeginDate, EndDate, IsHandDate, isnotauty FROM XW_InputSetting WHERE ETypeid = 'T-E1'");
-                Assert.Equal("1|2026-01-01|2026-01-31|1|0", string.Join("|", row.ItemArray));
-            }
+
+            IHashObject context = page.Open();
+            Assert.Equal("2026-01-01", context.GetValue<string>("BeginDate"));
+            Assert.Equal("2026-01-31", context.GetValue<string>("EndDate"));
+            Assert.True(context.GetValue<bool>("IsSaveData"));
+            Assert.True(context.GetValue<bool>("IsHandDate"));
+            Assert.False(context.GetValue<bool>("IsNotAuty"));
         }
     }
 }

@@ -1,29 +1,14 @@
 using System;
 using System.IO;
 using Carpa.Net;
-using DorneLix;
-using Galbenia.Web.Ajax;
 using Galbenia.Web.Script;
+using Xunit;
 
 namespace Services.Tests
 {
     /// <summary>
-    /// Served from WebApp/bin: signs the test's session in (the sign-in service is not part of 007).
-    /// </summary>
-    public class TestSignInService : PageService
-    {
-        [WebMethod]
-        public void SignIn(string userID, string database)
-        {
-            UserInfo.UserID = userID;
-            UserInfo.Database = database;
-            UserInfo.LoginDate = DateTime.Today.ToString("yyyy-MM-dd");
-        }
-    }
-
-    /// <summary>
     /// The running web application (HH_WEB_URL, default http://127.0.0.1:8080/), its folder and its
-    /// database (HH_DB); the proxies share one session, signed in as employee 00001.
+    /// database (HH_DB); the proxies share one session, signed in (stubs/SignIn) as employee 00001.
     /// </summary>
     static class Server
     {
@@ -35,7 +20,7 @@ namespace Services.Tests
         public static void SignIn()
         {
             WebServiceProxy.BaseAddress = Environment.GetEnvironmentVariable("HH_WEB_URL") ?? "http://127.0.0.1:8080/";
-            new SignInProxy().Invoke("SignIn", new Carpa.Collections.HashObject(new[] { "userID", "database" }, new object[] { "00001", Database }));
+            Assert.True(new SignInProxy().SignIn("00001", "123", Database));
         }
 
         public static DbHelper Db()
@@ -45,11 +30,11 @@ namespace Services.Tests
 
         private class SignInProxy : PageServiceProxy
         {
-            public SignInProxy() : base("Test/Services.Tests.TestSignInService.ajax") { }
+            public SignInProxy() : base("SignIn/SignIn.SignInService.ajax") { }
 
-            public new void Invoke(string method, Carpa.Collections.IHashObject args)
+            public bool SignIn(string userID, string password, string database)
             {
-                base.Invoke(method, args);
+                return Invoke<bool>("SignIn", new Carpa.Collections.HashObject(new[] { "userID", "password", "database" }, new object[] { userID, password, database }));
             }
         }
     }

@@ -100,7 +100,7 @@ namespace Proxies.Tests
         [Fact]
         public void ServiceMissingOnTheServerRaisesTheTransportError()
         {
-            Assert.Throws<WebException>(() => new AllaLia.Bill.Proxy.GoodsBasePageServiceProxy().GetVSFHeaderMust("Btype"));
+            Assert.Throws<WebException>(() => new AllaLia.Other.Proxy.ShowErrorServiceProxy().DelRepeartSnCode(1));
         }
     }
 }

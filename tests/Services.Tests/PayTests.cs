@@ -94,6 +94,9 @@ namespace Services.Tests
             Assert.True(service.RefundPay(refund).GetValue<bool>("result"));
             refund["total"] = "1";
             Assert.False(service.RefundPay(refund).GetValue<bool>("result"));
+            IHashObject closed = service.GetAliTotalFee(record.GetValue<string>("tradeid"), record.GetValue<string>("alitradeid"));
+            Assert.False(closed.GetValue<bool>("result"));
+            Assert.Contains("已关闭", closed.GetValue<string>("msg"));
         }
 
         [Fact]

@@ -100,7 +100,7 @@ namespace Proxies.Tests
         [Fact]
         public void ServiceMissingOnTheServerRaisesTheTransportError()
         {
-            Assert.Throws<WebException>(() => new AllaLia.Other.Proxy.ShowErrorServiceProxy().DelRepeartSnCode(1));
+            Assert.Throws<WebException>(() => new CarpaServer.Init.Proxy.IniWtServiceProxy().GetPgManCode("00001"));
         }
     }
 }

@@ -4,8 +4,9 @@ using Galbenia.Web.Script;
 namespace Web.Tests
 {
     /// <summary>
-    /// Small services for the HTTP tests, served from WebApp/bin (the build copies this assembly
-    /// there).
+    /// A small service for the HTTP tests of argument binding and of a MessageException reply (the
+    /// real services throw theirs only after sign-in), served from WebApp/bin (the build copies
+    /// this assembly there).
     /// </summary>
     public class TestService : PageService
     {
@@ -17,33 +18,10 @@ namespace Web.Tests
             return text + PageParams.GetValue<string>("suffix", "");
         }
 
-        /// <summary>
-        /// Runs a statement through the data layer the application set up at start.
-        /// </summary>
-        [WebMethod]
-        public string Query(string tag)
-        {
-            using (DbHelper db = Settings.DbHelperCreator.CreateDbHelper())
-            {
-                db.AddParameter("tag", tag);
-                return (string)db.ExecuteScalerSQL("select @tag");
-            }
-        }
-
         [WebMethod]
         public void Fail(string message)
         {
             throw new MessageException(message);
-        }
-    }
-
-    [NeedLogin]
-    public class LoginTestService : PageService
-    {
-        [WebMethod]
-        public int Answer()
-        {
-            return 42;
         }
     }
 }

@@ -42,8 +42,18 @@ namespace Web.Tests
             return JavaScriptSerializer.CreateInstance().Deserialize<IHashObject>(Post(path, body));
         }
 
+        private const string Alipay = "AllaLia/AllaLia.Alipay.AlipayMicroPayService.ajax/";
+
         [Fact]
         public void AjaxCallReachesWebMethod()
+        {
+            IHashObject result = Call(Alipay + "CheckAlipay", "{\"oldvchcode\":\"NO-SUCH-BILL\",\"vchType\":11}").GetValue<IHashObject>("result");
+            Assert.False(result.GetValue<bool>("result"));
+            Assert.Equal("该订单未使用支付宝付款，无法使用支付宝退款！", result["msg"]);
+        }
+
+        [Fact]
+        public void ArgumentsBindByNameAndQueryStringIsPageParams()
         {
             IHashObject reply = Call("Test/Web.Tests.TestService.ajax/Repeat?suffix=!", "{\"data\":{\"text\":\"ab\"},\"Count\":3}");
             Assert.Equal("ababab!", reply["result"]);
@@ -71,7 +81,7 @@ namespace Web.Tests
         [Fact]
         public void NeedLoginRefusedWithoutSession()
         {
-            IHashObject reply = Call("Test/Web.Tests.LoginTestService.ajax/Answer", "{}");
+            IHashObject reply = Call("AllaLia/AllaLia.Bill.PassVchBillService.ajax/CheckVchData", "{\"billData\":{}}");
             Assert.False(reply.ContainsKey("result"));
             Assert.Equal("NeedLoginException", reply.GetValue<IHashObject>("error")["type"]);
         }
@@ -82,13 +92,13 @@ namespace Web.Tests
             using (MySqlConnection connection = new MySqlConnection(Db))
             {
                 connection.Open();
-                MySqlCommand sqlLogCount = new MySqlCommand("select count(*) from sqllog where _sql='select @tag' and params='Query'", connection);
+                MySqlCommand sqlLogCount = new MySqlCommand("select count(*) from sqllog where params='CheckAlipay' and _sql like '%AliPayInfo%'", connection);
                 long before = Convert.ToInt64(sqlLogCount.ExecuteScalar());
-                string tag = Guid.NewGuid().ToString("N");
-                Assert.Equal(tag, Call("Test/Web.Tests.TestService.ajax/Query", "{\"tag\":\"" + tag + "\"}")["result"]);
-                string method = "M" + tag;
-                Post("Test/Web.Tests.TestService.ajax/" + method, "");
+                Call(Alipay + "CheckAlipay", "{\"oldvchcode\":\"NO-SUCH-BILL\",\"vchType\":11}");
+                string method = "M" + Guid.NewGuid().ToString("N");
+                Post(Alipay + method, "");
 
+                // One writer thread takes the queue in order: once the later web row is there, so is the sql row.
                 MySqlCommand webLogCount = new MySqlCommand("select count(*) from weblog where params=@p and type=2", connection);
                 webLogCount.Parameters.AddWithValue("@p", method);
                 for (int i = 0; i < 50 && Convert.ToInt64(webLogCount.ExecuteScalar()) == 0; i++) Thread.Sleep(200);

@@ -1,44 +1,14 @@
 using System;
 using System.Net;
 using System.Threading;
+using AllaLia.Alipay.Proxy;
+using AllaLia.Bill.Proxy;
 using Carpa.Collections;
 using Carpa.Net;
 using Xunit;
 
 namespace Proxies.Tests
 {
-    /// <summary>
-    /// A proxy in the generated proxies' form, for the web application's test service (tests/Web.Tests
-    /// TestServices.cs, which that project's build puts in WebApp/bin).
-    /// </summary>
-    public class TestServiceProxy : PageServiceProxy
-    {
-        public TestServiceProxy()
-            : base("Test/Web.Tests.TestService.ajax")
-        {
-        }
-
-        public string Repeat(IHashObject data, int count)
-        {
-            return base.Invoke<string>("Repeat", new HashObject(new string[] { "data", "count" }, new object[] { data, count }));
-        }
-
-        public void Repeat(IHashObject data, int count, WebServiceSucceedEventHandler<string> onSuccess)
-        {
-            base.Invoke<string>("Repeat", new HashObject(new string[] { "data", "count" }, new object[] { data, count }), onSuccess, null);
-        }
-
-        public void Fail(string message)
-        {
-            base.Invoke("Fail", new HashObject(new string[] { "message" }, new object[] { message }));
-        }
-
-        public void Fail(string message, WebServiceSucceedEventHandler onSuccess)
-        {
-            base.Invoke("Fail", new HashObject(new string[] { "message" }, new object[] { message }), onSuccess, null);
-        }
-    }
-
     /// <summary>
     /// Proxies calling the running web application (HH_WEB_URL, default http://127.0.0.1:8080/).
     /// </summary>
@@ -52,16 +22,19 @@ namespace Proxies.Tests
         [Fact]
         public void SynchronousCallReturnsTheServersResult()
         {
-            Assert.Equal("abab", new TestServiceProxy().Repeat(new HashObject("text", "ab"), 2));
+            IHashObject reply = new AlipayMicroPayServiceProxy().CheckAlipay("NO-SUCH-BILL", 11);
+
+            Assert.False(reply.GetValue<bool>("result", true));
+            Assert.False(string.IsNullOrEmpty(reply.GetValue<string>("msg")));
         }
 
         [Fact]
         public void AsynchronousCallCallsBackWithTheResult()
         {
-            string reply = null;
+            IHashObject reply = null;
             using (ManualResetEvent done = new ManualResetEvent(false))
             {
-                new TestServiceProxy().Repeat(new HashObject("text", "x"), 3, result =>
+                new AlipayMicroPayServiceProxy().CheckAlipay("NO-SUCH-BILL", 11, result =>
                 {
                     reply = result;
                     done.Set();
@@ -69,16 +42,17 @@ namespace Proxies.Tests
                 Assert.True(done.WaitOne(60000));
             }
 
-            Assert.Equal("xxx", reply);
+            Assert.False(reply.GetValue<bool>("result", true));
         }
 
         [Fact]
         public void ServerErrorRaisesTheExceptionOrTheFailedCallback()
         {
-            TestServiceProxy proxy = new TestServiceProxy();
-            Exception thrown = Assert.ThrowsAny<Exception>(() => proxy.Fail("库存不足"));
+            // PassVchBillService needs a signed-in session, and this client has not signed in.
+            PassVchBillServiceProxy proxy = new PassVchBillServiceProxy();
+            Exception thrown = Assert.ThrowsAny<Exception>(() => proxy.CheckVchData(new HashObject()));
             Assert.IsNotType<WebException>(thrown);
-            Assert.Equal("库存不足", thrown.Message);
+            Assert.False(string.IsNullOrEmpty(thrown.Message));
 
             Exception failed = null;
             bool succeeded = false;
@@ -89,12 +63,12 @@ namespace Proxies.Tests
                     failed = e;
                     done.Set();
                 };
-                proxy.Fail("库存不足", () => succeeded = true);
+                proxy.CheckVchData(new HashObject(), result => succeeded = true);
                 Assert.True(done.WaitOne(60000));
             }
 
             Assert.False(succeeded);
-            Assert.Equal("库存不足", failed.Message);
+            Assert.Equal(thrown.Message, failed.Message);
         }
 
         [Fact]

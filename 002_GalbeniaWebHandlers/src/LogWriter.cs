@@ -624,7 +624,7 @@ namespace Galbenia.Web.Handlers
             }
             else
             {
-                db.Insert("weblog", data);
+                db.Insert("webLog", data);
             }
             
             // Only Get and Ajax requests with a session count as user activity. Resources and
@@ -845,7 +845,7 @@ namespace Galbenia.Web.Handlers
             }
             else
             {
-                db.Insert("sqllog", data);
+                db.Insert("sqlLog", data);
             }
         }
 
@@ -887,7 +887,7 @@ namespace Galbenia.Web.Handlers
                 {
                     throw new InvalidOperationException("暂不支持");
                 }
-                db.Insert("clientlog", data);
+                db.Insert("clientLog", data);
             }
 		}
 
@@ -940,7 +940,7 @@ namespace Galbenia.Web.Handlers
                 throw new InvalidOperationException("暂不支持");
             }
 
-			db.Insert("clientinfo", data);
+			db.Insert("clientInfo", data);
 		}
 		#endregion
 

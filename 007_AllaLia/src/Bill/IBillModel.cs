@@ -2,6 +2,7 @@ using System.Collections.Generic;
 using System.Web;
 using Galbenia.Web.Ajax;
 using DorneLix;
+using BillType = DorneLix.Proxy.BillType;
 
 namespace AllaLia.Bill
 {

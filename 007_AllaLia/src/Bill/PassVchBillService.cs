@@ -8,6 +8,7 @@ using LanmeLor;
 using LanmeLor.Bill;
 using DorneLix;
 using DorneLix.Window;
+using BillSaveState = DorneLix.Proxy.BillSaveState;
 using StockCom;
 
 namespace AllaLia.Bill

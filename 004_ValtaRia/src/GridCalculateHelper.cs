@@ -485,12 +485,12 @@ namespace ValtaRia
             datacopy(data, checkdata);
 
             if (data.zeroptypetype) data.qty = 1;
-            // The rate is only back-calculated when the price is non-zero. A taxtotal of 13 on a
-            // discounttotal of 100 gives the ratio 0.13, and FormatTax is expected to scale it.
+            // The rate is only back-calculated when the price is non-zero. It is a percentage: a
+            // taxtotal of 13 on a discounttotal of 100 gives 13.
             if (data.price.Abs() >= 0.000001M)
             {
                 if (data.discounttotal != 0)
-                    data.taxrate = FormatData.FormatTax(data.taxtotal / data.discounttotal);
+                    data.taxrate = FormatData.FormatTax(data.taxtotal / data.discounttotal * 100);
                 else
                 {
                     data.taxrate = FormatData.FormatTax(0);

@@ -9,6 +9,7 @@ using Carpa.Windows.Common;
 using Carpa.Windows.Controls;
 using DorneLix.Proxy;
 using ValtaRia;
+using ValtaRia.Common;
 using ValtaRia.CommonPages;
 using Xunit;
 
@@ -24,6 +25,75 @@ namespace Client.Tests
             row["price"] = 5m;
             GridRowCalculateHandler.ChangeCloumn("qty", row);
             Assert.Equal(10m, row.GetValue<decimal>("total"));
+        }
+
+        /// <summary>Two places for quantities, prices, totals, discounts and tax rates.</summary>
+        private static void TwoPlaces()
+        {
+            new DitDefInfo().SetData(new HashObject(new object[] { "ditqty", 2, "ditprice", 2, "dittotal", 2, "ditdiscount", 2, "dittax", 2 }));
+        }
+
+        [Fact]
+        public void QuantityChangeRecomputesTheLineAndRollsBackOverTheLimit()
+        {
+            TwoPlaces();
+            CalculateHandler.GridRowData d = new CalculateHandler.GridRowData { qty = 3, price = 10, discount = 0.9m, taxrate = 13, costprice = 4, feetotal = 1 };
+            GridCalculateHelper.QtyChange(d);
+            Assert.Equal(new decimal?[] { 30, 27, 9, 30.51m, 10.17m, 3.51m, 18, 28, 9.33m }, new[] { d.total, d.discounttotal, d.discountprice, d.hantaxtotal, d.hantaxprice, d.taxtotal, d.adtotal, d.intotal, d.inprice });
+            // A total over one billion leaves the line's figures as they were, with a message.
+            d.qty = 200000000;
+            GridCalculateHelper.QtyChange(d);
+            Assert.Equal(30, d.total);
+            Assert.Equal(12, d.costtotal);
+            Assert.StartsWith("运算结果金额列", d.maxerrorvalue);
+            // A product with no quantity is priced as one unit, then its quantity goes back to 0.
+            d = new CalculateHandler.GridRowData { price = 10, discount = 1, zeroptypetype = true };
+            GridCalculateHelper.QtyChange(d);
+            Assert.Equal(10, d.total);
+            Assert.Equal(0, d.qty);
+        }
+
+        [Fact]
+        public void TotalDiscountPriceAndTaxEditsFollowTheLineRules()
+        {
+            TwoPlaces();
+            // A total edit gives the price back: 100 over 4 units is 25, at 0.9 a net 90.
+            CalculateHandler.GridRowData d = new CalculateHandler.GridRowData { qty = 4, total = 100, discount = 0.9m };
+            GridCalculateHelper.TotalChange(d);
+            Assert.Equal(25, d.price);
+            Assert.Equal(90, d.discounttotal);
+            Assert.Equal(22.5m, d.discountprice);
+            // A discount of zero or less means none.
+            d.discount = -1;
+            GridCalculateHelper.DiscountChange(d);
+            Assert.Equal(1, d.discount);
+            Assert.Equal(100, d.discounttotal);
+            // A price edit with a quantity but neither price nor discount sets the discount to 1.
+            d = new CalculateHandler.GridRowData { qty = 2 };
+            GridCalculateHelper.PriceChange(d);
+            Assert.Equal(1, d.discount);
+            // A rate edit on an undiscounted line takes price and total as the net ones.
+            d = new CalculateHandler.GridRowData { qty = 2, price = 50, total = 100, taxrate = 13 };
+            GridCalculateHelper.TaxRateChange(d);
+            Assert.Equal(new decimal?[] { 113, 56.5m, 13 }, new[] { d.hantaxtotal, d.hantaxprice, d.taxtotal });
+            // A tax edit gives the rate back as a percentage.
+            d = new CalculateHandler.GridRowData { qty = 1, price = 100, discount = 1, discounttotal = 100, taxtotal = 13 };
+            GridCalculateHelper.TaxTotalChange(d);
+            Assert.Equal(new decimal?[] { 13, 113, 100 }, new[] { d.taxrate, d.hantaxtotal, d.discounttotal });
+        }
+
+        [Fact]
+        public void UnitRatesConvertToTheBaseUnitAndAZeroRateNot()
+        {
+            TwoPlaces();
+            Assert.Equal(0.38m, CalcRunner.CalcBaseQty(0.125m, 3));
+            Assert.Equal(2.08m, CalcRunner.CalcBasePrice(25, 12));
+            Assert.Equal(0.125m, CalcRunner.CalcBaseQty(0.125m, 0));
+            Assert.Equal(25, CalcRunner.CalcBasePrice(25, 0));
+            // A missing value rounds as zero, while Abs keeps it missing.
+            Assert.Equal(0, XwMath.RoundTo((decimal?)null, 2));
+            Assert.Null(XwMath.Abs(null));
+            Assert.Equal(2, XwMath.Abs(-2));
         }
 
         [Fact]

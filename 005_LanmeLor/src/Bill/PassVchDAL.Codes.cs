@@ -2,7 +2,8 @@ namespace LanmeLor.Bill
 {
     /// <summary>
     /// The codes PassVchDAL names, kept inside it so that they do not meet the bill enums of the
-    /// services that import this namespace.
+    /// services that import this namespace. How the client opened the bill ("billopenstate") is
+    /// 017's DorneLix.Proxy.BillOpenState.
     /// </summary>
     public partial class PassVchDAL
     {
@@ -21,14 +22,6 @@ namespace LanmeLor.Bill
             ItemSale = 161,
             DistPlanBill = 162,
             MoveWarehouseD = 165
-        }
-
-        /// <summary>
-        /// How the client opened the bill ("billopenstate"); Modify is the client's ModifyPostBill.
-        /// </summary>
-        private enum BillOpenState
-        {
-            Modify = 4
         }
 
         /// <summary>

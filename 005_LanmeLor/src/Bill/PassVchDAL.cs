@@ -6,6 +6,7 @@ using System.Text;
 using System.Data;
 
 using Galbenia.Web.Script;
+using BillOpenState = DorneLix.Proxy.BillOpenState;
 
 /// <summary>
 /// PassVch 的摘要说明

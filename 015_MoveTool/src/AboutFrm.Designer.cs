@@ -27,7 +27,7 @@ namespace MoveTool
             this.lblTitle.AutoSize = true;
             this.lblTitle.Location = new System.Drawing.Point(20, 20);
             this.lblTitle.Name = "lblTitle";
-            this.lblTitle.Text = "任我行基本信息搬移工具";
+            this.lblTitle.Text = "基本信息搬移工具";
             // 
             // lblVersion
             // 

@@ -1,22 +1,6 @@
 -- Stand-in tables for 007 AllaLia's services: bill index and lines (draft and posted), stock and
 -- receivables that posting moves, and the Alipay / WeChat Pay trade records.
 
-CREATE TABLE IF NOT EXISTS btype (btypeid VARCHAR(50) NOT NULL PRIMARY KEY);
-ALTER TABLE btype
-  ADD COLUMN IF NOT EXISTS artotal DECIMAL(18,4) NOT NULL DEFAULT 0,
-  ADD COLUMN IF NOT EXISTS aptotal DECIMAL(18,4) NOT NULL DEFAULT 0,
-  ADD COLUMN IF NOT EXISTS yrtotal DECIMAL(18,4) NOT NULL DEFAULT 0,
-  ADD COLUMN IF NOT EXISTS yptotal DECIMAL(18,4) NOT NULL DEFAULT 0;
-
-CREATE TABLE IF NOT EXISTS GoodsStocks (
-  ptypeid VARCHAR(50) NOT NULL,
-  ktypeid VARCHAR(50) NOT NULL,
-  PRIMARY KEY (ptypeid, ktypeid)
-);
-ALTER TABLE GoodsStocks
-  ADD COLUMN IF NOT EXISTS qty DECIMAL(18,4) NOT NULL DEFAULT 0,
-  ADD COLUMN IF NOT EXISTS total DECIMAL(18,4) NOT NULL DEFAULT 0;
-
 -- bill index; draft 1 until posted, then 0
 CREATE TABLE IF NOT EXISTS dlyndx (
   vchcode INT NOT NULL AUTO_INCREMENT PRIMARY KEY,

@@ -1,16 +1,8 @@
 -- Stand-in for the SQL Server objects that 015 MoveTool's service (WebApp/MoveToolService over
 -- LanmeLor.Other.MoveToolDAL) touches: account sets (GraspcwZt, CloudIIS), login users, the
 -- product / customer / employee trees, D_MoveOneBasicNew and D_BakupData. The loading database
--- plays both the main database and the account set. Tables may already exist from an earlier file:
--- only missing tables and columns are added.
-
-CREATE TABLE IF NOT EXISTS GraspcwZt (dbname VARCHAR(128) NOT NULL PRIMARY KEY);
-ALTER TABLE GraspcwZt
-  ADD COLUMN IF NOT EXISTS fullname VARCHAR(128) NOT NULL DEFAULT '',
-  ADD COLUMN IF NOT EXISTS `order` INT NOT NULL DEFAULT 0,
-  ADD COLUMN IF NOT EXISTS GraspHHVersion VARCHAR(50) NOT NULL DEFAULT '',
-  ADD COLUMN IF NOT EXISTS IISName VARCHAR(128) NOT NULL DEFAULT '',
-  ADD COLUMN IF NOT EXISTS DogNo VARCHAR(50) NOT NULL DEFAULT '';
+-- plays both the main database and the account set; the account sets, login users and trees are
+-- 00-core-tables.sql's.
 
 -- SQL Server's master database as the account-set list reads it (master.dbo.graspcwzt joined with
 -- master.dbo.sysdatabases): views onto this database's GraspcwZt and the server's databases.
@@ -19,36 +11,6 @@ EXECUTE IMMEDIATE CONCAT('CREATE OR REPLACE VIEW master.graspcwzt AS SELECT * FR
 CREATE OR REPLACE VIEW master.sysdatabases AS SELECT SCHEMA_NAME AS name FROM information_schema.SCHEMATA;
 
 CREATE TABLE IF NOT EXISTS CloudIIS (IISName VARCHAR(128) NOT NULL PRIMARY KEY);
-
-CREATE TABLE IF NOT EXISTS loginuser (etypeid VARCHAR(50) NOT NULL PRIMARY KEY);
-ALTER TABLE loginuser ADD COLUMN IF NOT EXISTS password VARCHAR(100) NOT NULL DEFAULT '';
-
-CREATE TABLE IF NOT EXISTS ptype (ptypeid VARCHAR(50) NOT NULL PRIMARY KEY);
-ALTER TABLE ptype
-  ADD COLUMN IF NOT EXISTS parid VARCHAR(50) NOT NULL DEFAULT '',
-  ADD COLUMN IF NOT EXISTS leveal INT NOT NULL DEFAULT 0,
-  ADD COLUMN IF NOT EXISTS psonnum INT NOT NULL DEFAULT 0,
-  ADD COLUMN IF NOT EXISTS pfullname VARCHAR(200) NOT NULL DEFAULT '',
-  ADD COLUMN IF NOT EXISTS pusercode VARCHAR(50) NOT NULL DEFAULT '',
-  ADD COLUMN IF NOT EXISTS deleted INT NOT NULL DEFAULT 0;
-
-CREATE TABLE IF NOT EXISTS btype (btypeid VARCHAR(50) NOT NULL PRIMARY KEY);
-ALTER TABLE btype
-  ADD COLUMN IF NOT EXISTS parid VARCHAR(50) NOT NULL DEFAULT '',
-  ADD COLUMN IF NOT EXISTS leveal INT NOT NULL DEFAULT 0,
-  ADD COLUMN IF NOT EXISTS bsonnum INT NOT NULL DEFAULT 0,
-  ADD COLUMN IF NOT EXISTS bfullname VARCHAR(200) NOT NULL DEFAULT '',
-  ADD COLUMN IF NOT EXISTS busercode VARCHAR(50) NOT NULL DEFAULT '',
-  ADD COLUMN IF NOT EXISTS deleted INT NOT NULL DEFAULT 0;
-
-CREATE TABLE IF NOT EXISTS employee (etypeid VARCHAR(50) NOT NULL PRIMARY KEY);
-ALTER TABLE employee
-  ADD COLUMN IF NOT EXISTS parid VARCHAR(50) NOT NULL DEFAULT '',
-  ADD COLUMN IF NOT EXISTS leveal INT NOT NULL DEFAULT 0,
-  ADD COLUMN IF NOT EXISTS esonnum INT NOT NULL DEFAULT 0,
-  ADD COLUMN IF NOT EXISTS efullname VARCHAR(200) NOT NULL DEFAULT '',
-  ADD COLUMN IF NOT EXISTS eusercode VARCHAR(50) NOT NULL DEFAULT '',
-  ADD COLUMN IF NOT EXISTS deleted INT NOT NULL DEFAULT 0;
 
 -- one account set (this database), one login user and small trees
 INSERT IGNORE INTO GraspcwZt (dbname, fullname, `order`) VALUES (DATABASE(), '演示账套', 1);

@@ -74,13 +74,14 @@ namespace DorneLix
         }
 
         /// <summary>
-        /// A helper on the account set that issued the WeChat member card, and the user name of its public account.
+        /// A helper on the account set that issued the WeChat member card, and the user name of its public account
+        /// (the account set serves one public account; "" when the card is not bound here).
         /// </summary>
         public static DbHelper CreateWxPubliceDbHelperFormCardId(string cardId, out string user)
         {
             DbHelper db = CreateDbHelper();
             db.AddParameter("@cardid", cardId);
-            user = Convert.ToString(db.ExecuteScalerSQL("SELECT w.username FROM WxPublicDB w, WxPublicCardBind b WHERE b.CardID = @cardid"));
+            user = Convert.ToString(db.ExecuteScalerSQL("SELECT username FROM WxPublicDB WHERE EXISTS (SELECT 1 FROM WxPublicCardBind WHERE CardID = @cardid)"));
             return db;
         }
 

@@ -28,11 +28,16 @@ namespace Galbenia.Web.Script
 
         internal static string CurrentDatabase
         {
-            get
-            {
-                HttpContext context = HttpContext.Current;
-                return (context == null || context.Session == null ? null : context.Session["database"] as string) ?? string.Empty;
-            }
+            get { return SessionText("database"); }
+        }
+
+        /// <summary>
+        /// A text of the current request's session ("" outside a request or session).
+        /// </summary>
+        internal static string SessionText(string key)
+        {
+            HttpContext context = HttpContext.Current;
+            return (context == null || context.Session == null ? null : context.Session[key] as string) ?? string.Empty;
         }
 
         public IHashObject Data
@@ -88,20 +93,11 @@ namespace Galbenia.Web.Script
             this.getUserData = getUserData;
         }
 
-        private static string CurrentUserID
-        {
-            get
-            {
-                HttpContext context = HttpContext.Current;
-                return (context == null || context.Session == null ? null : context.Session["userID"] as string) ?? string.Empty;
-            }
-        }
-
         public T Data
         {
             get
             {
-                string userID = CurrentUserID;
+                string userID = ConfigTools.SessionText("userID");
                 string key = ConfigTools.CurrentDatabase + "|" + userID;
                 lock (cache)
                 {

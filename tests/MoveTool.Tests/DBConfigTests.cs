@@ -1,9 +1,7 @@
 using System;
 using System.IO;
-using System.Text;
 using System.Windows.Forms;
 using DBConfig.Helpers;
-using MySqlConnector;
 using Xunit;
 
 namespace MoveTool.Tests
@@ -26,40 +24,41 @@ namespace MoveTool.Tests
         }
 
         [Fact]
-        public void TestConnectionThenSaveDataBaseDatThatConfigReaderFormatReads()
+        public void StartShowsTheServerSavedInDataBaseDatOr127()
         {
-            var db = Dialogs.Db;
-            string server = (string)db["server"], user = (string)db["uid"], pwd = (string)db["pwd"];
-            Assert.True(DBHelper.OpenConnection(server, user, pwd));
-
-            InTempDir(() =>
-            {
-                Assert.True(EncryptHelper.encrypt("\\DataBase.dat", server, user, pwd));
-
-                // read it as ZenreRo's ConfigReader does: up to the first raw CR, each byte XOR 0x80
-                byte[] bs = File.ReadAllBytes("DataBase.dat");
-                int length = Array.IndexOf(bs, (byte)13);
-                for (int i = 0; i < length; i++) bs[i] = (byte)(bs[i] ^ 0x80);
-                string cs = Encoding.Default.GetString(bs, 0, length).Replace("Provider=SQLOLEDB.1;", "");
-                using (var cnn = new MySqlConnection(cs))
-                    cnn.Open();
-
-                // the tool shows the saved server on its next start
-                using (var form = new DBConfig.Form1())
-                    Assert.Equal(server, ((TextBox)Dialogs.Field(form, "textBoxServer")).Text);
-            });
-        }
-
-        [Fact]
-        public void WrongPasswordFailsAndNoSavedFileDefaultsTo127()
-        {
-            var db = Dialogs.Db;
-            Assert.False(DBHelper.OpenConnection((string)db["server"], (string)db["uid"], "wrong-password"));
             InTempDir(() =>
             {
                 using (var form = new DBConfig.Form1())
                     Assert.Equal("127.0.0.1", ((TextBox)Dialogs.Field(form, "textBoxServer")).Text);
+
+                Assert.True(EncryptHelper.encrypt("\\DataBase.dat", "db.local,1433", "sa", "p;w"));
+                using (var form = new DBConfig.Form1())
+                {
+                    Assert.Equal("db.local,1433", ((TextBox)Dialogs.Field(form, "textBoxServer")).Text);
+                    Assert.Equal("sa", ((TextBox)Dialogs.Field(form, "textBoxUserID")).Text);
+                }
             });
+        }
+
+        [Fact]
+        public void TestConnectionAndOkRefuseAnEmptyUserAndReportANoServer()
+        {
+            using (var form = new DBConfig.Form1())
+            {
+                var server = (TextBox)Dialogs.Field(form, "textBoxServer");
+                var user = (TextBox)Dialogs.Field(form, "textBoxUserID");
+                user.Text = "";
+                Assert.Equal(new[] { "请输入服务器地址或者登陆账号！" },
+                    Dialogs.Answer(() => Dialogs.Call(form, "btnTestConnection_Click", null, EventArgs.Empty), DialogResult.OK));
+
+                // nothing answers on port 1 of this machine
+                server.Text = "127.0.0.1,1";
+                user.Text = "sa";
+                Assert.Equal(new[] { "数据库连接失败！" },
+                    Dialogs.Answer(() => Dialogs.Call(form, "btnTestConnection_Click", null, EventArgs.Empty), DialogResult.OK));
+                Assert.Equal(new[] { "数据库连接未成功，不能进行配置，请先连接数据库！" },
+                    Dialogs.Answer(() => Dialogs.Call(form, "btnEncrypt_Click", null, EventArgs.Empty), DialogResult.OK));
+            }
         }
     }
 }

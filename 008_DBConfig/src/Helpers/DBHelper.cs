@@ -1,36 +1,22 @@
 using System;
-using System.Configuration;
-using System.Data.Common;
 using System.Data.SqlClient;
 
 namespace DBConfig.Helpers
 {
     /// <summary>
-    /// Connection helpers. The ADO.NET provider is the appSettings key "DbProvider" of this
-    /// program's configuration file (the provider's factory type), SqlClient when it is not set.
+    /// Connection helpers for the SQL Server the tool sets up.
     /// </summary>
     public static class DBHelper
     {
-        private static DbProviderFactory Factory
-        {
-            get
-            {
-                var setting = ConfigurationManager.OpenExeConfiguration(typeof(DBHelper).Assembly.Location).AppSettings.Settings["DbProvider"];
-                if (setting == null)
-                    return SqlClientFactory.Instance;
-                return (DbProviderFactory)Type.GetType(setting.Value, true).GetField("Instance").GetValue(null);
-            }
-        }
-
         public static string BuildConnectionString(string server, string database, string user, string pwd, int timeout)
         {
-            var builder = new DbConnectionStringBuilder();
-            builder["Data Source"] = server;
+            var builder = new SqlConnectionStringBuilder();
+            builder.DataSource = server;
             if (!string.IsNullOrEmpty(database))
-                builder["Initial Catalog"] = database;
-            builder["User ID"] = user;
-            builder["Password"] = pwd;
-            builder["Connect Timeout"] = timeout;
+                builder.InitialCatalog = database;
+            builder.UserID = user;
+            builder.Password = pwd;
+            builder.ConnectTimeout = timeout;
             return builder.ConnectionString;
         }
 
@@ -41,9 +27,8 @@ namespace DBConfig.Helpers
         {
             try
             {
-                using (DbConnection cnn = Factory.CreateConnection())
+                using (SqlConnection cnn = new SqlConnection(BuildConnectionString(server, null, user, pwd, 15)))
                 {
-                    cnn.ConnectionString = BuildConnectionString(server, null, user, pwd, 15);
                     cnn.Open();
                     return true;
                 }

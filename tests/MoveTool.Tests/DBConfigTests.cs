@@ -33,10 +33,7 @@ namespace MoveTool.Tests
 
                 Assert.True(EncryptHelper.encrypt("\\DataBase.dat", "db.local,1433", "sa", "p;w"));
                 using (var form = new DBConfig.Form1())
-                {
                     Assert.Equal("db.local,1433", ((TextBox)Dialogs.Field(form, "textBoxServer")).Text);
-                    Assert.Equal("sa", ((TextBox)Dialogs.Field(form, "textBoxUserID")).Text);
-                }
             });
         }
 

@@ -95,280 +95,123 @@ namespace MoveTool.MoveToolService
         }
     }
 
-    [GeneratedCode("System.Web.Services", "4.6.1099.0")]
-    [DebuggerStepThrough]
-    [DesignerCategory("code")]
-    public partial class BakupDataCompletedEventArgs : AsyncCompletedEventArgs
+    /// <summary>
+    /// The result of an asynchronous call of the service, as the completed-event delegates
+    /// (CompletedEventHandlers.cs) hand it on.
+    /// </summary>
+    public abstract class ServiceCompletedEventArgs<T> : AsyncCompletedEventArgs
     {
-        private object[] results;
+        private readonly object[] results;
 
+        protected ServiceCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) :
+                base(exception, cancelled, userState)
+        {
+            this.results = results;
+        }
+
+        public T Result
+        {
+            get
+            {
+                this.RaiseExceptionIfNecessary();
+                return ((T)(this.results[0]));
+            }
+        }
+    }
+
+    public partial class BakupDataCompletedEventArgs : ServiceCompletedEventArgs<int>
+    {
         internal BakupDataCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) :
-                base(exception, cancelled, userState)
+                base(results, exception, cancelled, userState)
         {
-            this.results = results;
-        }
-
-        public int Result
-        {
-            get
-            {
-                this.RaiseExceptionIfNecessary();
-                return ((int)(this.results[0]));
-            }
         }
     }
 
-    [GeneratedCode("System.Web.Services", "4.6.1099.0")]
-    [DebuggerStepThrough]
-    [DesignerCategory("code")]
-    public partial class GetBackUpPathCompletedEventArgs : AsyncCompletedEventArgs
+    public partial class GetBackUpPathCompletedEventArgs : ServiceCompletedEventArgs<string>
     {
-        private object[] results;
-
         internal GetBackUpPathCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) :
-                base(exception, cancelled, userState)
+                base(results, exception, cancelled, userState)
         {
-            this.results = results;
-        }
-
-        public string Result
-        {
-            get
-            {
-                this.RaiseExceptionIfNecessary();
-                return ((string)(this.results[0]));
-            }
         }
     }
 
-    [GeneratedCode("System.Web.Services", "4.6.1099.0")]
-    [DebuggerStepThrough]
-    [DesignerCategory("code")]
-    public partial class GridColumnFieldNamesCompletedEventArgs : AsyncCompletedEventArgs
+    public partial class GridColumnFieldNamesCompletedEventArgs : ServiceCompletedEventArgs<string>
     {
-        private object[] results;
-
         internal GridColumnFieldNamesCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) :
-                base(exception, cancelled, userState)
+                base(results, exception, cancelled, userState)
         {
-            this.results = results;
-        }
-
-        public string Result
-        {
-            get
-            {
-                this.RaiseExceptionIfNecessary();
-                return ((string)(this.results[0]));
-            }
         }
     }
 
-    [GeneratedCode("System.Web.Services", "4.6.1099.0")]
-    [DebuggerStepThrough]
-    [DesignerCategory("code")]
-    public partial class GridColumnHeadersCompletedEventArgs : AsyncCompletedEventArgs
+    public partial class GridColumnHeadersCompletedEventArgs : ServiceCompletedEventArgs<string>
     {
-        private object[] results;
-
         internal GridColumnHeadersCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) :
-                base(exception, cancelled, userState)
+                base(results, exception, cancelled, userState)
         {
-            this.results = results;
-        }
-
-        public string Result
-        {
-            get
-            {
-                this.RaiseExceptionIfNecessary();
-                return ((string)(this.results[0]));
-            }
         }
     }
 
-    [GeneratedCode("System.Web.Services", "4.6.1099.0")]
-    [DebuggerStepThrough]
-    [DesignerCategory("code")]
-    public partial class IsCloudCompletedEventArgs : AsyncCompletedEventArgs
+    public partial class IsCloudCompletedEventArgs : ServiceCompletedEventArgs<bool>
     {
-        private object[] results;
-
         internal IsCloudCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) :
-                base(exception, cancelled, userState)
+                base(results, exception, cancelled, userState)
         {
-            this.results = results;
-        }
-
-        public bool Result
-        {
-            get
-            {
-                this.RaiseExceptionIfNecessary();
-                return ((bool)(this.results[0]));
-            }
         }
     }
 
-    [GeneratedCode("System.Web.Services", "4.6.1099.0")]
-    [DebuggerStepThrough]
-    [DesignerCategory("code")]
-    public partial class IsMainStoreCompletedEventArgs : AsyncCompletedEventArgs
+    public partial class IsMainStoreCompletedEventArgs : ServiceCompletedEventArgs<bool>
     {
-        private object[] results;
-
         internal IsMainStoreCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) :
-                base(exception, cancelled, userState)
+                base(results, exception, cancelled, userState)
         {
-            this.results = results;
-        }
-
-        public bool Result
-        {
-            get
-            {
-                this.RaiseExceptionIfNecessary();
-                return ((bool)(this.results[0]));
-            }
         }
     }
 
-    [GeneratedCode("System.Web.Services", "4.6.1099.0")]
-    [DebuggerStepThrough]
-    [DesignerCategory("code")]
-    public partial class LoginCompletedEventArgs : AsyncCompletedEventArgs
+    public partial class LoginCompletedEventArgs : ServiceCompletedEventArgs<int>
     {
-        private object[] results;
-
         internal LoginCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) :
-                base(exception, cancelled, userState)
+                base(results, exception, cancelled, userState)
         {
-            this.results = results;
-        }
-
-        public int Result
-        {
-            get
-            {
-                this.RaiseExceptionIfNecessary();
-                return ((int)(this.results[0]));
-            }
         }
     }
 
-    [GeneratedCode("System.Web.Services", "4.6.1099.0")]
-    [DebuggerStepThrough]
-    [DesignerCategory("code")]
-    public partial class MoveOneBasicNewCompletedEventArgs : AsyncCompletedEventArgs
+    public partial class MoveOneBasicNewCompletedEventArgs : ServiceCompletedEventArgs<string>
     {
-        private object[] results;
-
         internal MoveOneBasicNewCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) :
-                base(exception, cancelled, userState)
+                base(results, exception, cancelled, userState)
         {
-            this.results = results;
-        }
-
-        public string Result
-        {
-            get
-            {
-                this.RaiseExceptionIfNecessary();
-                return ((string)(this.results[0]));
-            }
         }
     }
 
-    [GeneratedCode("System.Web.Services", "4.6.1099.0")]
-    [DebuggerStepThrough]
-    [DesignerCategory("code")]
-    public partial class ProfileValidateCompletedEventArgs : AsyncCompletedEventArgs
+    public partial class ProfileValidateCompletedEventArgs : ServiceCompletedEventArgs<string>
     {
-        private object[] results;
-
         internal ProfileValidateCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) :
-                base(exception, cancelled, userState)
+                base(results, exception, cancelled, userState)
         {
-            this.results = results;
-        }
-
-        public string Result
-        {
-            get
-            {
-                this.RaiseExceptionIfNecessary();
-                return ((string)(this.results[0]));
-            }
         }
     }
 
-    [GeneratedCode("System.Web.Services", "4.6.1099.0")]
-    [DebuggerStepThrough]
-    [DesignerCategory("code")]
-    public partial class QueryProfileCompletedEventArgs : AsyncCompletedEventArgs
+    public partial class QueryProfileCompletedEventArgs : ServiceCompletedEventArgs<string>
     {
-        private object[] results;
-
         internal QueryProfileCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) :
-                base(exception, cancelled, userState)
+                base(results, exception, cancelled, userState)
         {
-            this.results = results;
-        }
-
-        public string Result
-        {
-            get
-            {
-                this.RaiseExceptionIfNecessary();
-                return ((string)(this.results[0]));
-            }
         }
     }
 
-    [GeneratedCode("System.Web.Services", "4.6.1099.0")]
-    [DebuggerStepThrough]
-    [DesignerCategory("code")]
-    public partial class SelectNodesByParentIDCompletedEventArgs : AsyncCompletedEventArgs
+    public partial class SelectNodesByParentIDCompletedEventArgs : ServiceCompletedEventArgs<string>
     {
-        private object[] results;
-
         internal SelectNodesByParentIDCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) :
-                base(exception, cancelled, userState)
+                base(results, exception, cancelled, userState)
         {
-            this.results = results;
-        }
-
-        public string Result
-        {
-            get
-            {
-                this.RaiseExceptionIfNecessary();
-                return ((string)(this.results[0]));
-            }
         }
     }
 
-    [GeneratedCode("System.Web.Services", "4.6.1099.0")]
-    [DebuggerStepThrough]
-    [DesignerCategory("code")]
-    public partial class SelectRootNodeCompletedEventArgs : AsyncCompletedEventArgs
+    public partial class SelectRootNodeCompletedEventArgs : ServiceCompletedEventArgs<string>
     {
-        private object[] results;
-
         internal SelectRootNodeCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) :
-                base(exception, cancelled, userState)
+                base(results, exception, cancelled, userState)
         {
-            this.results = results;
-        }
-
-        public string Result
-        {
-            get
-            {
-                this.RaiseExceptionIfNecessary();
-                return ((string)(this.results[0]));
-            }
         }
     }
-
 }

@@ -1,4 +1,3 @@
-using System;
 using Galbenia.Web.Script;
 using Galbenia.Web.Script.DbHelpers;
 
@@ -9,13 +8,10 @@ namespace Data.Tests
     /// </summary>
     static class Db
     {
-        public static readonly string ConnectionString = Environment.GetEnvironmentVariable("HH_DB")
-            ?? "Server=127.0.0.1;Port=3306;Database=hhonline;Uid=hh;Pwd=hh;Allow User Variables=true";
-
         public static DbHelper Open()
         {
-            Settings.DbHelperCreator = new ConnectionStringDbHelperCreator(ConnectionString);
-            return new DbHelper(ConnectionString, true);
+            Settings.DbHelperCreator = new ConnectionStringDbHelperCreator(TestDb.ConnectionString);
+            return new DbHelper(TestDb.ConnectionString, true);
         }
     }
 }

@@ -16,13 +16,10 @@ namespace DorneLix.Tests
 {
     public class DorneLixTests
     {
-        private static readonly string ConnectionString = Environment.GetEnvironmentVariable("HH_DB")
-            ?? "Server=127.0.0.1;Port=3306;Database=hhonline;Uid=hh;Pwd=hh;Allow User Variables=true";
-
         private static DbHelper Open()
         {
-            Settings.DbHelperCreator = new ConnectionStringDbHelperCreator(ConnectionString);
-            return new DbHelper(ConnectionString, true);
+            Settings.DbHelperCreator = new ConnectionStringDbHelperCreator(TestDb.ConnectionString);
+            return new DbHelper(TestDb.ConnectionString, true);
         }
 
         // The client caches read the server's cache providers, registered at application start, over HTTP.

@@ -54,8 +54,7 @@ namespace MoveTool.Tests
             {
                 return new DbConnectionStringBuilder
                 {
-                    ConnectionString = Environment.GetEnvironmentVariable("HH_DB")
-                        ?? "Server=127.0.0.1;Port=3306;Database=hhonline;Uid=hh;Pwd=hh;Allow User Variables=true"
+                    ConnectionString = TestDb.ConnectionString
                 };
             }
         }

@@ -10,12 +10,9 @@ namespace ROSUtils.Tests
     /// </summary>
     public class DbProxyTests
     {
-        public static readonly string ConnectionString = Environment.GetEnvironmentVariable("HH_DB")
-            ?? "Server=127.0.0.1;Port=3306;Database=hhonline;Uid=hh;Pwd=hh;Allow User Variables=true";
-
         public DbProxyTests()
         {
-            ROSSetting.DbHelperCreator = new ConnectionStringDbHelperCreator(ConnectionString);
+            ROSSetting.DbHelperCreator = new ConnectionStringDbHelperCreator(TestDb.ConnectionString);
             DbProxy.Run(db => { db.ExecuteNonQuerySQL("DELETE FROM VIPCardTypes WHERE CardTypeID >= 900"); });
         }
 

@@ -17,7 +17,7 @@ namespace ROSUtils.Tests
         public WxCardTests()
         {
             WeChatApiSettings.BaseUrl = weChat.BaseUrl;
-            Settings.DbHelperCreator = new ConnectionStringDbHelperCreator(DbProxyTests.ConnectionString);
+            Settings.DbHelperCreator = new ConnectionStringDbHelperCreator(TestDb.ConnectionString);
             Sql("DELETE FROM VIPCards WHERE CardTypeID = 801 OR CardNo LIKE 'WX%'");
             Sql("DELETE FROM WxPublicCardBind WHERE CardTypeID = 801");
             Sql("DELETE FROM VIPCardTypes WHERE CardTypeID = 801");
@@ -35,13 +35,13 @@ namespace ROSUtils.Tests
 
         private static void Sql(string sql)
         {
-            using (var db = new DbHelper(DbProxyTests.ConnectionString, true))
+            using (var db = new DbHelper(TestDb.ConnectionString, true))
                 db.ExecuteNonQuerySQL(sql);
         }
 
         private static IHashObject Card(string cardNo)
         {
-            using (var db = new DbHelper(DbProxyTests.ConnectionString, true))
+            using (var db = new DbHelper(TestDb.ConnectionString, true))
             {
                 db.AddParameter("@no", cardNo);
                 return db.SelectFirstRow("SELECT * FROM VIPCards WHERE CardNo = @no");

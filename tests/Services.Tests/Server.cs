@@ -12,9 +12,7 @@ namespace Services.Tests
     /// </summary>
     static class Server
     {
-        public static readonly string ConnectionString = Environment.GetEnvironmentVariable("HH_DB")
-            ?? "Server=127.0.0.1;Port=3306;Database=hhonline;Uid=hh;Pwd=hh;Allow User Variables=true";
-        public static readonly string Database = new System.Data.Common.DbConnectionStringBuilder { ConnectionString = ConnectionString }["Database"].ToString();
+        public static readonly string Database = new System.Data.Common.DbConnectionStringBuilder { ConnectionString = TestDb.ConnectionString }["Database"].ToString();
         public static readonly string WebRoot = Path.GetFullPath(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "../../../../WebApp"));
 
         public static void SignIn()
@@ -25,7 +23,7 @@ namespace Services.Tests
 
         public static DbHelper Db()
         {
-            return new DbHelper(ConnectionString, true);
+            return new DbHelper(TestDb.ConnectionString, true);
         }
 
         private class SignInProxy : PageServiceProxy

@@ -17,8 +17,6 @@ namespace Web.Tests
     public class WebTests
     {
         private static readonly string BaseUrl = Environment.GetEnvironmentVariable("HH_WEB_URL") ?? "http://127.0.0.1:8080/";
-        private static readonly string Db = Environment.GetEnvironmentVariable("HH_DB") ??
-            "Server=127.0.0.1;Port=3306;Database=hhonline;Uid=hh;Pwd=hh;Allow User Variables=true";
         private static readonly string WebAppDir = FindWebApp(new Uri(typeof(WebTests).Assembly.CodeBase).LocalPath);
 
         private static string FindWebApp(string path)
@@ -89,7 +87,7 @@ namespace Web.Tests
         [Fact]
         public void LogWriterWritesWebAndSqlLogRows()
         {
-            using (MySqlConnection connection = new MySqlConnection(Db))
+            using (MySqlConnection connection = new MySqlConnection(TestDb.ConnectionString))
             {
                 connection.Open();
                 MySqlCommand sqlLogCount = new MySqlCommand("select count(*) from sqllog where params='CheckAlipay' and _sql like '%AliPayInfo%'", connection);

@@ -20,8 +20,6 @@ namespace ZenreRo.Tests
     {
         public const string WcfAddress = "http://127.0.0.1:18790/DDMessageService";
         public const string Mobile = "13800000001";
-        public readonly string Db = Environment.GetEnvironmentVariable("HH_DB")
-            ?? "Server=127.0.0.1;Port=3306;Database=hhonline;Uid=hh;Pwd=hh;Allow User Variables=true";
         public readonly DingTalkServer DingTalk;
         public readonly RelayServer Relay;
         public readonly string DbName;
@@ -30,10 +28,10 @@ namespace ZenreRo.Tests
 
         public AgentFixture()
         {
-            DbName = new MySqlConnectionStringBuilder(Db).Database;
+            DbName = new MySqlConnectionStringBuilder(TestDb.ConnectionString).Database;
             string dir = Path.Combine(Path.GetTempPath(), "zenrero-tests", "run");
             Directory.CreateDirectory(dir);
-            byte[] conn = Encoding.UTF8.GetBytes("Provider=MySqlConnector;" + Db);
+            byte[] conn = Encoding.UTF8.GetBytes("Provider=MySqlConnector;" + TestDb.ConnectionString);
             for (int i = 0; i < conn.Length; i++) conn[i] ^= 0x80;
             File.WriteAllBytes(Path.Combine(dir, "..", "DataBase.dat"), conn);
             File.WriteAllText(ConfigPath, "<config><apptype>HH</apptype><version>1.0</version><corpid>corp1</corpid>"
@@ -61,7 +59,7 @@ namespace ZenreRo.Tests
 
         public object Scalar(string sql, params object[] args)
         {
-            using (MySqlConnection c = new MySqlConnection(Db))
+            using (MySqlConnection c = new MySqlConnection(TestDb.ConnectionString))
             {
                 c.Open();
                 MySqlCommand cmd = new MySqlCommand(sql, c);

@@ -11,7 +11,6 @@ namespace Galbenia.Web.SystemTool { }
 namespace Galbenia.Web.FormVerify { }
 namespace Carpa.Base { }
 namespace Carpa.Data { }
-namespace Carpa.Common { }
 namespace Carpa.Utility { }
 namespace Carpa.Library.Cfg { }
 namespace CarpaModel.DataModel { }

@@ -265,7 +265,7 @@ namespace ValtaRia
         {
             // Without a btypeid there is nothing to price against, so the method returns 0 without
             // calling the service.
-            if (string.IsNullOrEmpty(btypeid))
+            if (btypeid.Empty())
             {
                 return 0;
             }

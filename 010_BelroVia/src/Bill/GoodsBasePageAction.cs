@@ -212,7 +212,7 @@ namespace BelroVia.Bill
 
             // An empty label means this level is not yet audited, so mode 4 audits; a filled label
             // gives mode 3, which reverses the audit.
-            if (string.IsNullOrEmpty(lblName.Text.Trim()))
+            if (lblName.Text.Trim().Empty())
             {
                 flag = 4;
                 // A negative result from GetCanChangeOrder means the order is already executed, so
@@ -239,7 +239,7 @@ namespace BelroVia.Bill
 
                 // The label gets the name only on success when it was empty; otherwise, including
                 // after a reverse audit, it is cleared.
-                lblName.Text = nRet == 0 && string.IsNullOrEmpty(lblName.Text) ? newName : string.Empty;
+                lblName.Text = nRet == 0 && lblName.Text.Empty() ? newName : string.Empty;
 
             });
         }
@@ -279,7 +279,7 @@ namespace BelroVia.Bill
             }
 
             IHashObject data = new HashObject();
-            data["mode"] = string.IsNullOrEmpty(lblName.Text) ? 4 : 3;
+            data["mode"] = lblName.Text.Empty() ? 4 : 3;
             data["vchtype"] = Form.VchType.Value;
             data["vchcode"] = Form.VchCode.Value;
             data["level"] = oldIndex;
@@ -307,7 +307,7 @@ namespace BelroVia.Bill
 
                 string newName = UserInfo.UserName.Length > 10 ? UserInfo.UserName.Substring(0, 10) : UserInfo.UserName;
 
-                lblName.Text = nRet == 0 && string.IsNullOrEmpty(lblName.Text) ? newName : string.Empty;
+                lblName.Text = nRet == 0 && lblName.Text.Empty() ? newName : string.Empty;
             });
         }
 

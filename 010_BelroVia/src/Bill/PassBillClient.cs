@@ -970,7 +970,7 @@ namespace BelroVia.Bill
             {
                 // An error with an empty message is ignored, and the form flags are left as they
                 // are.
-                if (string.IsNullOrEmpty(e.Message)) return;
+                if (e.Message.Empty()) return;
 
                 // For the outsourcing-amount mismatch, each grid row's commission is worked out
                 // again and the grid is refreshed, so the user can correct amounts and post again.
@@ -1498,7 +1498,7 @@ namespace BelroVia.Bill
             // On a receipt voucher a separate collecting partner, when set and different, is the
             // one whose balances are sent.
             if (VchTypeHelper.GatheringVchtypes(vchtypePass))   //收款单特殊处理
-                key = (!string.IsNullOrEmpty(gatherbtypeid)) && gatherbtypeid != btypeid ? gatherbtypeid : btypeid;
+                key = (!gatherbtypeid.Empty()) && gatherbtypeid != btypeid ? gatherbtypeid : btypeid;
             else key = btypeid;
             IHashObject okdata = passVchBillService.GetGatherBtypeTotalInfo(key);
             okdata.CopyTo(data);
@@ -1586,7 +1586,7 @@ namespace BelroVia.Bill
                         // is in effect. Otherwise it is the form's in-warehouse or out-warehouse,
                         // depending on whether the voucher is a production type.
                         string gridKType = ClientBillUtils.CheckMutiKtype(
-                             baseAction.Form.BillType.IsVisible ? baseAction.Form.BillType.SelectedIndex : 0, vchtype, oldVchcode) && !string.IsNullOrEmpty(product.GetValue<string>("ktypeid", string.Empty))
+                             baseAction.Form.BillType.IsVisible ? baseAction.Form.BillType.SelectedIndex : 0, vchtype, oldVchcode) && !product.GetValue<string>("ktypeid", string.Empty).Empty()
                                  ? product.GetValue<string>("ktypeid", string.Empty)
                                  : VchTypeHelper.ProduceVchtype(vchtype) ? Convert.ToString(baseAction.Form.Ktype2.Value) : Convert.ToString(baseAction.Form.Ktype.Value);
                         if (gridKType == newData.GetValue<string>("ktypeid")
@@ -1620,7 +1620,7 @@ namespace BelroVia.Bill
                         foreach (IHashObject product in recProducts)
                         {
                             string gridRecKType = ClientBillUtils.CheckMutiKtype(
-                                baseAction.Form.BillType.SelectedIndex, vchtype, oldVchcode) && string.IsNullOrEmpty(product.GetValue<string>("ktypeid", string.Empty)) == false
+                                baseAction.Form.BillType.SelectedIndex, vchtype, oldVchcode) && product.GetValue<string>("ktypeid", string.Empty).Empty() == false
                                     ? product.GetValue<string>("ktypeid", string.Empty)
                                     : Convert.ToString(baseAction.Form.Ktype2.Value);
                             if (gridRecKType == product.GetValue<string>("ktypeid", string.Empty)

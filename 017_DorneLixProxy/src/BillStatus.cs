@@ -9,7 +9,7 @@ namespace DorneLix.Proxy
 		New,//新开
 		Draft,//草稿
 		Checked,//审核
-		Post,//过账,
+		Post,//过账
 		BillNotSaved = New,
 		HasPassed = Post,
 	}

@@ -1,8 +1,8 @@
 namespace ROSUtils.Expression
 {
-    using ROSUtils.Expression;
+    using Galbenia.Resources.Residents.Exceptions;
     using ROSUtils.Expression.AST;
-    using ROSUtils.Expression;
+    using Galbenia.DorneLix.Script.Internal.Lexer.Tokeniser;
     using System;
 
     /// <summary>
@@ -29,3 +29,8 @@ namespace ROSUtils.Expression
         { }
     }
 }
+
+// The framework namespaces the usings above name: the exception base and the token they held stand in
+// ROSUtils.Expression here.
+namespace Galbenia.Resources.Residents.Exceptions { }
+namespace Galbenia.DorneLix.Script.Internal.Lexer.Tokeniser { }

@@ -625,7 +625,7 @@ namespace MoveTool
             }
             else if (cutNodes[0].Level < addNode.Level)
             {
-                addNode = cutNode.Parent;
+                addNode = cutNodes[0].Parent;
                 cutNodes[0].Parent.Nodes.Clear();
             }
             else

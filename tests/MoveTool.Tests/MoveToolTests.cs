@@ -77,6 +77,42 @@ namespace MoveTool.Tests
         }
 
         [Fact]
+        public void ACutFromTheGridPastedUnderADeeperNodeIsMovedAndItsOldBranchReloaded()
+        {
+            using (var form = ProductTree())
+            {
+                try
+                {
+                    TreeNode food = Node(form, "食品");
+                    Dialogs.Call(form, "treeView_NodeMouseClick", form, new TreeNodeMouseClickEventArgs(food, MouseButtons.Left, 1, 0, 0));
+                    ((DataGridView)Dialogs.Field(form, "dataGridView")).Rows[0].Selected = true;
+                    Dialogs.Call(form, "btnCut_Click", form, EventArgs.Empty);
+                    Assert.Equal("饼干", ((IList<TreeNode>)Dialogs.Field(form, "cutNodes")).Single().Text);
+
+                    // The stand-in's tree is two levels deep: nodes standing for 饮料 make the destination deeper.
+                    TreeNode dest = Node(form, "饮料");
+                    for (int i = 0; i < 3; i++)
+                    {
+                        var child = new TreeNode("d" + i) { Tag = dest.Tag };
+                        dest.Nodes.Add(child);
+                        dest = child;
+                    }
+                    var tree = (TreeView)Dialogs.Field(form, "treeView");
+                    tree.SelectedNode = dest;
+                    Dialogs.Answer(() => Dialogs.Call(form, "btnChildLevelAdd_Click", form, EventArgs.Empty), DialogResult.Yes);
+                    Assert.Same(food, tree.SelectedNode);
+                    DataRow moved = Children("00002").Rows.Cast<DataRow>().Single(r => r["pTypeid"].ToString() == "0000100001");
+                    Assert.Equal(2, Convert.ToInt32(moved["leveal"]));
+                }
+                finally
+                {
+                    MoveToolFactory.GetInstance().MoveOneBasicNew("PTYPE", "0000100001", "00002", "00001", "2", "", DbName);
+                }
+            }
+            Assert.Contains(Children("00001").Rows.Cast<DataRow>(), r => r["pTypeid"].ToString() == "0000100001");
+        }
+
+        [Fact]
         public void HeadStoreProductsAreNotMoved()
         {
             using (var form = ProductTree())

@@ -20,34 +20,25 @@ namespace Proxies.Tests
         }
 
         [Fact]
-        public void SynchronousCallReturnsTheServersResult()
+        public void ProxiesCallTheServerSynchronouslyAndAsynchronouslyAndReportItsErrors()
         {
-            IHashObject reply = new AlipayMicroPayServiceProxy().CheckAlipay("NO-SUCH-BILL", 11);
-
+            AlipayMicroPayServiceProxy alipay = new AlipayMicroPayServiceProxy();
+            IHashObject reply = alipay.CheckAlipay("NO-SUCH-BILL", 11);
             Assert.False(reply.GetValue<bool>("result", true));
             Assert.False(string.IsNullOrEmpty(reply.GetValue<string>("msg")));
-        }
 
-        [Fact]
-        public void AsynchronousCallCallsBackWithTheResult()
-        {
-            IHashObject reply = null;
+            IHashObject asyncReply = null;
             using (ManualResetEvent done = new ManualResetEvent(false))
             {
-                new AlipayMicroPayServiceProxy().CheckAlipay("NO-SUCH-BILL", 11, result =>
+                alipay.CheckAlipay("NO-SUCH-BILL", 11, result =>
                 {
-                    reply = result;
+                    asyncReply = result;
                     done.Set();
                 });
                 Assert.True(done.WaitOne(60000));
             }
+            Assert.Equal(reply.GetValue<string>("msg"), asyncReply.GetValue<string>("msg"));
 
-            Assert.False(reply.GetValue<bool>("result", true));
-        }
-
-        [Fact]
-        public void ServerErrorRaisesTheExceptionOrTheFailedCallback()
-        {
             // PassVchBillService needs a signed-in session, and this client has not signed in.
             PassVchBillServiceProxy proxy = new PassVchBillServiceProxy();
             Exception thrown = Assert.ThrowsAny<Exception>(() => proxy.CheckVchData(new HashObject()));

@@ -29,8 +29,3 @@ namespace ROSUtils.Expression
         { }
     }
 }
-
-// The framework namespaces the usings above name: the exception base and the token they held stand in
-// ROSUtils.Expression here.
-namespace Galbenia.Resources.Residents.Exceptions { }
-namespace Galbenia.DorneLix.Script.Internal.Lexer.Tokeniser { }

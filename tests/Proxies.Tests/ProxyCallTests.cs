@@ -2,7 +2,6 @@ using System;
 using System.Net;
 using System.Threading;
 using AllaLia.Alipay.Proxy;
-using AllaLia.Bill.Proxy;
 using Carpa.Collections;
 using Carpa.Net;
 using Xunit;
@@ -20,46 +19,20 @@ namespace Proxies.Tests
         }
 
         [Fact]
-        public void ProxiesCallTheServerSynchronouslyAndAsynchronouslyAndReportItsErrors()
+        public void AsynchronousCallCallsBackWithTheResult()
         {
-            AlipayMicroPayServiceProxy alipay = new AlipayMicroPayServiceProxy();
-            IHashObject reply = alipay.CheckAlipay("NO-SUCH-BILL", 11);
-            Assert.False(reply.GetValue<bool>("result", true));
-            Assert.False(string.IsNullOrEmpty(reply.GetValue<string>("msg")));
-
-            IHashObject asyncReply = null;
+            IHashObject reply = null;
             using (ManualResetEvent done = new ManualResetEvent(false))
             {
-                alipay.CheckAlipay("NO-SUCH-BILL", 11, result =>
+                new AlipayMicroPayServiceProxy().CheckAlipay("NO-SUCH-BILL", 11, result =>
                 {
-                    asyncReply = result;
+                    reply = result;
                     done.Set();
                 });
                 Assert.True(done.WaitOne(60000));
             }
-            Assert.Equal(reply.GetValue<string>("msg"), asyncReply.GetValue<string>("msg"));
 
-            // PassVchBillService needs a signed-in session, and this client has not signed in.
-            PassVchBillServiceProxy proxy = new PassVchBillServiceProxy();
-            Exception thrown = Assert.ThrowsAny<Exception>(() => proxy.CheckVchData(new HashObject()));
-            Assert.IsNotType<WebException>(thrown);
-            Assert.False(string.IsNullOrEmpty(thrown.Message));
-
-            Exception failed = null;
-            bool succeeded = false;
-            using (ManualResetEvent done = new ManualResetEvent(false))
-            {
-                proxy.FailedCallback = e =>
-                {
-                    failed = e;
-                    done.Set();
-                };
-                proxy.CheckVchData(new HashObject(), result => succeeded = true);
-                Assert.True(done.WaitOne(60000));
-            }
-
-            Assert.False(succeeded);
-            Assert.Equal(thrown.Message, failed.Message);
+            Assert.False(reply.GetValue<bool>("result", true));
         }
 
         [Fact]

@@ -44,10 +44,6 @@ namespace ROSUtils.Tests
 
         static ApiTests()
         {
-            ROSSetting.SignSecret = "test-sign-secret";
-            ROSSetting.Md5Key1002 = "test-md5-1002";
-            ROSSetting.Md5Key1003 = "test-md5-1003";
-            ROSSetting.RsaKey1003 = RsaKey;
             BaseApiHandle.RegisterClassTypes("test.echo", typeof(EchoHandle));
             AbstractBaseApiHandle.RegisterClassTypes("test.greet", typeof(GreetHandle));
         }
@@ -63,9 +59,9 @@ namespace ROSUtils.Tests
         [Fact]
         public void SignedRequestIsDispatchedToTheRegisteredHandlerAndTheReplyIsSigned()
         {
-            string reply = new ApiManager().Execute(V3Request("{\"name\":\"张三\"}", "test-sign-secret"));
+            string reply = new ApiManager().Execute(V3Request("{\"name\":\"张三\"}", "YOUR_SIGN_SECRET"));
             string[] parts = reply.Split('&');
-            Assert.Equal(StringUtils.MD5(parts[0] + "&test-sign-secret"), parts[1]);
+            Assert.Equal(StringUtils.MD5(parts[0] + "&YOUR_SIGN_SECRET"), parts[1]);
             Assert.Contains("hello 张三", Encoding.UTF8.GetString(Convert.FromBase64String(parts[0])));
         }
 
@@ -81,7 +77,7 @@ namespace ROSUtils.Tests
         [Fact]
         public void HandlerErrorsComeBackInTheSignedReply()
         {
-            string reply = new ApiManager().Execute(V3Request("{\"age\":1}", "test-sign-secret"));
+            string reply = new ApiManager().Execute(V3Request("{\"age\":1}", "YOUR_SIGN_SECRET"));
             Assert.Contains("Missing required arguments8:name", Encoding.UTF8.GetString(Convert.FromBase64String(reply.Split('&')[0])));
         }
 
@@ -96,7 +92,7 @@ namespace ROSUtils.Tests
         [Fact]
         public void AgentRequestIsCheckedWithTheAgentKeyAndRunByItsHandle()
         {
-            Assert.Contains("hi 李四", new ApiManager().Execute(AgentRequest("test-md5-1002")));
+            Assert.Contains("hi 李四", new ApiManager().Execute(AgentRequest("YOUR_MD5_KEY_1002")));
             Assert.Equal("校验证码不正确", Assert.ThrowsAny<Exception>(() => new ApiManager().Execute(AgentRequest("guess"))).Message);
         }
 
@@ -112,15 +108,16 @@ namespace ROSUtils.Tests
             for (int i = 0; i < json.Length; i += 117)
                 cipher.AddRange(rsa.Encrypt(json.Skip(i).Take(117).ToArray(), false));
             string p = BitConverter.ToString(cipher.ToArray()).Replace("-", "");
-            string sign = StringUtils.MD5("1003&1003&1&" + p + "&test-md5-1003");
-            string reply = new ApiManager().Execute("agentid=1003&version=1003&method=test.greet&timestamp=1&p=" + p + "&sign=" + sign);
+            string sign = StringUtils.MD5("7&7&1&" + p + "&md5-7");
+            var request = new ApiDictionary(HttpUtility.ParseQueryString("agentid=7&version=7&method=test.greet&timestamp=1&p=" + p + "&sign=" + sign));
+            string reply = new ApiExecuter("7", "7", "md5-7", RsaKey).Execute(request, null);
             Assert.Contains("hi " + new string('王', 60), reply);
         }
 
         [Fact]
         public void HttpHandlerAnswersWithTheReplyOrAnErrorResponse()
         {
-            Assert.Contains("hi 李四", Run(AgentRequest("test-md5-1002")));
+            Assert.Contains("hi 李四", Run(AgentRequest("YOUR_MD5_KEY_1002")));
             string refused = Run(AgentRequest("guess"));
             Assert.Contains("-2", refused);
             Assert.Contains("校验证码不正确", refused);

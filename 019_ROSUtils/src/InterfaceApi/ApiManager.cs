@@ -24,8 +24,8 @@ namespace ROSUtils.InterfaceApi
         {
             apiExecuters = new Dictionary<string, ApiExecuter>();
 
-            RegisterExecuter("1002", "1002", ROSSetting.Md5Key1002, "");
-            RegisterExecuter("1003", "1003", ROSSetting.Md5Key1003, ROSSetting.RsaKey1003);
+            RegisterExecuter("1002", "1002", "YOUR_MD5_KEY_1002", "");
+            RegisterExecuter("1003", "1003", "YOUR_MD5_KEY_1003", "YOUR_RSA_PRIVATE_KEY_XML");
         }
 
         public static string GetAgentVersion(string agentid, string version)
@@ -219,7 +219,7 @@ namespace ROSUtils.InterfaceApi
 
             var parseResult = System.Web.HttpUtility.ParseQueryString(requestParam, Encoding.GetEncoding("gb2312"));
 
-            var rParseResult = System.Web.HttpUtility.ParseQueryString(EncryptUtils.RSADecrypt(requestParam.ToString(), ROSSetting.RsaKey1003), Encoding.GetEncoding("gb2312"));
+            var rParseResult = System.Web.HttpUtility.ParseQueryString(EncryptUtils.RSADecrypt(requestParam.ToString(), "YOUR_RSA_PRIVATE_KEY_XML"), Encoding.GetEncoding("gb2312"));
 
             return !needDecode ? parseResult : rParseResult;
         }
@@ -238,7 +238,7 @@ namespace ROSUtils.InterfaceApi
 
             string requestParamText = requestParam.ToString();
 
-            var parseResult = System.Web.HttpUtility.ParseQueryString(EncryptUtils.RSADecrypt(requestParamText, ROSSetting.RsaKey1003), Encoding.GetEncoding("gb2312"));
+            var parseResult = System.Web.HttpUtility.ParseQueryString(EncryptUtils.RSADecrypt(requestParamText, "YOUR_RSA_PRIVATE_KEY_XML"), Encoding.GetEncoding("gb2312"));
 
             return parseResult;
         }

@@ -130,7 +130,7 @@ namespace ROSUtils.InterfaceApi.ApiHandle
         }
         private string GetSign(string s)
         {
-            return StringUtils.MD5(s + "&" + ROSSetting.SignSecret);
+            return StringUtils.MD5(s + "&YOUR_SIGN_SECRET");
         }
         public sealed override string Execute()
         {

@@ -4,6 +4,7 @@ using System.Text;
 using Senparc.Weixin.Entities;
 using Senparc.Weixin.MP.AdvancedAPIs.Card;
 using Senparc.Weixin.MP.AdvancedAPIs.Media;
+using Senparc.Weixin.MP.Containers;
 
 namespace Senparc.Weixin.MP.AdvancedAPIs.Card
 {
@@ -24,13 +25,13 @@ namespace Senparc.Weixin.MP.AdvancedAPIs.Media
 namespace Senparc.Weixin.MP.AdvancedAPIs
 {
     /// <summary>
-    /// Member-card calls; accessTokenOrAppId is sent as the access token.
+    /// Member-card calls; accessTokenOrAppId is an access token or a registered app id (see AccessTokenContainer).
     /// </summary>
     public static class CardApi
     {
         public static CardDecryptResultJson CardDecrypt(string accessTokenOrAppId, string encryptCode, int timeOut)
         {
-            return WeChatApiClient.Call<CardDecryptResultJson>("card/code/decrypt?access_token=" + WeChatApiClient.Escape(accessTokenOrAppId),
+            return WeChatApiClient.Call<CardDecryptResultJson>("card/code/decrypt?access_token=" + AccessTokenContainer.TokenFor(accessTokenOrAppId),
                 new { encrypt_code = encryptCode }, timeOut);
         }
 
@@ -38,7 +39,7 @@ namespace Senparc.Weixin.MP.AdvancedAPIs
             string activateBeginTime, string activateEndTime, string initBonus, string initBalance,
             string initCustomFieldValue1, string initCustomFieldValue2, string initCustomFieldValue3, int timeOut)
         {
-            return WeChatApiClient.Call<WxJsonResult>("card/membercard/activate?access_token=" + WeChatApiClient.Escape(accessTokenOrAppId),
+            return WeChatApiClient.Call<WxJsonResult>("card/membercard/activate?access_token=" + AccessTokenContainer.TokenFor(accessTokenOrAppId),
                 new
                 {
                     membership_number = membershipNumber, code = code, card_id = cardId,
@@ -51,7 +52,7 @@ namespace Senparc.Weixin.MP.AdvancedAPIs
 
         public static WxJsonResult CardUnavailable(string accessTokenOrAppId, string code, string cardId, int timeOut)
         {
-            return WeChatApiClient.Call<WxJsonResult>("card/code/unavailable?access_token=" + WeChatApiClient.Escape(accessTokenOrAppId),
+            return WeChatApiClient.Call<WxJsonResult>("card/code/unavailable?access_token=" + AccessTokenContainer.TokenFor(accessTokenOrAppId),
                 new { code = code, card_id = cardId }, timeOut);
         }
     }
@@ -72,7 +73,7 @@ namespace Senparc.Weixin.MP.AdvancedAPIs
             body.Write(head, 0, head.Length);
             body.Write(data, 0, data.Length);
             body.Write(tail, 0, tail.Length);
-            return WeChatApiClient.Send<UploadImgResult>("cgi-bin/media/uploadimg?access_token=" + WeChatApiClient.Escape(accessTokenOrAppId),
+            return WeChatApiClient.Send<UploadImgResult>("cgi-bin/media/uploadimg?access_token=" + AccessTokenContainer.TokenFor(accessTokenOrAppId),
                 "multipart/form-data; boundary=" + boundary, body.ToArray(), timeOut);
         }
     }

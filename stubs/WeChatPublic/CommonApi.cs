@@ -1,9 +1,11 @@
-// Stand-in for the WeChat SDK's token, ticket and JS-SDK signing calls (see WeChatApi.cs).
+// Stand-in for the WeChat SDK's token, ticket and JS-SDK signing calls and its access-token container (see WeChatApi.cs).
 using System;
+using System.Collections.Generic;
 using System.Linq;
 using System.Security.Cryptography;
 using System.Text;
 using Senparc.Weixin.Entities;
+using Senparc.Weixin.MP.Containers;
 
 namespace Senparc.Weixin.MP.CommonAPIs
 {
@@ -26,11 +28,11 @@ namespace Senparc.Weixin.MP.CommonAPIs
         }
 
         /// <summary>
-        /// The ticket of the given type ("jsapi", "wx_card"); accessTokenOrAppId is sent as the access token.
+        /// The ticket of the given type ("jsapi", "wx_card"); accessTokenOrAppId is an access token or a registered app id.
         /// </summary>
         public static JsApiTicketResult GetTicketByAccessToken(string accessTokenOrAppId, string type)
         {
-            return WeChatApiClient.Call<JsApiTicketResult>("cgi-bin/ticket/getticket?access_token=" + WeChatApiClient.Escape(accessTokenOrAppId)
+            return WeChatApiClient.Call<JsApiTicketResult>("cgi-bin/ticket/getticket?access_token=" + AccessTokenContainer.TokenFor(accessTokenOrAppId)
                 + "&type=" + WeChatApiClient.Escape(type), null, 10000);
         }
     }
@@ -66,15 +68,13 @@ namespace Senparc.Weixin.MP.Helpers
         }
 
         /// <summary>
-        /// The JS-SDK config for url: a token for appId/appSecret, its jsapi ticket, and
+        /// The JS-SDK config for url: appId registered with its secret, the jsapi ticket of a token for it, and
         /// SHA1("jsapi_ticket=..&amp;noncestr=..&amp;timestamp=..&amp;url=..").
         /// </summary>
         public static JsSdkUiPackage GetJsSdkUiPackage(string appId, string appSecret, string url)
         {
-            AccessTokenResult token = CommonApi.GetToken(appId, appSecret);
-            if (token.errcode != ReturnCode.请求成功)
-                throw new InvalidOperationException(token.errmsg);
-            JsApiTicketResult ticket = CommonApi.GetTicketByAccessToken(token.access_token, "jsapi");
+            AccessTokenContainer.Register(appId, appSecret);
+            JsApiTicketResult ticket = CommonApi.GetTicketByAccessToken(appId, "jsapi");
             if (ticket.errcode != ReturnCode.请求成功)
                 throw new InvalidOperationException(ticket.errmsg);
             string timestamp = GetTimestamp();
@@ -98,6 +98,42 @@ namespace Senparc.Weixin.MP.Helpers
             {
                 return string.Concat(sha1.ComputeHash(Encoding.UTF8.GetBytes(s)).Select(b => b.ToString("x2")).ToArray());
             }
+        }
+    }
+}
+
+namespace Senparc.Weixin.MP.Containers
+{
+    using Senparc.Weixin.MP.CommonAPIs;
+
+    /// <summary>
+    /// The public accounts registered by app id and secret: a call given a registered app id in place of an
+    /// access token sends a token got for that app.
+    /// </summary>
+    public static class AccessTokenContainer
+    {
+        private static readonly Dictionary<string, string> secrets = new Dictionary<string, string>();
+
+        public static void Register(string appId, string appSecret)
+        {
+            lock (secrets) secrets[appId] = appSecret;
+        }
+
+        /// <summary>
+        /// The access token (escaped) to send for accessTokenOrAppId; a refused token request throws its errmsg.
+        /// </summary>
+        internal static string TokenFor(string accessTokenOrAppId)
+        {
+            string appSecret;
+            lock (secrets)
+            {
+                if (!secrets.TryGetValue(accessTokenOrAppId ?? string.Empty, out appSecret))
+                    return WeChatApiClient.Escape(accessTokenOrAppId);
+            }
+            AccessTokenResult token = CommonApi.GetToken(accessTokenOrAppId, appSecret);
+            if (token.errcode != ReturnCode.请求成功)
+                throw new InvalidOperationException(token.errmsg);
+            return WeChatApiClient.Escape(token.access_token);
         }
     }
 }

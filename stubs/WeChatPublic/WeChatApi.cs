@@ -1,6 +1,6 @@
 // Stand-in for the WeChat public-platform SDK that 013 (WxPublicCardManager) imports: not served by any
 // registry. Only the calls 013 makes, each posting to the WeChat public API at the base URL of the setting
-// WeChatPublic.ApiUrl (appSettings; default http://127.0.0.1:8085/, a local stand-in of the API).
+// WeChatPublic.ApiUrl (appSettings; default http://127.0.0.1:8085/, where the API stand-in of Api/ runs).
 using System;
 using System.Configuration;
 using System.IO;

@@ -1,7 +1,11 @@
+using System.Net;
+using System.Net.Sockets;
 using System.Web;
 using Galbenia.Web.Script;
 using Galbenia.Web.Script.DbHelpers;
 using Senparc.Weixin.MP;
+using Senparc.Weixin.MP.Containers;
+using WeChatPublic;
 using ValroVik.Manager;
 using Xunit;
 
@@ -12,17 +16,27 @@ namespace ROSUtils.Tests
     /// </summary>
     public class WxCardTests : System.IDisposable
     {
-        private readonly WeChatStandIn weChat = new WeChatStandIn();
+        private readonly WeChatApiServer weChat;
 
+        /// <summary>
+        /// The WeChat API stand-in (stubs/WeChatPublic/Api) for the public account wxapp1; 013 names the account to
+        /// the SDK by its user name, which the SDK takes as an app id registered with its secret.
+        /// </summary>
         public WxCardTests()
         {
-            WeChatApiSettings.BaseUrl = weChat.BaseUrl;
+            var probe = new TcpListener(IPAddress.Loopback, 0);
+            probe.Start();
+            WeChatApiSettings.BaseUrl = "http://127.0.0.1:" + ((IPEndPoint)probe.LocalEndpoint).Port + "/";
+            probe.Stop();
+            weChat = new WeChatApiServer(WeChatApiSettings.BaseUrl, "wxapp1", "secret1");
+            weChat.Start();
+            AccessTokenContainer.Register("wxapp1", "secret1");
             Settings.DbHelperCreator = new ConnectionStringDbHelperCreator(TestDb.ConnectionString);
             Sql("DELETE FROM VIPCards WHERE CardTypeID = 801 OR CardNo LIKE 'WX%'");
             Sql("DELETE FROM WxPublicCardBind WHERE CardTypeID = 801");
             Sql("DELETE FROM VIPCardTypes WHERE CardTypeID = 801");
-            Sql("DELETE FROM WxPublicDB WHERE username = 'shop1'");
-            Sql("INSERT INTO WxPublicDB (username, appid, appsecret) VALUES ('shop1', 'wxapp1', 'secret1')");
+            Sql("DELETE FROM WxPublicDB");
+            Sql("INSERT INTO WxPublicDB (username, appid, appsecret) VALUES ('wxapp1', 'wxapp1', 'secret1')");
             Sql("INSERT INTO VIPCardTypes (CardTypeID, CardTypeName) VALUES (801, '金卡')");
             Sql("INSERT INTO WxPublicCardBind (CardID, CardTypeID) VALUES ('pCARD1', 801)");
             Sql("INSERT INTO VIPCards (CardNo, CardTypeID, HolderName, HolderTel, HandOutDate, ValidDate) VALUES ('V001', 801, '张三', '13800000000', '2026-01-01', '2027-01-01')");
@@ -30,7 +44,7 @@ namespace ROSUtils.Tests
 
         public void Dispose()
         {
-            weChat.Dispose();
+            weChat.Stop();
         }
 
         private static void Sql(string sql)
@@ -60,16 +74,16 @@ namespace ROSUtils.Tests
             Assert.Equal("openid-1", card.GetValue<string>("wxopenid", ""));
             Assert.Equal(code, card.GetValue<string>("wxcardcode", ""));
 
-            IHashObject info = WxPublicCardManager.GetInfo("openid-1", "shop1");
+            IHashObject info = WxPublicCardManager.GetInfo("openid-1", "wxapp1");
             Assert.True(info.GetValue<bool>("isbinding", false));
             Assert.Equal("pCARD1", info.GetValue<string>("cardid", ""));
-            IHashObject open = WxPublicCardManager.getMemberCard("openid-1", "shop1");
+            IHashObject open = WxPublicCardManager.getMemberCard("openid-1", "wxapp1");
             Assert.Equal(0, open.GetValue<int>("result", -99));
             Assert.Equal("pCARD1", open.GetValue<string>("cardid", ""));
 
             Assert.Equal(-3, WxPublicCardManager.BindVipCard("openid-2", null, null, "V001", "pCARD1", HttpUtility.UrlEncode(encrypt), "cardno").GetValue<int>("result", 0));
 
-            IHashObject unbound = WxPublicCardManager.UnBingding("openid-1", "shop1");
+            IHashObject unbound = WxPublicCardManager.UnBingding("openid-1", "wxapp1");
             Assert.Equal(0, unbound.GetValue<int>("result", -99));
             Assert.Contains(code, weChat.Unavailable);
             Assert.Equal("", Card("V001").GetValue<string>("wxopenid", "x"));

@@ -193,6 +193,14 @@ namespace DorneLix.Proxy {
         SALE_RETAIL = 12,
         PURCHASE_VCHTYPE = 34,
         PURCHASE_ORDER_VCHTYPE = 7,
+        /// <summary>
+        /// The sale and its return whose scan payments 010 sends to the server and cancels under the sale's code
+        /// (11) and checks under the return's (45); the production return (153) that 010 checks with purchases.
+        /// </summary>
+        Sale = 11,
+        SaleBill = 11,
+        SaleKD = 45,
+        VCHTYPE_INPROCESS_RETUEN = 153,
         /// <summary>The client's kinds that have no code above (no classifier pairs them): codes of their own.</summary>
         AdjustPrice = 1001,
         AskBuy = 1002,
@@ -229,17 +237,13 @@ namespace DorneLix.Proxy {
         RepertoryPlan_Audit_FT = 1033,
         RepertoryPlan_Audit_TM = 1034,
         RepertoryPlan_Audit_ZF = 1035,
-        Sale = 1036,
-        SaleBill = 1037,
         SaleBill_QMX = 1038,
         SaleChange = 1039,
-        SaleKD = 1040,
         SaleReturn = 1041,
         SerialFromPrice = 1042,
         SerialToPrice = 1043,
         VCHTYPE_FETCH1 = 1044,
         VCHTYPE_FETCH11 = 1045,
-        VCHTYPE_INPROCESS_RETUEN = 1046,
         VCHTYPE_PRODUCT_ORDER = 1047,
         VCH_EXPORT_TO_DLY = 1048,
         YJSale = 1049,

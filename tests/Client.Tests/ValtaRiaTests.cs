@@ -142,6 +142,8 @@ namespace Client.Tests
             Assert.True(VchTypeHelper.OrderVchtypes((VchType)8));
             Assert.False(VchTypeHelper.OrderVchtypes(VchType.SaleOut));
             Assert.True(VchTypeHelper.CheckExists(VchType.BuyIn, VchType.SaleOut, VchType.BUY_VCHTYPE));
+            // The sale whose scan payments 010 takes and cancels is the server's sale (11), SaleKD its sales return (45).
+            Assert.Equal(new[] { VchType.SALE_VCHTYPE, VchType.SALE_VCHTYPE, VchType.SALEBACK_VCHTYPE }, new[] { VchType.Sale, VchType.SaleBill, VchType.SaleKD });
         }
 
         [Fact]

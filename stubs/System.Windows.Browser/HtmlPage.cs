@@ -36,10 +36,16 @@ namespace System.Windows.Browser
         }
     }
 
-    /// <summary>The Silverlight host of the client: the address its package (.xap) was loaded from.</summary>
+    /// <summary>
+    /// The Silverlight host of the client: the address its package (.xap) was loaded from, on the server the proxies
+    /// call (WebServiceProxy.BaseAddress).
+    /// </summary>
     public class SilverlightHost
     {
-        public Uri Source { get; set; }
+        public Uri Source
+        {
+            get { return new Uri(Carpa.Net.WebServiceProxy.BaseAddress.TrimEnd('/') + "/ClientBin/Client.xap"); }
+        }
     }
 
     /// <summary>Silverlight's Application.Current (Host, RootVisual), which the WPF Application lacks.</summary>
@@ -49,7 +55,7 @@ namespace System.Windows.Browser
 
         public Application()
         {
-            this.Host = new SilverlightHost { Source = new Uri("http://127.0.0.1:8080/ClientBin/Client.xap") };
+            this.Host = new SilverlightHost();
         }
 
         public static Application Current

@@ -17,6 +17,11 @@ CREATE TABLE IF NOT EXISTS DitDefFomat (
     DitDefValue  VARCHAR(50)  NOT NULL DEFAULT ''
 );
 
+-- Decimal places of quantities, prices, totals, discounts, tax rates, unit rates and percentages.
+INSERT IGNORE INTO DitDefFomat (DitDefName, DitDefValue) VALUES
+  ('ditqty', '2'), ('ditprice', '2'), ('dittotal', '2'), ('ditdiscount', '2'), ('dittax', '2'), ('ditunitrate', '2'),
+  ('ditcentrate', '2');
+
 -- Input settings of each operator (P_BS_SaveData).
 CREATE TABLE IF NOT EXISTS XW_InputSetting (
     ETypeid     VARCHAR(50)  NOT NULL PRIMARY KEY,

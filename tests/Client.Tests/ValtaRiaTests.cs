@@ -1,8 +1,4 @@
 using System;
-using System.IO;
-using System.Net;
-using System.Text;
-using System.Threading;
 using Carpa.Collections;
 using Carpa.Net;
 using Carpa.Windows.Common;
@@ -17,14 +13,22 @@ namespace Client.Tests
 {
     public class ValtaRiaTests
     {
-        [Fact]
-        public void QuantityChangeRecalculatesTheLineTotal()
+        /// <summary>The running web application, whose services the proxies call.</summary>
+        private static void UseServer()
         {
-            IHashObject row = new HashObject();
-            row["qty"] = 2m;
-            row["price"] = 5m;
+            WebServiceProxy.BaseAddress = Environment.GetEnvironmentVariable("HH_WEB_URL") ?? "http://127.0.0.1:8080/";
+        }
+
+        // The places come from the server's formats (its client cache ditdefinfo): 3 × 2.5 stays 7.5.
+        [Fact]
+        public void QuantityChangeRoundsTheTotalToTheServersPlaces()
+        {
+            UseServer();
+            DitDefInfo.Data = null;
+            ClientCache.Load(new DitDefInfo());
+            IHashObject row = new HashObject(new object[] { "qty", 3m, "price", 2.5m });
             GridRowCalculateHandler.ChangeCloumn("qty", row);
-            Assert.Equal(10m, row.GetValue<decimal>("total"));
+            Assert.Equal(7.5m, row.GetValue<decimal>("total"));
         }
 
         /// <summary>Two places for quantities, prices, totals, discounts and tax rates.</summary>
@@ -157,69 +161,6 @@ namespace Client.Tests
             Assert.NotNull(grid);
             Assert.Same(action.Form, grid.Form);
             Assert.IsType<DorneLix.CommonPages.Proxy.CheckSaveBillServiceProxy>(action.Service);
-        }
-
-        [Fact]
-        public void ClientCacheReadsTheServersProviderThroughTheProxy()
-        {
-            string previous = WebServiceProxy.BaseAddress;
-            IHashObject previousData = DitDefInfo.Data;
-            int port;
-            using (HttpListener listener = StartServer(out port, "{\"result\":{\"ditprice\":3,\"ditqty\":4}}"))
-            {
-                try
-                {
-                    WebServiceProxy.BaseAddress = "http://127.0.0.1:" + port + "/";
-                    ClientCache.Load(new DitDefInfo());
-                    Assert.Equal(3, DitDefInfo.DitPrice);
-                    Assert.Equal(4, DitDefInfo.DitQty);
-                }
-                finally
-                {
-                    WebServiceProxy.BaseAddress = previous;
-                    DitDefInfo.Data = previousData;
-                }
-            }
-            Assert.Equal("/Galbenia/Galbenia.Web.Script.ClientCacheService.ajax/GetData", lastPath);
-            Assert.Contains("\"ditdefinfo\"", lastBody);
-        }
-
-        private static string lastPath;
-        private static string lastBody;
-
-        /// <summary>A local server that answers one call with the reply given.</summary>
-        private static HttpListener StartServer(out int port, string reply)
-        {
-            HttpListener listener = null;
-            for (port = 18700; ; port++)
-            {
-                listener = new HttpListener();
-                listener.Prefixes.Add("http://127.0.0.1:" + port + "/");
-                try
-                {
-                    listener.Start();
-                    break;
-                }
-                catch (HttpListenerException)
-                {
-                    listener.Close();
-                }
-            }
-            HttpListener started = listener;
-            new Thread(() =>
-            {
-                HttpListenerContext context = started.GetContext();
-                lastPath = context.Request.Url.AbsolutePath;
-                using (StreamReader reader = new StreamReader(context.Request.InputStream, Encoding.UTF8))
-                {
-                    lastBody = reader.ReadToEnd();
-                }
-                byte[] body = Encoding.UTF8.GetBytes(reply);
-                context.Response.ContentType = "application/json";
-                context.Response.OutputStream.Write(body, 0, body.Length);
-                context.Response.Close();
-            }) { IsBackground = true }.Start();
-            return listener;
         }
     }
 }

@@ -33,12 +33,17 @@ CREATE TABLE IF NOT EXISTS vchnumber (
     PRIMARY KEY (vchtype, billdate)
 );
 
--- Products (a tree: parid, leveal, psonnum); updatetag versions a row for the base-information cache.
+-- Products (a tree: parid, leveal, psonnum); updatetag versions a row for the base-information cache. unit1 is the
+-- base unit, unit2 and unit3 the secondary ones, holding uassrate1 and uassrate2 base units.
 CREATE TABLE IF NOT EXISTS ptype (
     ptypeid    VARCHAR(50)   NOT NULL PRIMARY KEY,
     pfullname  VARCHAR(200)  NOT NULL DEFAULT '',
     pusercode  VARCHAR(50)   NOT NULL DEFAULT '',
     unit1      VARCHAR(20)   NOT NULL DEFAULT '',
+    unit2      VARCHAR(20)   NOT NULL DEFAULT '',
+    unit3      VARCHAR(20)   NOT NULL DEFAULT '',
+    uassrate1  DECIMAL(18,4) NOT NULL DEFAULT 0,
+    uassrate2  DECIMAL(18,4) NOT NULL DEFAULT 0,
     updatetag  INT           NOT NULL DEFAULT 0,
     parid      VARCHAR(50)   NOT NULL DEFAULT '',
     leveal     INT           NOT NULL DEFAULT 0,

@@ -22,6 +22,10 @@ INSERT IGNORE INTO DitDefFomat (DitDefName, DitDefValue) VALUES
   ('ditqty', '2'), ('ditprice', '2'), ('dittotal', '2'), ('ditdiscount', '2'), ('dittax', '2'), ('ditunitrate', '2'),
   ('ditcentrate', '2');
 
+-- A product sold by the bottle and by the case of 24.
+INSERT IGNORE INTO ptype (ptypeid, pusercode, pfullname, unit1, unit2, uassrate1, updatetag) VALUES
+  ('P0001', 'P1', '矿泉水', '瓶', '箱', 24, 1);
+
 -- Input settings of each operator (P_BS_SaveData).
 CREATE TABLE IF NOT EXISTS XW_InputSetting (
     ETypeid     VARCHAR(50)  NOT NULL PRIMARY KEY,
@@ -64,7 +68,7 @@ DROP PROCEDURE IF EXISTS xw_BS_GetBasicData //
 CREATE PROCEDURE xw_BS_GetBasicData(IN cMode VARCHAR(10), IN nUpdateTag INT, IN EtypeID VARCHAR(50))
 BEGIN
     IF cMode = 'P' THEN
-        SELECT ptypeid, pusercode, pfullname, unit1, updatetag FROM ptype WHERE updatetag > nUpdateTag OR nUpdateTag = 0 ORDER BY ptypeid;
+        SELECT ptypeid, pusercode, pfullname, unit1, unit2, unit3, uassrate1, uassrate2, updatetag FROM ptype WHERE updatetag > nUpdateTag OR nUpdateTag = 0 ORDER BY ptypeid;
     ELSE
         SELECT NULL AS id FROM DUAL WHERE 1 = 0;
     END IF;

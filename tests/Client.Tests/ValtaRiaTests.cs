@@ -31,6 +31,18 @@ namespace Client.Tests
             Assert.Equal(7.5m, row.GetValue<decimal>("total"));
         }
 
+        // A line in the product's second unit (a case of 24 bottles) takes the rate from the server's product row.
+        [Fact]
+        public void SecondUnitLineTakesItsBaseQuantityFromTheServersProduct()
+        {
+            UseServer();
+            TwoPlaces();
+            IHashObject row = new HashObject(new object[] { "ptypeid", "P0001", "unit", 1, "qty", 2m, "price", 30m });
+            GridRowCalculateHandler.ChangeCloumn("qty", row);
+            Assert.Equal("48", row.GetValue<string>("baseqty"));
+            Assert.Equal("2箱", row.GetValue<string>("mixqty"));
+        }
+
         /// <summary>Two places for quantities, prices, totals, discounts and tax rates.</summary>
         private static void TwoPlaces()
         {

@@ -1,4 +1,5 @@
 using System.Collections.Generic;
+using Galbenia.DorneLix.Script;
 using Galbenia.Web.Ajax;
 
 namespace Galbenia.Web.Script
@@ -30,7 +31,8 @@ namespace Galbenia.Web.Script
     }
 
     /// <summary>
-    /// Serves the client caches: the data of a registered client-cache provider.
+    /// Serves the client caches: the data of a registered client-cache provider, and the rows of the base-information
+    /// caches of the registered profiles.
     /// </summary>
     public class ClientCacheService : PageService
     {
@@ -43,6 +45,27 @@ namespace Galbenia.Web.Script
                 throw new MessageException("no client cache " + cacheName);
             }
             return provider.GetData();
+        }
+
+        /// <summary>
+        /// The row of the id given in the base-information cache of the profile typeName (the cache takes the rows
+        /// changed since it loaded when it lacks the id); null when there is none.
+        /// </summary>
+        [WebMethod]
+        public IHashObject GetBaseInfoRecord(string typeName, string id)
+        {
+            XWBaseInfoCache cache = XWProfileCache.Current.GetBaseInfoCache(typeName);
+            if (cache == null)
+            {
+                throw new MessageException("no base info " + typeName);
+            }
+            IHashObject record = cache.GetRecord(id);
+            if (record == null)
+            {
+                cache.Refresh();
+                record = cache.GetRecord(id);
+            }
+            return record;
         }
     }
 }

@@ -34,7 +34,7 @@ namespace Carpa.Windows.Common
             consumer.SetData(new ClientCacheServiceProxy().GetData(GetCacheName(consumer.GetType())));
         }
 
-        private class ClientCacheServiceProxy : WebServiceProxy
+        internal class ClientCacheServiceProxy : WebServiceProxy
         {
             public ClientCacheServiceProxy()
                 : base(ServicePath)
@@ -44,6 +44,12 @@ namespace Carpa.Windows.Common
             public object GetData(string cacheName)
             {
                 return this.Invoke<object>("GetData", new HashObject(new string[] { "cacheName" }, cacheName));
+            }
+
+            /// <summary>The row of the id given in the server's base-information cache of typeName; null when it has none.</summary>
+            public IHashObject GetBaseInfoRecord(string typeName, string id)
+            {
+                return this.Invoke<IHashObject>("GetBaseInfoRecord", new HashObject(new string[] { "typeName", "id" }, typeName, id));
             }
         }
     }

@@ -1,10 +1,12 @@
 // Stand-in for the Silverlight UI framework Carpa.Windows.Controls (not in the tree): the client's cache of base-info
-// rows (products, units, partners, ...) by type name and id. A row is kept once read or put, and dropped when
-// invalidated or updated, so that the next read fetches it again.
+// rows (products, units, partners, ...) by type name and id. A row it lacks is read from the server's base-info cache
+// (the client-cache service's GetBaseInfoRecord) and kept once read or put, and dropped when invalidated or updated,
+// so that the next read fetches it again.
 namespace Carpa.Windows.Controls
 {
     using System.Collections.Generic;
     using Carpa.Collections;
+    using Carpa.Windows.Common;
 
     public static class XWClientBaseInfoCache
     {
@@ -30,32 +32,42 @@ namespace Carpa.Windows.Controls
             }
         }
 
+        /// <summary>The row of a type's id: the one kept, else the server's, kept from then on (null when it has none).</summary>
         public static IHashObject GetRowData(string typeName, string id)
         {
+            if (string.IsNullOrEmpty(id))
+            {
+                return null;
+            }
+            IHashObject row;
             lock (cache)
             {
-                IHashObject row;
-                return id != null && Rows(typeName).TryGetValue(id, out row) ? row : null;
+                if (Rows(typeName).TryGetValue(id, out row))
+                {
+                    return row;
+                }
             }
+            row = new ClientCache.ClientCacheServiceProxy().GetBaseInfoRecord(typeName, id);
+            if (row != null)
+            {
+                Put(typeName, id, row);
+            }
+            return row;
         }
 
-        /// <summary>One field of the rows of the ids given: id -> the row's value of keyName (ids not cached are left out).</summary>
+        /// <summary>One field of the rows of the ids given: id -> the row's value of keyName (ids with no row are left out).</summary>
         public static IHashObject GetRecord(string typeName, string keyName, string[] ids)
         {
-            lock (cache)
+            IHashObject record = new HashObject();
+            foreach (string id in ids)
             {
-                IHashObject record = new HashObject();
-                Dictionary<string, IHashObject> rows = Rows(typeName);
-                foreach (string id in ids)
+                IHashObject row = GetRowData(typeName, id);
+                if (row != null)
                 {
-                    IHashObject row;
-                    if (id != null && rows.TryGetValue(id, out row) && row != null)
-                    {
-                        record[id] = row[keyName];
-                    }
+                    record[id] = row[keyName];
                 }
-                return record;
             }
+            return record;
         }
 
         public static void InvalidateBaseInfoCache(string typeName, string id)

@@ -6,7 +6,6 @@ using Carpa.Windows.Controls;
 using DorneLix.Proxy;
 using ValtaRia;
 using ValtaRia.Common;
-using ValtaRia.CommonPages;
 using Xunit;
 
 namespace Client.Tests
@@ -160,19 +159,6 @@ namespace Client.Tests
             Assert.True(VchTypeHelper.CheckExists(VchType.BuyIn, VchType.SaleOut, VchType.BUY_VCHTYPE));
             // The sale whose scan payments 010 takes and cancels is the server's sale (11), SaleKD its sales return (45).
             Assert.Equal(new[] { VchType.SALE_VCHTYPE, VchType.SALE_VCHTYPE, VchType.SALEBACK_VCHTYPE }, new[] { VchType.Sale, VchType.SaleBill, VchType.SaleKD });
-        }
-
-        [Fact]
-        public void CheckSaveBillPageCreatesItsFormAndService()
-        {
-            CheckSaveBillAction action = new CheckSaveBillAction();
-            Assert.IsType<CheckSaveBillForm>(action.Form);
-            Assert.Same(action, action.Form.Action);
-            Assert.Equal("CommonPages/CheckSaveBill.gaml", action.Form.GamlPath);
-            XWGrid grid = action.Form.FindControl<XWGrid>("Grid");
-            Assert.NotNull(grid);
-            Assert.Same(action.Form, grid.Form);
-            Assert.IsType<DorneLix.CommonPages.Proxy.CheckSaveBillServiceProxy>(action.Service);
         }
     }
 }

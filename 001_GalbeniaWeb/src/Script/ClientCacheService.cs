@@ -49,7 +49,7 @@ namespace Galbenia.Web.Script
 
         /// <summary>
         /// The row of the id given in the base-information cache of the profile typeName (the cache takes the rows
-        /// changed since it loaded when it lacks the id); null when there is none.
+        /// changed since it loaded when it lacks the id); null for a type with no profile or an id with no row.
         /// </summary>
         [WebMethod]
         public IHashObject GetBaseInfoRecord(string typeName, string id)
@@ -57,7 +57,7 @@ namespace Galbenia.Web.Script
             XWBaseInfoCache cache = XWProfileCache.Current.GetBaseInfoCache(typeName);
             if (cache == null)
             {
-                throw new MessageException("no base info " + typeName);
+                return null;
             }
             IHashObject record = cache.GetRecord(id);
             if (record == null)

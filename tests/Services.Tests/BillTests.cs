@@ -120,15 +120,6 @@ namespace Services.Tests
         }
 
         [Fact]
-        public void BillWithoutTypeIsRefusedAsMessage()
-        {
-            IHashObject bill = Sale(1);
-            bill["vchtype"] = 0;
-            Exception e = Assert.ThrowsAny<Exception>(() => SaveDraft(bill));
-            Assert.Contains("保存失败", e.Message);
-        }
-
-        [Fact]
         public void DeletedDraftIsGone()
         {
             IHashObject bill = Sale(1);

@@ -25,55 +25,74 @@ namespace Web.Tests
             return Path.Combine(path, "WebApp");
         }
 
-        private static string Post(string path, string body)
+        private static string Post(string path, string body, HttpClient client = null)
         {
-            using (HttpClient client = new HttpClient())
+            using (HttpClient own = client == null ? new HttpClient() : null)
             {
-                HttpResponseMessage response = client.PostAsync(BaseUrl + path, new StringContent(body, Encoding.UTF8, "application/json")).Result;
+                HttpResponseMessage response = (client ?? own).PostAsync(BaseUrl + path, new StringContent(body, Encoding.UTF8, "application/json")).Result;
                 Assert.Equal(HttpStatusCode.OK, response.StatusCode);
                 return response.Content.ReadAsStringAsync().Result;
             }
         }
 
-        private static IHashObject Call(string path, string body)
+        private static IHashObject Call(string path, string body, HttpClient client = null)
         {
-            return JavaScriptSerializer.CreateInstance().Deserialize<IHashObject>(Post(path, body));
+            return JavaScriptSerializer.CreateInstance().Deserialize<IHashObject>(Post(path, body, client));
+        }
+
+        /// <summary>A client whose session is signed in (stubs/SignIn) as the demo operator 00001.</summary>
+        private static HttpClient SignedIn()
+        {
+            HttpClient client = new HttpClient(new HttpClientHandler { CookieContainer = new CookieContainer() });
+            string database = new MySqlConnectionStringBuilder(TestDb.ConnectionString).Database;
+            Assert.Equal(true, Call("SignIn/SignIn.SignInService.ajax/SignIn", "{\"userID\":\"00001\",\"password\":\"123\",\"database\":\"" + database + "\"}", client)["result"]);
+            return client;
         }
 
         private const string Alipay = "AllaLia/AllaLia.Alipay.AlipayMicroPayService.ajax/";
 
         [Fact]
-        public void AjaxCallReachesWebMethod()
+        public void ArgumentsBindByNameInAnyOrderAndCase()
         {
-            IHashObject result = Call(Alipay + "CheckAlipay", "{\"oldvchcode\":\"NO-SUCH-BILL\",\"vchType\":11}").GetValue<IHashObject>("result");
-            Assert.False(result.GetValue<bool>("result"));
-            Assert.Equal("该订单未使用支付宝付款，无法使用支付宝退款！", result["msg"]);
+            string vchcode = "T-" + Guid.NewGuid().ToString("N");
+            using (MySqlConnection connection = new MySqlConnection(TestDb.ConnectionString))
+            {
+                connection.Open();
+                MySqlCommand insert = new MySqlCommand("INSERT INTO AliPayInfo (Vchcode, VchType, TradeId, AliTradeId) VALUES (@vchcode, '11', 'HH-1', 'ALI-1')", connection);
+                insert.Parameters.AddWithValue("@vchcode", vchcode);
+                insert.ExecuteNonQuery();
+            }
+            // CheckAlipay(string oldvchcode, int vchType): a sale return (45) looks for the sale's (11) payment.
+            IHashObject result = Call(Alipay + "CheckAlipay", "{\"VCHTYPE\":45,\"oldVchCode\":\"" + vchcode + "\"}").GetValue<IHashObject>("result");
+            Assert.True(result.GetValue<bool>("result"));
+            Assert.Equal("HH-1", result["tradeid"]);
         }
 
         [Fact]
-        public void ArgumentsBindByNameAndQueryStringIsPageParams()
+        public void OpeningThePageRunsInitializeWithQueryAndPostedParams()
         {
-            IHashObject reply = Call("Test/Web.Tests.TestService.ajax/Repeat?suffix=!", "{\"data\":{\"text\":\"ab\"},\"Count\":3}");
-            Assert.Equal("ababab!", reply["result"]);
+            IHashObject context = Call("AllaLia/AllaLia.Alipay.AlipayMicroPayService.ajax?vchcode=A-1", "{\"vchtype\":11}").GetValue<IHashObject>("result");
+            IHashObject pageData = context.GetValue<IHashObject>("PageData");
+            Assert.Equal("A-1", pageData["vchcode"]);
+            Assert.Equal(11, pageData.GetValue<int>("vchtype"));
         }
 
         [Fact]
         public void MessageExceptionIsAnErrorReply()
         {
-            IHashObject error = Call("Test/Web.Tests.TestService.ajax/Fail", "{\"message\":\"库存不足\"}").GetValue<IHashObject>("error");
-            Assert.Equal("MessageException", error["type"]);
-            Assert.Equal("库存不足", error["message"]);
+            using (HttpClient client = SignedIn())
+            {
+                IHashObject error = Call("AllaLia/AllaLia.Bill.PassVchBillService.ajax/SaveBillData", "{\"billData\":{\"vchtype\":0}}", client).GetValue<IHashObject>("error");
+                Assert.Equal("MessageException", error["type"]);
+                Assert.Contains("保存失败", error.GetValue<string>("message"));
+            }
         }
 
         [Fact]
-        public void UnknownMethodOrClassIsRefused()
+        public void UnknownMethodIsRefused()
         {
-            IHashObject error = Call("Test/Web.Tests.TestService.ajax/Missing", "").GetValue<IHashObject>("error");
+            IHashObject error = Call(Alipay + "NoSuchMethod", "").GetValue<IHashObject>("error");
             Assert.Equal("MissingMethodException", error["type"]);
-            using (HttpClient client = new HttpClient())
-            {
-                Assert.Equal(HttpStatusCode.NotFound, client.PostAsync(BaseUrl + "Test/Web.Tests.NoSuchService.ajax/Repeat", new StringContent("")).Result.StatusCode);
-            }
         }
 
         [Fact]

@@ -10,7 +10,8 @@ using Galbenia.Web.Script.DbHelpers;
 namespace WebApp
 {
     /// <summary>
-    /// The web application's start: the data layer's connection and the log writer.
+    /// The web application's start: the data layer's connection and the log writer, which also keeps the
+    /// online-user table (onlineuser: each session's last activity).
     /// </summary>
     public class Global : HttpApplication
     {
@@ -18,6 +19,7 @@ namespace WebApp
         {
             Settings.DbHelperCreator = new ConnectionStringDbHelperCreator(ConfigurationManager.ConnectionStrings["Master"].ConnectionString);
             ROSUtils.ROSSetting.DbHelperCreator = Settings.DbHelperCreator;
+            Settings.OnlineUserManager = true;
             LogWriter.Start();
             RegisterProviders();
         }

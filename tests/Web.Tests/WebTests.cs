@@ -40,10 +40,21 @@ namespace Web.Tests
             return JavaScriptSerializer.CreateInstance().Deserialize<IHashObject>(Post(path, body, client));
         }
 
-        /// <summary>A client whose session is signed in (stubs/SignIn) as the demo operator 00001.</summary>
-        private static HttpClient SignedIn()
+        private static long Count(string sql, string value)
         {
-            HttpClient client = new HttpClient(new HttpClientHandler { CookieContainer = new CookieContainer() });
+            using (MySqlConnection connection = new MySqlConnection(TestDb.ConnectionString))
+            {
+                connection.Open();
+                MySqlCommand command = new MySqlCommand(sql, connection);
+                command.Parameters.AddWithValue("@p", value);
+                return Convert.ToInt64(command.ExecuteScalar());
+            }
+        }
+
+        /// <summary>A client whose session is signed in (stubs/SignIn) as the demo operator 00001.</summary>
+        private static HttpClient SignedIn(CookieContainer cookies)
+        {
+            HttpClient client = new HttpClient(new HttpClientHandler { CookieContainer = cookies });
             string database = new MySqlConnectionStringBuilder(TestDb.ConnectionString).Database;
             Assert.Equal(true, Call("SignIn/SignIn.SignInService.ajax/SignIn", "{\"userID\":\"00001\",\"password\":\"123\",\"database\":\"" + database + "\"}", client)["result"]);
             return client;
@@ -80,7 +91,7 @@ namespace Web.Tests
         [Fact]
         public void MessageExceptionIsAnErrorReply()
         {
-            using (HttpClient client = SignedIn())
+            using (HttpClient client = SignedIn(new CookieContainer()))
             {
                 IHashObject error = Call("AllaLia/AllaLia.Bill.PassVchBillService.ajax/SaveBillData", "{\"billData\":{\"vchtype\":0}}", client).GetValue<IHashObject>("error");
                 Assert.Equal("MessageException", error["type"]);
@@ -101,6 +112,19 @@ namespace Web.Tests
             IHashObject reply = Call("AllaLia/AllaLia.Bill.PassVchBillService.ajax/CheckVchData", "{\"billData\":{}}");
             Assert.False(reply.ContainsKey("result"));
             Assert.Equal("NeedLoginException", reply.GetValue<IHashObject>("error")["type"]);
+        }
+
+        [Fact]
+        public void SignedInSessionIsOnline()
+        {
+            CookieContainer cookies = new CookieContainer();
+            using (HttpClient client = SignedIn(cookies))
+            {
+                Call("AllaLia/AllaLia.Bill.PassVchBillService.ajax/GetGatherBtypeTotalInfo", "{\"btypeid\":\"T-B1\"}", client);
+            }
+            string session = cookies.GetCookies(new Uri(BaseUrl))["ASP.NET_SessionId"].Value;
+            for (int i = 0; i < 50 && Count("select count(*) from onlineuser where sessionId=@p", session) == 0; i++) Thread.Sleep(200);
+            Assert.Equal(1L, Count("select count(*) from onlineuser where sessionId=@p", session));
         }
 
         [Fact]

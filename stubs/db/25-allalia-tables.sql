@@ -70,6 +70,19 @@ CREATE TABLE IF NOT EXISTS bakdly (
 );
 CREATE TABLE IF NOT EXISTS dly LIKE bakdly;
 
+-- one posted sale line (DlySale, the sales table): date, salesman, customer, goods, amount and its cost
+CREATE TABLE IF NOT EXISTS dlysale (
+  id INT NOT NULL AUTO_INCREMENT PRIMARY KEY,
+  date DATE NOT NULL,
+  etypeid VARCHAR(50),
+  btypeid VARCHAR(50),
+  ptypeid VARCHAR(50),
+  ktypeid VARCHAR(50),
+  qty DECIMAL(18,4) NOT NULL DEFAULT 0,
+  total DECIMAL(18,4) NOT NULL DEFAULT 0,
+  costtotal DECIMAL(18,4) NOT NULL DEFAULT 0
+);
+
 CREATE TABLE IF NOT EXISTS InputLevel (
   vchtype INT NOT NULL,
   etypeid VARCHAR(50) NOT NULL,

@@ -1,6 +1,7 @@
 -- Stand-in procedures for 007's bill posting (PassVchBill, PassVchCheck over 005 PassVchDAL).
--- A draft is a dlyndx row (draft 1) with its bakdly lines; posting moves the lines to dly, stock
--- (GoodsStocks) out for a sale (11) and in for a purchase (34), and the sale's total to receivables.
+-- A draft is a dlyndx row (draft 1) with its bakdly lines; posting moves the lines to dly (a sale's also
+-- to DlySale), stock (GoodsStocks) out for a sale (11) and in for a purchase (34), and the sale's total to
+-- receivables.
 -- The last OUT returnValue is the procedure's return value (see 01-core-procs.sql).
 
 DELIMITER //
@@ -123,7 +124,8 @@ BEGIN
     END IF;
 END //
 
--- Posts a draft (CreateDlyProc): lines to dly, stock out for a sale and in for a purchase, a sale's
+-- Posts a draft (CreateDlyProc): lines to dly, a sale's lines also to DlySale (the bill's date, salesman and
+-- customer, the cost at the stock's average price), stock out for a sale and in for a purchase, a sale's
 -- total to the customer's receivables, the index no longer a draft. -2 when it is no draft.
 DROP PROCEDURE IF EXISTS Z_CreateDly //
 CREATE PROCEDURE Z_CreateDly(IN nvchcode INT, IN noldVchcode INT, INOUT szPTypeIDo VARCHAR(50),
@@ -139,6 +141,13 @@ BEGIN
         INSERT INTO dly (vchcode, vchtype, rowid, ptypeid, ktypeid, btypeid, etypeid, atypeid, qty, price, total, comment)
         SELECT vchcode, vchtype, rowid, ptypeid, ktypeid, btypeid, etypeid, atypeid, qty, price, total, comment
         FROM bakdly WHERE vchcode = nvchcode;
+        IF t = 11 THEN
+            INSERT INTO dlysale (date, etypeid, btypeid, ptypeid, ktypeid, qty, total, costtotal)
+            SELECT d.date, d.etypeid, d.btypeid, b.ptypeid, b.ktypeid, b.qty, b.total, b.qty * IFNULL(g.total / NULLIF(g.qty, 0), 0)
+            FROM bakdly b JOIN dlyndx d ON d.vchcode = b.vchcode
+            LEFT JOIN GoodsStocks g ON g.ptypeid = b.ptypeid AND g.ktypeid = b.ktypeid
+            WHERE b.vchcode = nvchcode;
+        END IF;
         IF t IN (11, 34) THEN
             INSERT INTO GoodsStocks (ptypeid, ktypeid, qty, total)
             SELECT ptypeid, ktypeid, IF(t = 11, -1, 1) * SUM(qty), IF(t = 11, -1, 1) * SUM(total)

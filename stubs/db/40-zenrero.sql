@@ -15,19 +15,6 @@ CREATE TABLE IF NOT EXISTS DDMessageRecord (
   Comment VARCHAR(500)
 );
 
--- one sale line: date, salesman, customer, goods, amount and its cost
-CREATE TABLE IF NOT EXISTS dlysale (
-  id INT NOT NULL AUTO_INCREMENT PRIMARY KEY,
-  date DATE NOT NULL,
-  etypeid VARCHAR(50),
-  btypeid VARCHAR(50),
-  ptypeid VARCHAR(50),
-  ktypeid VARCHAR(50),
-  qty DECIMAL(18,4) NOT NULL DEFAULT 0,
-  total DECIMAL(18,4) NOT NULL DEFAULT 0,
-  costtotal DECIMAL(18,4) NOT NULL DEFAULT 0
-);
-
 INSERT IGNORE INTO GraspcwZt (dbname, fullname, `order`, GraspHHVersion, GraspHHType, IISName)
 VALUES (DATABASE(), DATABASE(), 1, '1.0', 1, '');
 

@@ -1,4 +1,5 @@
 using System.IO;
+using Carpa.Collections;
 using System.Xml;
 using Newtonsoft.Json.Linq;
 using Xunit;
@@ -70,6 +71,20 @@ namespace ZenreRo.Tests
             JArray rows = JArray.Parse((string)result["resMsg"]);
             Assert.Single(rows);
             Assert.Equal("TB1", (string)rows[0]["btypeid"]);
+        }
+
+        [Fact]
+        public void IncomeStatement_ShowsASalePostedThroughTheBillService()
+        {
+            JObject p = new JObject { { "operatorid", "T001" }, { "qtype", 0 }, { "dbname", f.DbName } };
+            decimal before = (decimal)JArray.Parse((string)Request("WEB_INCOMESTATEMENT", p, "$QUERY_RESULT$")["resMsg"])[0]["saletotal"];
+            Services.Tests.Sales sales = new Services.Tests.Sales();
+            IHashObject bill = Services.Tests.Sales.Sale(1);
+            sales.SaveDraft(bill);
+            sales.Post(bill);
+            JObject result = Request("WEB_INCOMESTATEMENT", p, "$QUERY_RESULT$");
+            Assert.Equal(0, (int)result["errCode"]);
+            Assert.Equal(before + 10, (decimal)JArray.Parse((string)result["resMsg"])[0]["saletotal"]);
         }
 
         [Fact]

@@ -29,7 +29,8 @@ namespace Services.Tests
             sales.Post(bill);
             using (var db = Server.Db())
             {
-                Assert.Equal(0, db.ExecuteIntSQL("SELECT draft FROM dlyndx WHERE vchcode = " + vchcode));
+                db.AddParameter("@vchcode", vchcode);
+                Assert.Equal(0, db.ExecuteIntSQL("SELECT draft FROM dlyndx WHERE vchcode = @vchcode"));
                 Assert.Equal(3, db.ExecuteIntSQL("SELECT qty FROM GoodsStocks WHERE ptypeid = 'T-P1'"));
             }
             Assert.Equal(20m, sales.Service.GetGatherBtypeTotalInfo("T-B1").GetValue<decimal>("preartotal"));
@@ -51,7 +52,8 @@ namespace Services.Tests
             Assert.Contains("库存数量不够", e.Message);
             using (var db = Server.Db())
             {
-                Assert.Equal(0, db.ExecuteIntSQL("SELECT COUNT(*) FROM dlyndx WHERE vchcode = " + vchcode));
+                db.AddParameter("@vchcode", vchcode);
+                Assert.Equal(0, db.ExecuteIntSQL("SELECT COUNT(*) FROM dlyndx WHERE vchcode = @vchcode"));
                 Assert.Equal(1, db.ExecuteIntSQL("SELECT qty FROM GoodsStocks WHERE ptypeid = 'T-P1'"));
             }
         }
@@ -63,7 +65,10 @@ namespace Services.Tests
             int vchcode = sales.SaveDraft(bill);
             sales.Call<object>(done => sales.Service.DeleteSaveDraft(bill, () => done(null)));
             using (var db = Server.Db())
-                Assert.Equal(0, db.ExecuteIntSQL("SELECT COUNT(*) FROM bakdly WHERE vchcode = " + vchcode));
+            {
+                db.AddParameter("@vchcode", vchcode);
+                Assert.Equal(0, db.ExecuteIntSQL("SELECT COUNT(*) FROM bakdly WHERE vchcode = @vchcode"));
+            }
         }
     }
 }

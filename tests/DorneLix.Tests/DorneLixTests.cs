@@ -53,13 +53,10 @@ namespace DorneLix.Tests
         [Fact]
         public void CheckSaveBillPageMergesTheLinesOfOneProduct()
         {
-            using (DbHelper db = Open())
-            {
-                db.ExecuteNonQuerySQL("REPLACE INTO ptype (ptypeid, pusercode, pfullname, unit1, updatetag) VALUES ('T0002', 'T2', 'goods', 'bag', 1)");
-            }
+            // P0001 (stubs/db) is sold by the bottle (瓶).
             WebServiceProxy.BaseAddress = Environment.GetEnvironmentVariable("HH_WEB_URL") ?? "http://127.0.0.1:8080/";
-            var line1 = new Carpa.Collections.HashObject(new[] { "ptypeid", "qty", "unit", "costprice" }, "T0002", 1, 0, 2);
-            var line2 = new Carpa.Collections.HashObject(new[] { "ptypeid", "qty", "unit", "costprice" }, "T0002", 2, 0, 3);
+            var line1 = new Carpa.Collections.HashObject(new[] { "ptypeid", "qty", "unit", "costprice" }, "P0001", 1, 0, 2);
+            var line2 = new Carpa.Collections.HashObject(new[] { "ptypeid", "qty", "unit", "costprice" }, "P0001", 2, 0, 3);
             var pageParams = new Carpa.Collections.HashObject(new[] { "isRetail", "checkmode", "table" }, 1, -514, new ArrayList { line1, line2 });
             var proxy = new CheckSaveBillServiceProxy();
 
@@ -69,7 +66,7 @@ namespace DorneLix.Tests
             var line = (Carpa.Collections.IHashObject)Assert.Single(data);
             Assert.Equal(3m, line.GetValue<decimal>("qty"));
             Assert.Equal(3m, line.GetValue<decimal>("costprice"));
-            Assert.Equal("bag", line.GetValue<string>("uname"));
+            Assert.Equal("瓶", line.GetValue<string>("uname"));
         }
 
         private class SignInProxy : PageServiceProxy

@@ -1,9 +1,19 @@
+using System.Collections;
 using System.Collections.Generic;
+using AllaLia.Bill.Proxy;
 using BelroVia;
+using BelroVia.Bill;
+using Carpa.Collections;
+using Carpa.Net;
+using Carpa.Windows.Controls;
+using DorneLix.Proxy;
+using Moq;
+using ValtaRia;
 using Xunit;
 
 namespace Client.Tests
 {
+    [Collection("Server")]
     public class BelroViaTests
     {
         private class Step : IExecuteInvoker
@@ -47,6 +57,63 @@ namespace Client.Tests
 
             executor.Invoke();
             Assert.Equal(new[] { "a", "b", "b waits", "c", "end" }, log);
+        }
+
+        /// <summary>
+        /// The bill form with the two fields that posting a sale reads here: its full layout makes date editors,
+        /// which override WPF members and cannot be created under Mono.
+        /// </summary>
+        private class SaleForm : GoodsBasePageForm
+        {
+            protected override void InitializeAction()
+            {
+                VchType = GetControl<HiddenField>("VchType");
+                AliOutTradeNo = GetControl<HiddenField>("AliOutTradeNo");
+            }
+        }
+
+        private class Sale : GoodsBill
+        {
+            public Sale(IBillBasePage<GoodsBasePageAction> page, IBillClientModel model) : base(page, model) { }
+
+            internal override List<GoodsValidation> Validator
+            {
+                get { return null; }
+            }
+        }
+
+        private class SignInProxy : PageServiceProxy
+        {
+            public SignInProxy() : base("SignIn/SignIn.SignInService.ajax") { }
+
+            public bool SignIn(string userID, string password)
+            {
+                return Invoke<bool>("SignIn", new HashObject(new object[] { "userID", userID, "password", password }));
+            }
+        }
+
+        // A new sale (the server's 11) posted with draft 3 and paid into the Alipay wallet passes the signed-in
+        // server's check (CheckVchDataNew: no saved draft, nothing to report) and takes the pay step, whose first act is to read the bill's lines as the goods of the Alipay payment.
+        // The pay dialog it then opens cannot be created under Mono (its buttons override WPF members), nor the
+        // message box that reports that (WPF controls): whatever the call ends in, the step is judged by that act.
+        [Fact]
+        public void PostedSalePaidIntoTheAlipayWalletTakesThePayStep()
+        {
+            ValtaRiaTests.UseServer();
+            Assert.True(new SignInProxy().SignIn("00001", "123"));
+            Mock<IBillClientModel> model = new Mock<IBillClientModel>();
+            model.Setup(m => m.BillDetials).Returns(new ArrayList());
+            Mock<IBillBasePage<GoodsBasePageAction>> page = new Mock<PageAction>().As<IBillBasePage<GoodsBasePageAction>>();
+            page.Setup(p => p.GoodsBill).Returns(new Sale(page.Object, model.Object));
+            GoodsBasePageAction action = new GoodsBasePageAction(new SaleForm()) { GoodsBillState = new GoodsBillState() };
+            action.SetTargetAction((PageAction)page.Object);
+            action.Form.VchType.Value = (int)VchType.SALE_VCHTYPE;
+            action.Form.AliOutTradeNo.Value = string.Empty;
+
+            IHashObject account = new HashObject(new object[] { "atypeid", "000010000400003", "total", 12.5m });
+            IHashObject bill = new HashObject(new object[] { "isretail", "0", "accountdetails", new List<object> { account } });
+            Record.Exception(() => new PassBillClient(action).CheckSaveAfterBill(new HashObject(new object[] { "vchtype", (int)VchType.SALE_VCHTYPE, "draft", 3, "billdata", bill })));
+            model.VerifyGet(m => m.BillDetials);
         }
     }
 }

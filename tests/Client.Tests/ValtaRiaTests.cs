@@ -10,10 +10,13 @@ using Xunit;
 
 namespace Client.Tests
 {
+    // The proxies share one session cookie: the classes that call the server run one at a time, so that a reply
+    // opening a new session does not replace the signed-in one.
+    [Collection("Server")]
     public class ValtaRiaTests
     {
         /// <summary>The running web application, whose services the proxies call.</summary>
-        private static void UseServer()
+        internal static void UseServer()
         {
             WebServiceProxy.BaseAddress = Environment.GetEnvironmentVariable("HH_WEB_URL") ?? "http://127.0.0.1:8080/";
         }

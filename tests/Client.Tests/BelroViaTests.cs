@@ -93,9 +93,10 @@ namespace Client.Tests
         }
 
         // A new sale (the server's 11) posted with draft 3 and paid into the Alipay wallet passes the signed-in
-        // server's check (CheckVchDataNew: no saved draft, nothing to report) and takes the pay step, whose first act is to read the bill's lines as the goods of the Alipay payment.
-        // The pay dialog it then opens cannot be created under Mono (its buttons override WPF members), nor the
-        // message box that reports that (WPF controls): whatever the call ends in, the step is judged by that act.
+        // server's check (CheckVchDataNew: no saved draft, nothing to report) and takes the pay step, whose first
+        // act is to read the bill's lines as the goods of the Alipay payment. The pay dialog it then opens cannot be
+        // created under Mono (its buttons override WPF members), nor the message box that reports that (WPF
+        // controls): whatever the call ends in, the step is judged by that act.
         [Fact]
         public void PostedSalePaidIntoTheAlipayWalletTakesThePayStep()
         {

@@ -1,10 +1,8 @@
 using System.Collections;
 using System.Collections.Generic;
-using AllaLia.Bill.Proxy;
 using BelroVia;
 using BelroVia.Bill;
 using Carpa.Collections;
-using Carpa.Net;
 using Carpa.Windows.Controls;
 using DorneLix.Proxy;
 using Moq;
@@ -82,16 +80,6 @@ namespace Client.Tests
             }
         }
 
-        private class SignInProxy : PageServiceProxy
-        {
-            public SignInProxy() : base("SignIn/SignIn.SignInService.ajax") { }
-
-            public bool SignIn(string userID, string password)
-            {
-                return Invoke<bool>("SignIn", new HashObject(new object[] { "userID", userID, "password", password }));
-            }
-        }
-
         // A new sale (the server's 11) posted with draft 3 and paid into the Alipay wallet passes the signed-in
         // server's check (CheckVchDataNew: no saved draft, nothing to report) and takes the pay step, whose first
         // act is to read the bill's lines as the goods of the Alipay payment. The pay dialog it then opens cannot be
@@ -100,8 +88,7 @@ namespace Client.Tests
         [Fact]
         public void PostedSalePaidIntoTheAlipayWalletTakesThePayStep()
         {
-            ValtaRiaTests.UseServer();
-            Assert.True(new SignInProxy().SignIn("00001", "123"));
+            Services.Tests.Server.SignIn();
             Mock<IBillClientModel> model = new Mock<IBillClientModel>();
             model.Setup(m => m.BillDetials).Returns(new ArrayList());
             Mock<IBillBasePage<GoodsBasePageAction>> page = new Mock<PageAction>().As<IBillBasePage<GoodsBasePageAction>>();

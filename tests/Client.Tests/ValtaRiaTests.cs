@@ -16,7 +16,7 @@ namespace Client.Tests
     public class ValtaRiaTests
     {
         /// <summary>The running web application, whose services the proxies call.</summary>
-        internal static void UseServer()
+        private static void UseServer()
         {
             WebServiceProxy.BaseAddress = Environment.GetEnvironmentVariable("HH_WEB_URL") ?? "http://127.0.0.1:8080/";
         }

@@ -61,22 +61,12 @@ namespace DorneLix.Tests
             var proxy = new CheckSaveBillServiceProxy();
 
             Assert.Contains("登录", Assert.ThrowsAny<Exception>(() => proxy.LoadPage(pageParams)).Message);
-            Assert.True(new SignInProxy().SignIn("00001", "123"));
+            Services.Tests.Server.SignIn();
             IList data = proxy.LoadPage(pageParams).GetValue<IList>("data");
             var line = (Carpa.Collections.IHashObject)Assert.Single(data);
             Assert.Equal(3m, line.GetValue<decimal>("qty"));
             Assert.Equal(3m, line.GetValue<decimal>("costprice"));
             Assert.Equal("瓶", line.GetValue<string>("uname"));
-        }
-
-        private class SignInProxy : PageServiceProxy
-        {
-            public SignInProxy() : base("SignIn/SignIn.SignInService.ajax") { }
-
-            public bool SignIn(string userID, string password)
-            {
-                return this.Invoke<bool>("SignIn", new Carpa.Collections.HashObject(new[] { "userID", "password" }, userID, password));
-            }
         }
 
         // A registered base-information profile loads its rows through its provider (xw_BS_GetBasicData) and

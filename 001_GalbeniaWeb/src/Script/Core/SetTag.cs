@@ -120,9 +120,9 @@ namespace Galbenia.Web.Script.Core
             if (target is IDictionary)
             {
                 IDictionary dictionaryTarget = (IDictionary)target;
-                // IDictionary.Add throws on a duplicate key, so setting the same property twice on
-                // a dictionary target fails instead of overwriting.
-                dictionaryTarget.Add(property, value);
+                // The indexer adds the key or overwrites an existing entry, so setting the same
+                // property twice on a dictionary target replaces the value.
+                dictionaryTarget[property] = value;
             }
             else
             {

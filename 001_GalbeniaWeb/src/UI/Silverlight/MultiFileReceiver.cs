@@ -159,7 +159,7 @@ namespace Galbenia.Web.UI.Silverlight
             string fileFullPath = CombineUnder(dir, filename, "非法文件名");
 
             FileStream fs;
-            if (File.Exists(fileFullPath))
+            if (File.Exists(fileFullPath) && start > 0)
                 fs = File.OpenWrite(fileFullPath);
             else
                 fs = File.Create(fileFullPath);

@@ -761,8 +761,9 @@ namespace Galbenia.Web.Handlers
                 string[] sqls = StringUtils.SplitByByte(item.Sql, maxSqlLen);
                 foreach (string sql in sqls)
                 {
-                    data["_sql"] = DbHelper.CheckParameter(sql);
-                    WriteSql(db, data, isBatch);
+                    HashObject rowData = (HashObject)data.Clone();
+                    rowData["_sql"] = DbHelper.CheckParameter(sql);
+                    WriteSql(db, rowData, isBatch);
                 }
             }
         }
@@ -1084,11 +1085,12 @@ namespace Galbenia.Web.Handlers
         }
 
         /// <summary>
-        /// Takes the session fields out of the first row and appends them after its other keys.
+        /// Takes the session fields out of a copy of the first row and appends them after its other keys.
         /// This matches the value order GetOrderedData produces for each row.
         /// </summary>
         private static string GetInsertTemplate(HashObject data, string tableName)
         {
+            data = (HashObject)data.Clone();
             foreach (string logSessionField in LogQueue.LogSessionFieldList)
             {
                 string key = logSessionField;

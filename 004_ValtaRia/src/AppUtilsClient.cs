@@ -362,7 +362,7 @@ namespace ValtaRia
             }
             else
             {
-                days = days - (7 - dayOfWeek) + 1;
+                days = days - (8 - dayOfWeek);
                 result = (days % 7) == 0 ? ((days / 7) + 1) : ((days / 7) + 2);
             }
             return result;
@@ -633,7 +633,7 @@ namespace ValtaRia
             }
             if (beginPostion + cutLen >= initStrLength)  //如果截取的长度超过初始字符串长度，则截取到结尾
             {
-                return initStr;
+                return initStr.Substring(Math.Min(beginPostion, initStrLength));
             }
             return initStr.Substring(beginPostion, cutLen);
         }
@@ -659,7 +659,7 @@ namespace ValtaRia
             int row = grid.SelectedRowIndex;
             // The last row cannot move down. In an empty grid RowCount - 1 is -1, which the
             // unselected index -1 also meets.
-            if (row >= grid.RowCount - 1)
+            if (row < 0 || row >= grid.RowCount - 1)
             {
                 return;
             }

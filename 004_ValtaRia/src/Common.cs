@@ -559,7 +559,7 @@ namespace ValtaRia
         /// Plain reads with no default handling. Nothing is written back to the server when these
         /// keys are missing.
         /// </summary>
-        public static decimal UnSalePercent { get { return Data.GetValue<decimal>("unsalepercent "); } }
+        public static decimal UnSalePercent { get { return Data.GetValue<decimal>("unsalepercent"); } }
         public static decimal FullSalePercent { get { return Data.GetValue<decimal>("fullsalepercent"); } }
         public static decimal UnSaleDiscountPercent { get { return Data.GetValue<decimal>("unsalediscountpercent"); } }
         public static decimal FullSaleDiscountPercent { get { return Data.GetValue<decimal>("fullsalediscountpercent"); } }

@@ -91,7 +91,7 @@ namespace ValtaRia.Common
         {
             // This is a shortcut that uses the default field list and data field, with visibility
             // chosen by the caller. It defaults to hidden.
-            return HHColumn.EtypeColumn(@"busercode,bfullname", "", "btypeid", isVisible, true, defaltStr, false);
+            return HHColumn.BtypeColumn(@"busercode,bfullname", "", "btypeid", isVisible, true, defaltStr, false);
         }
         /// <summary>
         /// 仓库列
@@ -192,9 +192,9 @@ namespace ValtaRia.Common
         /// <returns></returns>
         public static Column DtypeColumnVis(bool isVisible = false)
         {
-            // This shortcut builds its column through EtypeColumn, so the type name set on the
-            // result is "etype".
-            return HHColumn.EtypeColumn(@"dusercode,dfullname", "", "dtypeid", isVisible, true, defaltStr, false);
+            // This shortcut builds its column through DtypeColumn, so the type name set on the
+            // result is "dtype".
+            return HHColumn.DtypeColumn(@"dusercode,dfullname", "", "dtypeid", isVisible, true, defaltStr, false);
         }
         /// <summary>
         /// 项目列
@@ -259,9 +259,9 @@ namespace ValtaRia.Common
         /// <returns></returns>
         public static Column KtypeColumnVis(bool isVisible = false)
         {
-            // This shortcut builds its column through EtypeColumn with the k-prefixed fields, so
-            // the type name set on the result is "etype".
-            return HHColumn.EtypeColumn(@"kusercode,kfullname", "", "ktypeid", isVisible, true, defaltStr, false);
+            // This shortcut builds its column through KtypeColumn with the k-prefixed fields, so
+            // the type name set on the result is "ktype".
+            return HHColumn.KtypeColumn(@"kusercode,kfullname", "", "ktypeid", isVisible, true, defaltStr, false);
         }
         /// <summary>
         /// 地区列

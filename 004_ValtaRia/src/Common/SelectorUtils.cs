@@ -69,8 +69,12 @@ namespace ValtaRia.Common
                 }
                 // Removal climbs upward by cutting the last five characters off the id: removing
                 // "000010000300001" then removes "0000100003". The outer loop keeps going
-                // afterwards with an index that may now be past the shortened list.
+                // afterwards with its index brought back inside the shortened list.
                 MoveData(list, typeIdName, parentTypeId.Substring(0, parentTypeId.Length - 5));
+                if (i > list.Count)
+                {
+                    i = list.Count;
+                }
             }
 
             return;
@@ -243,9 +247,10 @@ namespace ValtaRia.Common
                 }
             }
 
-            // strTmpStockList is not cleared in this branch. It keeps the same text as
-            // strStockList, so the caller has to reset it before the next call.
+            // strTmpStockList is cleared here too, so the next call starts from an empty
+            // temporary list.
             strStockList = strTmpStockList;
+            strTmpStockList = "";
             return;
         }
 

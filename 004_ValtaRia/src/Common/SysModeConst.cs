@@ -1466,7 +1466,7 @@ namespace ValtaRia.Common
 
 
 		/// <summary>
-		/// M_PRODFIN2 holds this same value, 640, so a lookup by number cannot tell the two apart.
+		/// 供应链资金收款单 2
 		/// </summary>
 		public const int M_FINING2 = 640; //供应链资金收款单 2
 
@@ -2326,10 +2326,9 @@ namespace ValtaRia.Common
         public const int M_SeleBillDetail_PGDW = 983;//生产工单完工单
         public const int M_InPutCostPrice = 984;//核算成本
         /// <summary>
-        /// This is 640, the same as M_FINING2, not a number from the 98x run around it. Any table
-        /// keyed by identifier will treat the two as one screen.
+        /// This is 985, a number from the 98x run around it.
         /// </summary>
-        public const int M_PRODFIN2 = 640;//财务,应收、应付查询
+        public const int M_PRODFIN2 = 985;//财务,应收、应付查询
 
         public const int M_Ac_Ftype = 986;//辅助核算项目
 
@@ -2762,9 +2761,9 @@ namespace ValtaRia.Common
         /// </summary>
         public const int M_Up_StocksQty = 1204;
         /// <summary>
-        /// This shares 1204 with M_Up_StocksQty above; 1205 is never assigned.
+        /// This takes 1205, the number after M_Up_StocksQty above.
         /// </summary>
-        public const int M_ERP_StockQuery = 1204;
+        public const int M_ERP_StockQuery = 1205;
         /// <summary>
         /// 往来分析表-对公
         /// </summary>

@@ -197,9 +197,8 @@ namespace ValtaRia
             PromptForm form = new PromptForm(message, value, true, decimalScale, title, required, needReadCardButton, charsKind);
             form.Closed += delegate
             {
-                // Convert.ToDecimal turns a null result into 0, so the callback gets 0 and never
-                // null.
-                if (onClosed != null) onClosed(Convert.ToDecimal(form.Result));
+                // A null result is passed on as null, not as 0.
+                if (onClosed != null) onClosed(form.Result == null ? (Decimal?)null : Convert.ToDecimal(form.Result));
             };
             form.ShowModal();
         }
@@ -482,8 +481,8 @@ namespace ValtaRia
         /// </summary>
         public static string DateTimeToString(DateTime dateTime)
         {
-            // The hh pattern is the 12-hour clock with no AM/PM marker, so 13:05 prints as 01:05.
-            return dateTime.ToString("yyyy-MM-dd hh:mm:ss");
+            // The HH pattern is the 24-hour clock, so 13:05 prints as 13:05.
+            return dateTime.ToString("yyyy-MM-dd HH:mm:ss");
         }
 
         /// <summary>

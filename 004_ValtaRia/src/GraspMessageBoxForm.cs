@@ -100,7 +100,7 @@ namespace ValtaRia
             StackPanel buttonPanel = new StackPanel()
             {
                 Name = "btnPanel",
-                Orientation = System.Windows.Controls.Orientation.Vertical,
+                Orientation = System.Windows.Controls.Orientation.Horizontal,
                 Margin = new Thickness(0, 5, 0, 0),
                 HorizontalAlignment = HorizontalAlignment.Center
             };

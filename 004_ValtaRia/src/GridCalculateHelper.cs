@@ -513,9 +513,9 @@ namespace ValtaRia
                 return;
             }
 
-            // The quantity is not checked for zero here, so a non-zeroptypetype row with quantity
-            // 0 makes this division throw.
-            data.hantaxprice = FormatData.FormatPrice(data.hantaxtotal / data.qty);
+            // With a zero quantity the old tax-inclusive price is left as it was.
+            if (data.qty != 0)
+                data.hantaxprice = FormatData.FormatPrice(data.hantaxtotal / data.qty);
             data.discountprice = FormatData.FormatPrice(data.hantaxprice / (1+(data.taxrate / 100)));//折后净价
             data.discounttotal = data.hantaxtotal - data.taxtotal;
 
@@ -560,8 +560,8 @@ namespace ValtaRia
         {
             if (data.discount == 0) { data.discount = 1; data.discountprice = data.price; data.discounttotal = data.total; }
 
-            // Unlike the other handlers, this one subtracts feetotal rather than costtotal.
-            data.adtotal = data.total - data.feetotal;
+            // As in the other handlers, adtotal is the gross total minus cost.
+            data.adtotal = data.total - data.costtotal;
             data.intotal = data.discounttotal + data.feetotal;
 
             if (data.zeroptypetype) data.qty = 1;

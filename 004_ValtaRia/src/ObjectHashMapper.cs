@@ -151,8 +151,9 @@ namespace ValtaRia
                         {
                             //其他类型，尝试进行 tryparse
                             bool parseSuccess = false;
-                            // Falls back to ChangeType only when the target type has no public
-                            // TryParse(string, out T).
+                            // Falls back to ChangeType when the target type has no public
+                            // TryParse(string, out T) or when a value other than text does not
+                            // parse.
                             var disfiValue = ConvertType(fiValue, fi, out parseSuccess);
                             if (parseSuccess)
                             {
@@ -160,7 +161,7 @@ namespace ValtaRia
                             }
                             else
                             {
-                                fi.SetValue(this, Convert.ChangeType(fiValue, filedType, null));
+                                fi.SetValue(this, Convert.ChangeType(fiValue, Nullable.GetUnderlyingType(filedType) ?? filedType, null));
                             }
                         }
                     }
@@ -222,8 +223,9 @@ namespace ValtaRia
             bool isSuccess = (bool)methodInfo.Invoke(null, parms);
             if(isSuccess)
                 return parms[1];
-            // When parsing fails, the field's current value is returned and parseSuccess stays
-            // true, so the field is left unchanged.
+            // Text that does not parse leaves the field's current value. Any other value, such as
+            // the decimal 3.0 for an int field, fails here so the caller converts it instead.
+            parseSuccess = val is string;
             return fieldinfo.GetValue(this);
         }
 
@@ -284,7 +286,7 @@ namespace ValtaRia
                             }
                             else
                             {
-                                pi.SetValue(convertClass, Convert.ChangeType(fi, PIType, null), null);
+                                pi.SetValue(convertClass, Convert.ChangeType(fi, Nullable.GetUnderlyingType(PIType) ?? PIType, null), null);
                             }
                         }
                     }

@@ -461,11 +461,11 @@ namespace ValtaRia
         {
             if (FormatData.FormatTax(data.taxrate) == 0)
             {
-                data.discounttotal = 0;
+                data.discounttotal = FormatData.FormatTotal(data.hantaxtotal);
                 return;
             }
             // Removes tax from the inclusive total: 113 at 13% gives 113 / 1.13 = 100. A zero rate
-            // is handled above by setting 0, not by copying the inclusive total.
+            // is handled above by copying the inclusive total.
             data.discounttotal = FormatData.FormatTotal(FormatData.FormatTotal(data.hantaxtotal) / (1 + FormatData.FormatTax(data.taxrate) / 100));
         }
         #endregion
@@ -480,11 +480,11 @@ namespace ValtaRia
         {
             if (FormatData.FormatTax(data.taxrate) == 0)
             {
-                data.discountprice = 0;
+                data.discountprice = FormatData.FormatPrice(data.hantaxprice);
                 return;
             }
             // A tax-inclusive price of 11.3 at 13% gives 11.3 / 1.13 = 10. As with totals, a zero
-            // rate sets the price to 0 rather than copying it.
+            // rate copies the tax-inclusive price.
             data.discountprice = FormatData.FormatPrice(FormatData.FormatPrice(data.hantaxprice) / (1 + FormatData.FormatTax(data.taxrate) / 100));
         }
         #endregion

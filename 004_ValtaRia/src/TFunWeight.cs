@@ -128,8 +128,8 @@ namespace ValtaRia
         /// <returns></returns>
         public string GetWeight(string AInParam)
         {
-            // "0" is returned on any failure, so a failed read cannot be told apart from an empty
-            // scale.
+            // "0" is returned on any failure, so the caller cannot tell a failed read from an
+            // empty scale. A failed call or an error reply shows a message.
             string weight = "0";
             string aOutParam = "";
             try
@@ -154,6 +154,7 @@ namespace ValtaRia
             }
             catch (Exception)
             {
+                GraspMessageBox.Show("获取重量失败！");
                 return weight;
             }
             return weight;

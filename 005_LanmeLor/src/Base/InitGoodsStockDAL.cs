@@ -557,7 +557,7 @@ namespace LanmeLor.Base
                         // sltypeid is supplied.
                         if (snstr == string.Empty)
                         {
-                            sql = "Delete from " + tableName + " where ptypeid = '" + SqlText(ptypeid) + "' and ktypeid =  '" + SqlText(ktypeid) + "'and goodsorderid = " + SnOrderID;
+                            sql = "Delete from " + tableName + " where ptypeid = '" + SqlText(ptypeid) + "' and ktypeid =  '" + SqlText(ktypeid) + "'and goodsorderid = " + GoodsOrderID;
                             sql += string.IsNullOrEmpty(sltypeid) ? "" : " and sltypeid = '" + SqlText(sltypeid) + "'";
                             using (DbHelper myDbHelper = GraspDbHelper.DbHelper)
                             {
@@ -600,7 +600,7 @@ namespace LanmeLor.Base
                             int sncnts2;
                             // This counts the submitted serials that already exist for the product
                             // outside this warehouse and order, which would make them duplicates.
-                            sql2 = "select count(1) as cnt from ( select snno from " + tableName + " where ptypeid =  '" + SqlText(ptypeid) + "' and snno not in (select snno FROM " + tableName + " where ptypeid = '" + SqlText(ptypeid) + "' and ktypeid =  '" + SqlText(ktypeid) + "'and goodsorderid = " + SnOrderID + ")) a where snno in (" + snstr22 + ")";
+                            sql2 = "select count(1) as cnt from ( select snno from " + tableName + " where ptypeid =  '" + SqlText(ptypeid) + "' and snno not in (select snno FROM " + tableName + " where ptypeid = '" + SqlText(ptypeid) + "' and ktypeid =  '" + SqlText(ktypeid) + "'and goodsorderid = " + GoodsOrderID + ")) a where snno in (" + snstr22 + ")";
                             using (DbHelper myDbHelper = GraspDbHelper.DbHelper)
                             {
                                 sncnts = myDbHelper.ExecuteIntSQL(sql2);
@@ -609,7 +609,7 @@ namespace LanmeLor.Base
                                 if (sncnts > 0)
                                 {
                                     sncnts2 = -100;
-                                    myDbHelper.ExecuteIntSQL("insert into tmp_SnDup(tmpId,ptypeid,Ktypeid,SnNo) select " + sncnts2 + ",ptypeid,ktypeid,snno from ( select ptypeid,ktypeid,snno from " + tableName + " where ptypeid = '" + SqlText(ptypeid) + "' and snno NOT IN (select snno FROM " + tableName + " where ptypeid = '" + SqlText(ptypeid) + "' and ktypeid =  '" + SqlText(ktypeid) + "' and goodsorderid = " + SnOrderID + ")) a where SnNo in (" + snstr22 + ")");
+                                    myDbHelper.ExecuteIntSQL("insert into tmp_SnDup(tmpId,ptypeid,Ktypeid,SnNo) select " + sncnts2 + ",ptypeid,ktypeid,snno from ( select ptypeid,ktypeid,snno from " + tableName + " where ptypeid = '" + SqlText(ptypeid) + "' and snno NOT IN (select snno FROM " + tableName + " where ptypeid = '" + SqlText(ptypeid) + "' and ktypeid =  '" + SqlText(ktypeid) + "' and goodsorderid = " + GoodsOrderID + ")) a where SnNo in (" + snstr22 + ")");
                                     return sncnts2;
                                 }
                                 // The insert runs only after the duplicate check passes, and on

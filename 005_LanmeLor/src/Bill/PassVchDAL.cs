@@ -500,7 +500,7 @@ namespace LanmeLor.Bill
                     i_menid.Append(split + item.GetValue<string>("menid"));
                     i_rationqty.Append(split + item.GetValue<string>("rationqty"));
                     i_retailnoincome.Append(split + item.GetValue<string>("handzerocost"));
-                    i_inputcostprice.Append(item.GetValue<string>("inputcostprice", string.Empty));
+                    i_inputcostprice.Append(split + item.GetValue<string>("inputcostprice", string.Empty));
                     i_istypeid.Append(split + item.GetValue<string>("istypeid", string.Empty));
                     i_tmpdlyorder.Append(split + item.GetValue<string>("tmpdlyorder", string.Empty));
                     i_typestate.Append(split + item.GetValue<string>("typestate", string.Empty));
@@ -1182,42 +1182,46 @@ namespace LanmeLor.Bill
                 if (rowCnt < maxRow && (rowCnt + splitNum * maxRow) < lstDetails.Count)
                 {
                     pram = item.GetValue<IHashObject>("dsfdata");
-                    if (pram == null || pram.Count == 0)
+                    // Rows without dsfdata are left out of the batch but still advance rowCnt, so the
+                    // last batch is saved; a batch with no dsfdata row is not saved.
+                    if (pram != null && pram.Count > 0)
                     {
-                        // Rows without dsfdata are left out of the batch and do not advance
-                        // rowCnt.
-                        continue;
-                    }
-                    count += 1;
-                    // Type 147 always posts with nmodi "0", whatever the bill's modify flag is.
-                    if (this.BillIndex.VchType == 147)
-                    {
-                        nmodi = "0";
-                    }
-                    else
-                    {
-                        nmodi = this.BillIndex.IsModi.ToString();
-                    }
+                        count += 1;
+                        // Type 147 always posts with nmodi "0", whatever the bill's modify flag is.
+                        if (this.BillIndex.VchType == 147)
+                        {
+                            nmodi = "0";
+                        }
+                        else
+                        {
+                            nmodi = this.BillIndex.IsModi.ToString();
+                        }
                     
-                    nvchcode = this.BillIndex.VchCode.ToString();
-                    nvchtype = this.BillIndex.VchType.ToString();
-                    // szrowid numbers only the rows that carry data, so its values can differ from
-                    // the detail positions.
-                    szrowid.Append(split + count);
-                    ndlyorder.Append(split + item.GetValue<string>("dlyorder", "0"));                    
-                    xwdsf1.Append(split + pram.GetValue<string>("xw_dsf1", string.Empty));
-                    xwdsf2.Append(split + pram.GetValue<string>("xw_dsf2", string.Empty));
-                    xwdsf3.Append(split + pram.GetValue<string>("xw_dsf3", string.Empty));
-                    xwdsf4.Append(split + pram.GetValue<string>("xw_dsf4", string.Empty));
-                    xwdsf5.Append(split + pram.GetValue<string>("xw_dsf5", string.Empty));
-                    xwdsf6.Append(split + pram.GetValue<string>("xw_dsf6", string.Empty));
-                    xwdsf7.Append(split + pram.GetValue<string>("xw_dsf7", string.Empty));
-                    xwdsf8.Append(split + pram.GetValue<string>("xw_dsf8", string.Empty));
-                    xwdsf9.Append(split + pram.GetValue<string>("xw_dsf9", string.Empty));
-                    xwdsf10.Append(split + pram.GetValue<string>("xw_dsf10", string.Empty));
+                        nvchcode = this.BillIndex.VchCode.ToString();
+                        nvchtype = this.BillIndex.VchType.ToString();
+                        // szrowid numbers only the rows that carry data, so its values can differ from
+                        // the detail positions.
+                        szrowid.Append(split + count);
+                        ndlyorder.Append(split + item.GetValue<string>("dlyorder", "0"));                    
+                        xwdsf1.Append(split + pram.GetValue<string>("xw_dsf1", string.Empty));
+                        xwdsf2.Append(split + pram.GetValue<string>("xw_dsf2", string.Empty));
+                        xwdsf3.Append(split + pram.GetValue<string>("xw_dsf3", string.Empty));
+                        xwdsf4.Append(split + pram.GetValue<string>("xw_dsf4", string.Empty));
+                        xwdsf5.Append(split + pram.GetValue<string>("xw_dsf5", string.Empty));
+                        xwdsf6.Append(split + pram.GetValue<string>("xw_dsf6", string.Empty));
+                        xwdsf7.Append(split + pram.GetValue<string>("xw_dsf7", string.Empty));
+                        xwdsf8.Append(split + pram.GetValue<string>("xw_dsf8", string.Empty));
+                        xwdsf9.Append(split + pram.GetValue<string>("xw_dsf9", string.Empty));
+                        xwdsf10.Append(split + pram.GetValue<string>("xw_dsf10", string.Empty));
+                    }
                     ++rowCnt;
-                    if (((rowCnt + splitNum * maxRow) < lstDetails.Count) && rowCnt < maxRow)
+                    if ((((rowCnt + splitNum * maxRow) < lstDetails.Count) && rowCnt < maxRow) || szrowid.Length == 0)
                     {
+                        if (rowCnt >= maxRow)
+                        {
+                            rowCnt = 0;
+                            ++splitNum;
+                        }
                         continue;
                     }
                 }

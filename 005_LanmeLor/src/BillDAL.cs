@@ -701,9 +701,12 @@ namespace LanmeLor
         {
             // Static helper: it takes the helper from GraspDbHelper directly instead of from the
             // caller.
-            GetOnePromoFullMultiProc proc = new GetOnePromoFullMultiProc();
-            proc.Run(GraspDbHelper.DbHelper, parms);
-            return proc.ReturnValues.GetValue<DataTable>("returnValue");
+            using (DbHelper helper = GraspDbHelper.DbHelper)
+            {
+                GetOnePromoFullMultiProc proc = new GetOnePromoFullMultiProc();
+                proc.Run(helper, parms);
+                return proc.ReturnValues.GetValue<DataTable>("returnValue");
+            }
         }
     }
 }

@@ -1418,7 +1418,7 @@ AND a.ptypeid =@ptypeid order by ucode";
                     dh.AddParameter("@ktypeid", _ksttypeid.ToString());
                     dh.AddParameter("@ucode", _ucodes.ToString());
                     dh.AddParameter("@qty", _qtys.ToString());
-                    dh.AddParameter("@dcostmode", _costtotals.ToString()); // 默认为金额
+                    dh.AddParameter("@dcostmode", _costmode.ToString()); // 默认为金额
                     dh.AddParameter("@costtotal", _costtotals.ToString());
 
                     dh.AddParameter("@dprodate", _prodate.ToString());

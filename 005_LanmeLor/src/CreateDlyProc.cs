@@ -20,9 +20,9 @@ namespace LanmeLor
             Add("@nUnito", "unit", 0);
             Add("@nSwitch", "nswitch", 0);
             Add("@nHightAuditStatus", "hightauditstatus", 0);
-            // Bound from key "sltypei", not "sltypeid", so a caller setting "sltypeid" falls back
+            // Bound from key "sltypeid"; a caller not setting it falls back
             // to the empty default.
-            Add("@szSlTypeIDo", "sltypei", "");
+            Add("@szSlTypeIDo", "sltypeid", "");
         }
 
         public override void Run(DbHelper dbHelper, IHashObject param)

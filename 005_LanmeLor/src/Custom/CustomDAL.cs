@@ -98,7 +98,8 @@ namespace LanmeLor.Custom
             {
                 string SQLString = @"SELECT alloweditafterpost FROM dbo.Xw_VSFCustomFields where controlname = @controlname and groupid = 0";
                 db.AddParameter("@controlname", controlname ?? string.Empty);
-                isAllow = Convert.ToInt32(db.ExecuteFirstRowSQL(SQLString)["alloweditafterpost"]);
+                DataRow row = db.ExecuteFirstRowSQL(SQLString);
+                isAllow = row == null ? 0 : Convert.ToInt32(row["alloweditafterpost"]);
             }
             return isAllow == 1 ? true : false;
         }

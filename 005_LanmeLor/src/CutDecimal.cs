@@ -24,7 +24,8 @@ namespace LanmeLor
             base.Run(dbHelper, param);
 
             IHashObject oRef=new HashObject();
-            oRef["result"] = dbHelper.ExecuteOutputParameterProcedureAndReturnValue(Name, out oRef);
+            var returnValue = dbHelper.ExecuteOutputParameterProcedureAndReturnValue(Name, out oRef);
+            oRef["result"] = returnValue;
             ReturnValues.Add(Str_ReturnValue, oRef);
         }
 

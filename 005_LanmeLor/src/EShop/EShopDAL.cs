@@ -32,10 +32,10 @@ namespace LanmeLor.EShop
                 proc.Run(dbHelper, queryParam);
                 DataTable _value = proc.ReturnValues.GetValue<DataTable>("returnValue");
 
-                if (_value.Rows.Count > 0)
+                if (_value.Rows.Count > 0 && _value.Rows[0]["xyqty"] != DBNull.Value)
                 {
-                    // The value goes through a string before conversion, so a DBNull cell throws a
-                    // FormatException.
+                    // The value goes through a string before conversion; a DBNull cell falls
+                    // through to 0.
                     return Convert.ToDouble(_value.Rows[0]["xyqty"].ToString());
                 }
 

@@ -575,10 +575,10 @@ namespace LanmeLor
         public override void Run(DbHelper dbHelper, IHashObject param)
         {
             base.Run(dbHelper, param);
-            // The branch uses the cmode value the caller actually passed, compared
-            // case-sensitively. Only "MYAUDIT" returns a result table. Any other mode runs the
-            // procedure as an action and returns its return value.
-            if (param.GetValue<string>("cmode") == "MYAUDIT")
+            // The branch uses the cmode value the caller passed, or the registered default when
+            // it is omitted, compared case-sensitively. Only "MYAUDIT" returns a result table.
+            // Any other mode runs the procedure as an action and returns its return value.
+            if ((param.GetValue<string>("cmode") ?? "MYAUDIT") == "MYAUDIT")
             {
                 var result = dbHelper.ExecuteProcedure(Name);
                 ReturnValues.Add(Str_ReturnValue, result);

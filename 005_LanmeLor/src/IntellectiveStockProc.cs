@@ -35,6 +35,7 @@ namespace LanmeLor
                 {
                     throw new Exception("数据超大,请检查公式设置！");
                 }
+                throw;
             }            
         }
     }

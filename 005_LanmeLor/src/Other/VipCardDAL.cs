@@ -538,11 +538,14 @@ namespace LanmeLor.Other
         /// <returns></returns>
         public DataTable VipInfo(IHashObject queryParam)
         {
-            // The helper is not placed in a using block here, unlike the other methods.
-            var vipInfo = new VipInfoProc();
-            vipInfo.Run(GraspDbHelper.DbHelper, queryParam);
-            DataTable lsVipInfo = vipInfo.ReturnValues.GetValue<DataTable>("returnValue");
-            return lsVipInfo;
+            // The helper is placed in a using block here, like the other methods.
+            using (DbHelper db = GraspDbHelper.DbHelper)
+            {
+                var vipInfo = new VipInfoProc();
+                vipInfo.Run(db, queryParam);
+                DataTable lsVipInfo = vipInfo.ReturnValues.GetValue<DataTable>("returnValue");
+                return lsVipInfo;
+            }
         }
 
 

@@ -61,7 +61,7 @@ namespace LanmeLor
         {
             paramName = paramName.ToLower();
             Dictionary<string, TargetParam> targetParamDic;
-            if(ProcStructCache.TryGetValue(this.Name, out targetParamDic))
+            if(TryGetCachedStruct(this.Name, out targetParamDic))
             {
                 // Original note: once the procedure is parameterised, only a new parameter value
                 // can be substituted.
@@ -94,7 +94,7 @@ namespace LanmeLor
         {
             paramName = paramName.ToLower();
             Dictionary<string, TargetParam> targetParamDic;
-            if (ProcStructCache.TryGetValue(this.Name, out targetParamDic))
+            if (TryGetCachedStruct(this.Name, out targetParamDic))
             {
                 /// 参数化一次的(返回output 是默认值)
                 this.paramDictionary.Add(paramName, targetParamDic[paramName]);
@@ -120,7 +120,7 @@ namespace LanmeLor
         public virtual void Run(DbHelper dbHelper, IHashObject param)
         {
             Dictionary<string, TargetParam> targetParamDic;
-            if (ProcStructCache.TryGetValue(this.Name, out targetParamDic)) // exsit
+            if (TryGetCachedStruct(this.Name, out targetParamDic)) // exsit
             {
                 BindParam(dbHelper, targetParamDic, param);
             }
@@ -171,7 +171,10 @@ namespace LanmeLor
                 BindParam(dbHelper, targetParamDic, param);
 
                 /// 便利后 再添加缓存
-                ProcStructCache.Add(this.Name, targetParamDic); 
+                lock (ProcStructCache)
+                {
+                    ProcStructCache[this.Name] = targetParamDic;
+                }
             }    
         }
       
@@ -295,6 +298,14 @@ namespace LanmeLor
         /// To identify whether the storage procedure is already crawled.
         /// </summary>
         static Dictionary<string, Dictionary<string, TargetParam>> ProcStructCache = new Dictionary<string, Dictionary<string, TargetParam>>();
+
+        private static bool TryGetCachedStruct(string name, out Dictionary<string, TargetParam> targetParamDic)
+        {
+            lock (ProcStructCache)
+            {
+                return ProcStructCache.TryGetValue(name, out targetParamDic);
+            }
+        }
     }
 
 }

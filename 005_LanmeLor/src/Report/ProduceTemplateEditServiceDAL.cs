@@ -42,17 +42,19 @@ namespace LanmeLor.Report
         /// </summary>
         public int CheckPtype(string ptypeid)
         {
-            // This helper is not wrapped in using, unlike the other methods in this file.
-            DbHelper DbHelper = GraspDbHelper.DbHelper;
-            string[] ids = (ptypeid ?? string.Empty).Split(',');
-            string[] names = new string[ids.Length];
-            for (int i = 0; i < ids.Length; i++)
+            // This helper is wrapped in using, like the other methods in this file.
+            using (DbHelper DbHelper = GraspDbHelper.DbHelper)
             {
-                names[i] = "@ptypeid" + i;
-                DbHelper.AddParameter(names[i], ids[i].Trim().Trim('\''));
+                string[] ids = (ptypeid ?? string.Empty).Split(',');
+                string[] names = new string[ids.Length];
+                for (int i = 0; i < ids.Length; i++)
+                {
+                    names[i] = "@ptypeid" + i;
+                    DbHelper.AddParameter(names[i], ids[i].Trim().Trim('\''));
+                }
+                int returnValue = DbHelper.ExecuteIntSQL(string.Format("select count(1) from ptype where isStop = 1 and ptypeID in ({0})", string.Join(",", names)));
+                return returnValue;
             }
-            int returnValue = DbHelper.ExecuteIntSQL(string.Format("select count(1) from ptype where isStop = 1 and ptypeID in ({0})", string.Join(",", names)));
-            return returnValue;
         }
     }
 }

@@ -64,13 +64,16 @@ namespace LanmeLor.Report
             }
         }
         /// <summary>
-        /// Passes the helper straight into the procedure, and nothing here disposes it.
+        /// Passes the helper straight into the procedure, and disposes it once the procedure has run.
         /// </summary>
         public IHashObject DelayPromoPlan(IHashObject parms)
         {
-            var proc = new DelayPromoPlan();
-            proc.Run(GraspDbHelper.DbHelper, parms);
-            return proc.ReturnValues.GetValue<IHashObject>("returnValue");
+            using (DbHelper dbHelper = GraspDbHelper.DbHelper)
+            {
+                var proc = new DelayPromoPlan();
+                proc.Run(dbHelper, parms);
+                return proc.ReturnValues.GetValue<IHashObject>("returnValue");
+            }
         }
     }
 }

@@ -11,10 +11,12 @@ namespace LanmeLor.Report
         /// </summary>
         public DataTable VipInfo(IHashObject queryParam)
         {
-            // The DbHelper here is passed straight in and is not disposed by this method, unlike
-            // the using blocks elsewhere.
+            // The DbHelper here is disposed by this method through a using block, as elsewhere.
             VipInfoProc proc = new VipInfoProc();
-            proc.Run(GraspDbHelper.DbHelper,queryParam);
+            using (var db = GraspDbHelper.DbHelper)
+            {
+                proc.Run(db,queryParam);
+            }
             return proc.ReturnValues.GetValue<DataTable>("returnValue");
         }
 
@@ -41,7 +43,10 @@ namespace LanmeLor.Report
         public IHashObject LoadBillNdx(IHashObject parms)
         {
             VipCardIntegrationChangePtypeLoadBillNdxProc proc = new VipCardIntegrationChangePtypeLoadBillNdxProc();
-            proc.Run(GraspDbHelper.DbHelper, parms);
+            using (var db = GraspDbHelper.DbHelper)
+            {
+                proc.Run(db, parms);
+            }
 
             return proc.ReturnValues.GetValue<IHashObject>("returnValue");
         }

@@ -212,10 +212,15 @@ namespace LanmeLor.Report
                 }
                 catch
                 {
-                    // Errors are not rethrown. The caller receives the last result object and must
-                    // check ndxresult or dlyresult, and @retmsg.
+                    // A failure reported by either procedure is not rethrown. The caller receives the
+                    // last result object and must check ndxresult or dlyresult, and @retmsg. Other
+                    // errors are rethrown after the rollback.
                     db.RollbackTransaction();
-                    return result;
+                    if (result != null && (result.GetValue<int>("ndxresult", 0) < 0 || result.GetValue<int>("dlyresult", 0) < 0))
+                    {
+                        return result;
+                    }
+                    throw;
                 }
                 return result;
             }

@@ -18,7 +18,8 @@ namespace LanmeLor
 
             IHashObject oRef = new HashObject();
 
-            oRef["result"] = dbHelper.ExecuteOutputParameterProcedureAndReturnValue(this.Name, out oRef);
+            var result = dbHelper.ExecuteOutputParameterProcedureAndReturnValue(this.Name, out oRef);
+            oRef["result"] = result;
 
             ReturnValues.Add(Str_ReturnValue, oRef);
         }

@@ -171,7 +171,7 @@ namespace LanmeLor
         {
             // The url points at the image page with style=ptype, and orderid is cast to text
             // before joining.
-            string strSQL = @"SELECT 'Base/GoodsImage.gspx?style=ptype&ptypeid='+Cardid+'&orderid='+cast(orderid as varchar(20))+ '' as url,name,imgurl as onlyurl,orderid FROM dbo.VipCard_Photo WHERE CardId=@cardid";
+            string strSQL = @"SELECT 'Base/GoodsImage.gspx?style=ptype&ptypeid='+cast(Cardid as varchar(20))+'&orderid='+cast(orderid as varchar(20))+ '' as url,name,imgurl as onlyurl,orderid FROM dbo.VipCard_Photo WHERE CardId=@cardid";
             using (DbHelper dh = GraspDbHelper.DbHelper)
             {
                 dh.AddParameter("@cardid", cardId);

@@ -38,15 +38,18 @@ namespace LanmeLor
         }
 
         /// <summary>
-        /// Takes the helper straight from GraspDbHelper without a using block, unlike
+        /// Takes the helper from GraspDbHelper inside a using block, like
         /// GetVIPDiscount.
         /// </summary>
         public static int GetCardsPromoType(IHashObject parms)
         {
-            var p = new GetCardsPromoTypeProc();
-            p.Run(GraspDbHelper.DbHelper, parms);
-            int ret = p.ReturnValues.GetValue<int>("returnValue");
-            return ret;
+            using (DbHelper db = GraspDbHelper.DbHelper)
+            {
+                var p = new GetCardsPromoTypeProc();
+                p.Run(db, parms);
+                int ret = p.ReturnValues.GetValue<int>("returnValue");
+                return ret;
+            }
         }
 
     }

@@ -47,7 +47,7 @@ namespace LanmeLor
             {
                 System.Data.DataRow dr = dbHelper.ExecuteFirstRowSQL("SELECT Min(YearPeriod) AS minYearPeriod FROM YearInfo");
                 // MIN over an empty YearInfo still returns one row, but its value is DBNull.
-                if (dr == null)
+                if (dr == null || dr["minYearPeriod"] == DBNull.Value)
                 {
                     return 0;
                 }

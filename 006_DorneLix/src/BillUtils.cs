@@ -625,6 +625,7 @@ namespace DorneLix
             // boveview is true whenever the bill is not being viewed. It is compared as text
             // against both view-state enums.
             var boveview = (bill["billopenstate"].ToString() != BillOpenState.ViewBill.ToString()) &&
+                           (bill["billopenstate"].ToString() != ((int)BillOpenState.ViewBill).ToString()) &&
                            (bill["billopenstate"].ToString() != BillCurrentState.View.ToString());
             var alertIsSave = 0;
             var lsRetail = bill.GetValue<int>("lsretail", 0);

@@ -175,10 +175,9 @@ namespace DorneLix.Common
                             break;
                         case "pltotal":
                             _price = Convert.ToDecimal(dr["price"]);
-                            // pltotal reuses the book and price values read in earlier passes of
-                            // this loop; if plqty was not created here, sqBookQty stays 0 and the
-                            // amount is -price * stockqty.
-                            dr[key] = _price * (sqBookQty - sqPriceQty);
+                            // pltotal is price times the row's plqty, whether plqty was created
+                            // here or supplied by the caller.
+                            dr[key] = _price * Convert.ToDecimal(dr["plqty"]);
                             break;
                     }
                     // This runs once per created key, not once per row, and sets the same pgqty

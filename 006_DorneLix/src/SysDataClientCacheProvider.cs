@@ -147,9 +147,8 @@ namespace DorneLix {
         /// </summary>
         public static decimal UnSalePercent {
             get {
-                // The key has a trailing space, so it only matches a stored name with that same
-                // space.
-                return Data.GetValue<decimal>("unsalepercent ");
+                // The key is lowercase, matching the stored names.
+                return Data.GetValue<decimal>("unsalepercent");
             }
         }
 

@@ -17,7 +17,12 @@ namespace DorneLix {
         public const string CacheName = "userinfo";
 
         public object GetData() {
-            var data = UserInfo.Data;
+            var data = new HashObject();
+            foreach (var item in UserInfo.Data) {
+                if (!string.Equals(item.Key, "password", StringComparison.OrdinalIgnoreCase)) {
+                    data[item.Key] = item.Value;
+                }
+            }
             return data;
         }
 
@@ -121,7 +126,7 @@ namespace DorneLix {
                 if (HttpContext.Current != null) {
                     // Outside a request, the value last read from a session is returned, and the
                     // static field is shared by every user.
-                    userID = HttpContext.Current.Session["userID"] as string;
+                    return userID = HttpContext.Current.Session["userID"] as string;
                 }
                 return userID;
             }
@@ -137,7 +142,7 @@ namespace DorneLix {
         public static string LoginDate {
             get {
                 if (HttpContext.Current != null) {
-                    logindata = HttpContext.Current.Session["logindata"] as string;
+                    return logindata = HttpContext.Current.Session["logindata"] as string;
                 }
                 return logindata;
             }
@@ -152,7 +157,7 @@ namespace DorneLix {
         public static string Database {
             get {
                 if (HttpContext.Current != null) {
-                    database = HttpContext.Current.Session["database"] as string;
+                    return database = HttpContext.Current.Session["database"] as string;
                 }
                 return database;
             }
@@ -169,16 +174,17 @@ namespace DorneLix {
         /// </summary>
         public static string ConnectionString {
             get {
+                string connectionString = sConnectionString;
                 if (HttpContext.Current != null) {
-                    sConnectionString = HttpContext.Current.Session["connectionString"] as string;
+                    connectionString = sConnectionString = HttpContext.Current.Session["connectionString"] as string;
                 }
 
                 // An empty connection string is taken to mean the session has expired, and this
                 // throws.
-                if (string.IsNullOrEmpty(sConnectionString)) {
+                if (string.IsNullOrEmpty(connectionString)) {
                     throw new Exception("会话已失效，请重新登录！");
                 }
-                return sConnectionString;
+                return connectionString;
             }
             set {
                 HttpContext.Current.Session["connectionString"] = value;

@@ -31,6 +31,7 @@ namespace AllaLia.Alipay
             if (!response.result)
             {
                 result["msg"] = response.errmsg;
+                return result;
             }
             double.TryParse(response.TotalAmount, out aliTotalFee);
             if (response.TradeStatus == "TRADE_CLOSED")

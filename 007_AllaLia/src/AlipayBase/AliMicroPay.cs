@@ -95,7 +95,18 @@ namespace AllaLia.AlipayBase
                                     response.errmsg = "交易失败，用户取消交易！";
                                     break;
                                 }
-                                response.result = true;
+                                if (into.TradeStatus == "TRADE_SUCCESS" || into.TradeStatus == "TRADE_FINISHED")
+                                    response.result = true;
+                                else if (into.TradeStatus == "TRADE_CLOSED")
+                                {
+                                    response.result = false;
+                                    response.errmsg = "未付款交易超时关闭，或支付完成后全额退款";
+                                }
+                                else
+                                {
+                                    response.result = false;
+                                    response.errmsg = "交易失败，退款失败，请手动处理！";
+                                }
                             }
                             else
                             {//此处因网络不稳定易出现---接口接受失败从新调用

@@ -194,7 +194,7 @@ namespace AllaLia.Bill
         /// </summary>
         public IHashObject CheckMutuBakDataNew()
         {
-            IHashObject checkResult = new HashObject();
+            IHashObject checkResult = null;
             string checkModes = this.BillIndex.CheckModes;
             string[] checkModesStrs = checkModes.Split(',');
             // host is the working list of modes still pending; allModes stays intact so the loop

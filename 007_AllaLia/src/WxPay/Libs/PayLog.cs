@@ -12,6 +12,7 @@ namespace AllaLia.WxPay.Libs
         /// </summary>
         public static string wxpath = HttpContext.Current.Server.MapPath("~/data") + "/wxPayLogs";
         public static string alipath = HttpContext.Current.Server.MapPath("~/data") + "/AliPayLogs";
+        private static readonly object logLock = new object();
 
         /// <summary>
         /// 添加日志处理算法
@@ -33,10 +34,14 @@ namespace AllaLia.WxPay.Libs
             now = DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss.fff");
             // One file per local calendar day.
             url = path + "/" + DateTime.Now.ToString("yyyy-MM-dd") + ".log";
-            sw = File.AppendText(url);
             data = now + " ERROR " + className + " : " + content;
-            sw.WriteLine(data);
-            sw.Close();
+            lock (logLock)
+            {
+                using (sw = File.AppendText(url))
+                {
+                    sw.WriteLine(data);
+                }
+            }
         }
     }
 }

@@ -23,7 +23,7 @@ namespace DeleteVirtualDirectory
                         // These children of W3SVC are not sites, so they are skipped.
                         if (!e.Name.Equals("FILTERS") && !e.Name.Equals("APPPOOLS") && !e.Name.Equals("INFO"))
                         {
-                            string siteid = e.Site.ToString();
+                            string siteid = e.Name;
                             sitelist.Add(e.Name);
                         }
                     }

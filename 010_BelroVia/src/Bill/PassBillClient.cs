@@ -456,12 +456,12 @@ namespace BelroVia.Bill
             {
                 //收款账户类型
                 string atype = account.GetValue<string>("atypeid", string.Empty);
-                // The code treats this account id as the Alipay wallet. The loop stops at the
-                // first match, so any WeChat accounts listed after it are never looked at.
+                // The code treats this account id as the Alipay wallet. The loop goes on past a
+                // match, so WeChat accounts listed after it are still looked at.
                 if (atype == "000010000400003")//支付宝钱包
                 {
                     AliTotal += FormatData.GetHashObject<double>(account, "total", 0);
-                    break;
+                    continue;
                 }
                 else
                 {
@@ -768,7 +768,7 @@ namespace BelroVia.Bill
 
                         double refund_fee = FormatData.GetHashObject<double>(refundInfo, "refund_fee", 0);
 
-                        if (total > alltotal)
+                        if (total > alltotal - refund_fee)
                         {
                             baseAction.Form.IsPrintPost.Value = 0;
                             baseAction.Form.IsKeyPressed.Value = false;
@@ -1623,7 +1623,7 @@ namespace BelroVia.Bill
                                 baseAction.Form.BillType.SelectedIndex, vchtype, oldVchcode) && product.GetValue<string>("ktypeid", string.Empty).Empty() == false
                                     ? product.GetValue<string>("ktypeid", string.Empty)
                                     : Convert.ToString(baseAction.Form.Ktype2.Value);
-                            if (gridRecKType == product.GetValue<string>("ktypeid", string.Empty)
+                            if (gridRecKType == newData.GetValue<string>("ktypeid")
                             && product.GetValue<string>("ptypeid", string.Empty) == newData.GetValue<string>("ptypeid", string.Empty)
                             && product["unit"].ToString() == newData["unit"].ToString())
                             {//收货则无需转换数量

@@ -454,6 +454,11 @@ namespace BelroVia.Other
         internal void doFilter(object sender, EventArgs e)
         {
             //筛选条件的Key：dataField/value/type/isDate/isTime/isEnum/value1/value2
+            if (Form.Columns.SelectedItem == null)
+            {
+                Form.DoCancel();
+                return;
+            }
             IHashObject filter = new HashObject();
             filter["dataField"] = (string)Form.Columns.Value;
             Carpa.Windows.Controls.Column tempCol = GetSelectedColumn();
@@ -551,10 +556,11 @@ namespace BelroVia.Other
             }
             else if (hash == null)
                 hash = CreateRoot();
-            // An enum condition replaces the root's ChildNodes with a single node, even in append
-            // mode, so earlier conditions are dropped. An empty value becomes an IsEmpty test.
+            // An enum condition is added to the root's ChildNodes. An empty value becomes an
+            // IsEmpty test.
             if (Form.PEnum.IsVisible)
             {
+                chilList = hash.GetValue<Carpa.Collections.IHashObjectList>("ChildNodes") == null ? new HashObjectList() : hash.GetValue<Carpa.Collections.IHashObjectList>("ChildNodes");
                 root["IsRootNode"] = false;
                 root["IsGroupNode"] = false;
                 root["CombinationType"] = GetCombinationType(hash.GetValue<string>("CombinationType"));

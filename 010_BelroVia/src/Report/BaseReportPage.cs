@@ -165,8 +165,8 @@ namespace BelroVia.Report
 
             IHashObjectList sourceData = list;
 
-            // pgDetailColumn may be null; the detail-code expansion further down then relies on
-            // rows carrying "pgdetail" only when that column exists.
+            // pgDetailColumn may be null; the detail-code expansion further down then leaves rows
+            // as they are.
             PeldaRa.GraspDetailCodeColumn pgDetailColumn = reportBasePageForm.Grid.FindColumn("pgdetail") as PeldaRa.GraspDetailCodeColumn;
             // An empty or null list returns before e.List is touched, so the event keeps its
             // original list and no serial or detail fields are added.
@@ -228,10 +228,10 @@ namespace BelroVia.Report
                     }
 
                     //计算跨明细码列数据
-                    if(row.ContainsKey("pgdetail") && !string.IsNullOrEmpty(row.GetValue<string>("pgdetail", string.Empty)))
+                    if(pgDetailColumn != null && row.ContainsKey("pgdetail") && !string.IsNullOrEmpty(row.GetValue<string>("pgdetail", string.Empty)))
                     {
-                        // A row with a non-empty "pgdetail" is handed to CreatePgDetailsRowData,
-                        // which adds rows to tempList in its place.
+                        // When the detail-code column exists, a row with a non-empty "pgdetail" is
+                        // handed to CreatePgDetailsRowData, which adds rows to tempList in its place.
                         ClientBillUtils.CreatePgDetailsRowData(tempList, row, pgDetailColumn.GridColumnNum);
                     }
                     else

@@ -51,6 +51,10 @@ namespace PeldaRa
                     // level; roots are then picked out locally.
                     proxy.GetBaseInfoChildren(this.TypeName, this.showFranchise, null, this.SerachID, (WebServiceSucceedEventHandler<IList>)((list) =>
                     {
+                        if (list == null)
+                        {
+                            return;
+                        }
                         this.list = list;
                         IList rootItems = new HashObjectList();
                         for (int i = 0; i < list.Count; i++)
@@ -131,7 +135,10 @@ namespace PeldaRa
             GraspDataServiceProxy proxy = new GraspDataServiceProxy();
             proxy.GetBaseInfoChildren(this.TypeName, this.showFranchise, null, this.SerachID, (list) =>
             {
-                this.list = list;
+                if (list != null)
+                {
+                    this.list = list;
+                }
             });
         }
 
@@ -234,7 +241,7 @@ namespace PeldaRa
                 // when they differ from the cache.
                 proxy.GetBaseInfoChildren(this.TypeName, this.showFranchise, parentId, this.SerachID, (list) =>
                 {
-                    if (this.IsChildNodesChanged(node, list))
+                    if (list != null && this.IsChildNodesChanged(node, list))
                     {
                         // 当子节点根列表相比之前发生了变化时才更新节点
                         node.UpdateChildNodes(this.GetSameLevelNodes(parentId, list, null));
@@ -516,7 +523,10 @@ namespace PeldaRa
                 this.SerachID,
                 (list) =>
                 {
-                    this.list = list;
+                    if (list != null)
+                    {
+                        this.list = list;
+                    }
                     NodeExpand(treeNode, true);
                 });
         }

@@ -28,9 +28,9 @@ namespace PeldaRa
             {
                 //如果为空，则恢复之前的值
                 this.Value = oldValue;
-                // A never-saved oldValue is default(DateTime); when its short date reads
-                // 0001-01-01 the text is cleared instead.
-                if (oldValue.ToShortDateString().Equals("0001-01-01"))
+                // A never-saved oldValue is default(DateTime); when it equals that
+                // value the text is cleared instead.
+                if (oldValue == default(DateTime))
                 {
                     this.Text = string.Empty;
                 }

@@ -29,6 +29,7 @@ namespace PeldaRa
             get { return _typeid; }
         }
         PopupMenu gridMenu;
+        HashSet<MenuItem> collapsedMenus = new HashSet<MenuItem>();
         /// <summary>
         /// When false, the setting items of the context menu stay collapsed behind the display
         /// toggle.
@@ -128,6 +129,8 @@ namespace PeldaRa
         /// </summary>
         void DoGraspGridPopopMenuLoading(object sender, XWGridPopopMenuEventArgs e)
         {
+            if (this.gridMenu != e.PopupMenu)
+                this.collapsedMenus.Clear();
             this.gridMenu = e.PopupMenu;
             MenuItem hiddenMenu = this.FindMenu(gridMenu.Items, "▲隐藏设置菜单");
             if (hiddenMenu == null)
@@ -253,19 +256,33 @@ namespace PeldaRa
 
             MenuItem hideMenu = this.FindMenu(this.gridMenu.Items, "隐藏此列");
             if (hideMenu != null)
-                hideMenu.IsVisible = hideMenu.IsVisible == false ? false : IsShow;
+                this.SetSettingMenuVisible(hideMenu, IsShow);
 
             MenuItem addcolumnMenu = this.FindMenu(this.gridMenu.Items, "增加一列");
             if (addcolumnMenu != null)
-                addcolumnMenu.IsVisible = addcolumnMenu.IsVisible == false ? false : IsShow;
+                this.SetSettingMenuVisible(addcolumnMenu, IsShow);
 
             MenuItem alignMenu = this.FindMenu(this.gridMenu.Items, "对齐方式和显示格式");
             if (alignMenu != null)
-                alignMenu.IsVisible = alignMenu.IsVisible == false ? false : IsShow;
+                this.SetSettingMenuVisible(alignMenu, IsShow);
 
             MenuItem resetMenu = this.FindMenu(this.gridMenu.Items, "恢复表格原始状态");
             if (resetMenu != null)
-                resetMenu.IsVisible = resetMenu.IsVisible == false ? false : IsShow;
+                this.SetSettingMenuVisible(resetMenu, IsShow);
+        }
+
+        private void SetSettingMenuVisible(MenuItem item, bool IsShow)
+        {
+            if (IsShow)
+            {
+                if (this.collapsedMenus.Remove(item))
+                    item.IsVisible = true;
+            }
+            else if (item.IsVisible)
+            {
+                item.IsVisible = false;
+                this.collapsedMenus.Add(item);
+            }
         }
 
         /// <summary>
@@ -538,9 +555,8 @@ namespace PeldaRa
             var removeDatas = new List<IHashObject>();
             foreach (IHashObject data in allDatas)
             {
-                // The clones are not stored in allDatas, so Remove acts on them through
-                // IHashObject equality.
-                var newData = data.Clone();
+                // The rows themselves are collected, so Remove finds them in allDatas.
+                var newData = data;
                 if (data.GetValue<string>(clickColumn.DataField, string.Empty) == null
                   || CustomString.Empty(data.GetValue<string>(clickColumn.DataField, string.Empty).Trim())
                   || data.GetValue<string>(clickColumn.DataField, string.Empty) == "0")

@@ -64,7 +64,7 @@ namespace PeldaRa
             XWBaseInfoColumn column = (XWBaseInfoColumn)FindColumn(treeColumn.Substring(0, treeColumn.LastIndexOf('$')));
             string parentDataField = !string.IsNullOrEmpty(column.ExpandDataField) ? column.ExpandDataField : dataField;
             //获取本级编码,多层的时候,当展开下级,并没有重新刷新父级的时候展开出来的数据错误.
-            int level = SelectedRowData.GetValue<int>(RowLevelField);
+            int level = e.RowData.GetValue<int>(RowLevelField);
             object parentValue = e.RowData[parentDataField];
             IHashObject param = new HashObject();
             // parid is the toggled row's value in the expand field, or in the data field when no

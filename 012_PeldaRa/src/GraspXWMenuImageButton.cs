@@ -65,8 +65,8 @@ namespace PeldaRa
         /// </summary>
         private void DoEnabled()
         {
-            // Disabled whenever the menu is missing or has no items, otherwise back to the state
-            // recorded at initialisation.
+            // Disabled whenever the menu is missing or has no visible item, otherwise back to the
+            // state recorded at initialisation.
             if (pmDropDown != null && GetHasItemVisible(pmDropDown))
             {
                 this.IsEnabled = designEnabled;
@@ -84,12 +84,15 @@ namespace PeldaRa
         /// <returns>是否有子菜单可见</returns>
         private static bool GetHasItemVisible(PopupMenu menu)
         {
-            // Returns true as soon as the menu has any item; visibility is not checked. A
-            // non-MenuItem entry throws on the cast.
+            // Returns true as soon as the menu has a visible item. A non-MenuItem entry throws on
+            // the cast.
             foreach (object item in menu.Items)
             {
                 MenuItem mi = (MenuItem)item;
-                return true;
+                if (mi.IsVisible)
+                {
+                    return true;
+                }
             }
 
             return false;

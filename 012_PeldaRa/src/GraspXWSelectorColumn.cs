@@ -38,8 +38,8 @@ namespace PeldaRa
             edit.IsGrid = true;
             edit.Subjecttype = this.Subjecttype;
             edit.SearchType = this.SearchType;
-            // ProcName is copied from ModeName, not from this column's ProcName.
-            edit.ProcName = this.ModeName;
+            // ProcName is copied from this column's ProcName.
+            edit.ProcName = this.ProcName;
             edit.BaseUnit = this.BaseUnit;
             edit.EnterPressData = this.EnterPressData;
             edit.ListType = this.ListType;

@@ -57,6 +57,7 @@ namespace PeldaRa
             // The enabled state is applied again here because CheckIsEable may have been set
             // before the checkbox existed.
             selectAllCheckBox.IsEnabled = CheckIsEable;
+            selectAllCheckBox.IsChecked = columnIsSelected;
             return stackPanel;
         }
 
@@ -92,9 +93,12 @@ namespace PeldaRa
             get { return columnIsSelected; }
             set
             {
-                // Throws if set before the header is created, because selectAllCheckBox is still
-                // null then.
-                if (value != selectAllCheckBox.IsChecked)
+                // Before the header is created the value is only stored; CreateHeaderContent applies it.
+                if (selectAllCheckBox == null)
+                {
+                    columnIsSelected = value;
+                }
+                else if (value != selectAllCheckBox.IsChecked)
                 {
                     columnIsSelected = value;
                     selectAllCheckBox.IsChecked = value;

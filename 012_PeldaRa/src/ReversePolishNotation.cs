@@ -245,6 +245,11 @@ namespace PeldaRa
                             //只有负号一个字符的情况
                             break;
                         }
+                        if (expression[i] == '(')
+                        {
+                            result += "-1 ";
+                            chars.Push('*');
+                        }
                     }
                 }
                 if (char.IsDigit(expression[i]))
@@ -299,12 +304,23 @@ namespace PeldaRa
                     {
                         // '(' is always pushed; any other symbol first pops every stacked symbol
                         // of equal or higher priority, so equal ranks apply left to right: "1-2+3"
-                        // gives "1 2 - 3 +".
+                        // gives "1 2 - 3 +". ')' pops only down to its matching '('.
                         while (chars.Count > 0 && (operators[chars.Peek()].Pri >= operators[expression[i]].Pri && expression[i] != '('))
                         {
+                            if (expression[i] == ')' && chars.Peek() == '(')
+                            {
+                                break;
+                            }
                             result += chars.Pop().ToString() + " ";
                         }
-                        chars.Push(expression[i]);
+                        if (expression[i] == ')' && chars.Count > 0)
+                        {
+                            chars.Pop();
+                        }
+                        else
+                        {
+                            chars.Push(expression[i]);
+                        }
                         // Only operator symbols update prevChar; numbers leave it unchanged.
                         prevChar = expression[i];
                     }
@@ -314,7 +330,7 @@ namespace PeldaRa
             {
                 result += chars.Pop().ToString() + " ";
             }
-            // Brackets were emitted as tokens and are stripped here: "2*(3+4)" gives "2 3 4 + *".
+            // Unmatched brackets were emitted as tokens and are stripped here: "(1+2" gives "1 2 +".
             result = result.Replace("( ", string.Empty).Replace(") ", string.Empty).TrimEnd();
             if (isRPN(result))
             {

@@ -1,6 +1,7 @@
 using System;
 using System.Windows.Forms;
 using System.Diagnostics;
+using System.ComponentModel;
 using ZenreRo.Util;
 
 namespace ZenreRo
@@ -36,9 +37,16 @@ namespace ZenreRo
                 if (curID == tempProcess.Id)
                     continue;
                 // The comparison ignores case, as Windows paths do.
-                if (tempProcess.MainModule.FileName.ToString().ToUpper().Equals(Application.ExecutablePath.ToUpper()))
+                try
                 {
-                    runone = true;
+                    if (tempProcess.MainModule.FileName.ToString().ToUpper().Equals(Application.ExecutablePath.ToUpper()))
+                    {
+                        runone = true;
+                    }
+                }
+                catch (Win32Exception)
+                {
+                    // The module of a process under another account or bitness cannot be read.
                 }
             }
             return runone;

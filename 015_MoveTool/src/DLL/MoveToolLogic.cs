@@ -29,7 +29,7 @@ namespace MoveTool.DLL
         /// </summary>
         public string GetURL(string domain)
         {
-            if (domain.ToLower().StartsWith("http://"))
+            if (domain.ToLower().StartsWith("http://") || domain.ToLower().StartsWith("https://"))
             {
                 url = domain.TrimEnd('/') + "/MoveToolService/MoveToolService.asmx";
                 moveToolService.Url = url;

@@ -12,7 +12,7 @@ namespace ROSUtils.InterfaceApi.ApiHandle
     {
         private LoginUserEntity loginUser;
 
-        [XmlArray("userdata")]
+        [XmlElement("userdata")]
         public LoginUserEntity LoginUser
         {
             get { return loginUser; }

@@ -191,9 +191,15 @@ namespace ROSUtils.InterfaceApi.ApiHandler
         public virtual string PackRequest(ApiHandlerRequest apiHandlerRequest, ProcessorKeys key)
         {
             string timeStamp = DateTime.Now.ToString("yyyy-MM-dd hh:mm:ss");
+            this.apiRequest = apiHandlerRequest;
+            this.processorKeys = key;
             apiRequest.TimeStamp = timeStamp;
             apiRequest.P = PackRequestP(apiHandlerRequest);
             apiRequest.Sign = GetSign();
+            if (apiHandlerRequest.ParamDictionary == null)
+            {
+                apiHandlerRequest.ParamDictionary = new ApiDictionary();
+            }
             foreach (var item in ROSPublic.ToHashObject<ApiRequest>(apiHandlerRequest))
             {
                 string key1 = item.Key.ToLower();

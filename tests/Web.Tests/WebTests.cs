@@ -163,6 +163,19 @@ namespace Web.Tests
             Directory.Delete(Path.Combine(WebAppDir, "data", dir), true);
         }
 
+        [Fact]
+        public void UploadingAShorterFileAgainReplacesTheOldOne()
+        {
+            string dir = "upload" + Guid.NewGuid().ToString("N");
+            using (HttpClient client = new HttpClient(new HttpClientHandler { CookieContainer = new CookieContainer() }))
+            {
+                Assert.Equal("OK", Upload(client, dir, true, 0, "123456789", 0xCBF43926));
+                Assert.Equal("OK", Upload(client, dir, true, 0, "abc", 0x352441C2));
+            }
+            Assert.Equal("abc", File.ReadAllText(Path.Combine(WebAppDir, "data", dir, "a.txt")));
+            Directory.Delete(Path.Combine(WebAppDir, "data", dir), true);
+        }
+
         /// <summary>
         /// One chunk of data/{dir}/a.txt as the client sends it: the file name XORed with the key
         /// and Base64-encoded, the chunk in the body.

@@ -9,6 +9,8 @@ using Carpa.Common;
 using Galbenia.Web.Script;
 using ROSUtils.InterfaceApi;
 using ROSUtils.InterfaceApi.ApiHandle;
+using ROSUtils.InterfaceApi.ApiHandler;
+using ROSUtils.InterfaceApi.BLL;
 using ROSUtils.InterfaceApi.Response;
 using ROSUtils.InterfaceApi.Utils;
 using Xunit;
@@ -94,6 +96,16 @@ namespace ROSUtils.Tests
         {
             Assert.Contains("hi 李四", new ApiManager().Execute(AgentRequest("YOUR_MD5_KEY_1002")));
             Assert.Equal("校验证码不正确", Assert.ThrowsAny<Exception>(() => new ApiManager().Execute(AgentRequest("guess"))).Message);
+        }
+
+        [Fact]
+        public void PackedRequestIsAcceptedByTheAgentExecuter()
+        {
+            IHashObject param = new HashObject();
+            param["name"] = "李四";
+            string request = new ApiParamProcessor().PackRequest(new ApiHandlerRequest("1002", "1002", "test.greet", param),
+                new ProcessorKeys { Md5 = "YOUR_MD5_KEY_1002" });
+            Assert.Contains("hi 李四", new ApiManager().Execute(request));
         }
 
         private static readonly string RsaKey = new RSACryptoServiceProvider(1024).ToXmlString(true);

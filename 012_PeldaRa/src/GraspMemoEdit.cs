@@ -63,9 +63,9 @@ namespace PeldaRa
                     cutLen--;//遇到双字节，相应截取长度cutLen减1
                 }
             }
-            // If the cut reaches the end of the string, the whole input is returned as is.
+            // If the cut reaches the end of the string, the rest from the start position is returned.
             if ((beginPostion + cutLen) >= initLen)
-            { return initStr; }//如果起始位置+截取长度>字符串长度，直接返回
+            { return initStr.Substring(System.Math.Min(beginPostion, initLen)); }//如果起始位置+截取长度>字符串长度，截取到结尾
             return initStr.Substring(beginPostion, cutLen);
         }
 

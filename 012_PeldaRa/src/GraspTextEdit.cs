@@ -117,7 +117,7 @@ namespace PeldaRa
                 }
             }
             if ((beginPostion + cutLen) >= initLen)
-            { return initStr; }//如果起始位置+截取长度>字符串长度，直接返回
+            { return initStr.Substring(Math.Min(beginPostion, initLen)); }//如果起始位置+截取长度>字符串长度，截取到结尾
             return initStr.Substring(beginPostion, cutLen);
         }
     }

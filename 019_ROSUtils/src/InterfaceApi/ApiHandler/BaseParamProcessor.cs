@@ -190,7 +190,7 @@ namespace ROSUtils.InterfaceApi.ApiHandler
 
         public virtual string PackRequest(ApiHandlerRequest apiHandlerRequest, ProcessorKeys key)
         {
-            string timeStamp = DateTime.Now.ToString("yyyy-MM-dd hh:mm:ss");
+            string timeStamp = DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss");
             this.apiRequest = apiHandlerRequest;
             this.processorKeys = key;
             apiRequest.TimeStamp = timeStamp;

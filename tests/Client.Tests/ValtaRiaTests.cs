@@ -101,6 +101,43 @@ namespace Client.Tests
         }
 
         [Fact]
+        public void TaxEditWithoutQuantityAndFeeEditKeepTheLineRules()
+        {
+            TwoPlaces();
+            // A line with quantity 0 keeps its tax-inclusive price when the tax is edited.
+            CalculateHandler.GridRowData d = new CalculateHandler.GridRowData { qty = 0, price = 10, discount = 1, discounttotal = 100, taxtotal = 13, hantaxprice = 11.3m };
+            GridCalculateHelper.TaxTotalChange(d);
+            Assert.Equal(new decimal?[] { 13, 113, 11.3m, 10 }, new[] { d.taxrate, d.hantaxtotal, d.hantaxprice, d.discountprice });
+            // A fee edit leaves the profit as the total less the cost.
+            d = new CalculateHandler.GridRowData { qty = 2, total = 100, discount = 1, discounttotal = 100, costtotal = 60, feetotal = 5 };
+            GridCalculateHelper.FeeTotalChange(d);
+            Assert.Equal(new decimal?[] { 40, 105 }, new[] { d.adtotal, d.intotal });
+        }
+
+        [Fact]
+        public void RowValuesMapOntoTheLinesFieldTypes()
+        {
+            // A unit given as the decimal 2.0 is taken; an emptied cell leaves the quantity as it was.
+            CalculateHandler.GridRowData d = new CalculateHandler.GridRowData();
+            d.FromHash(new HashObject(new object[] { "unit", 2.0m, "qty", "" }));
+            Assert.Equal(2, d.unit);
+            Assert.Equal(0, d.qty);
+        }
+
+        [Fact]
+        public void CalendarRowsTailsAndTreeSelectionsFollowTheirInput()
+        {
+            // November 2025 starts on a Saturday: a row of 2 days, then 4 full weeks.
+            Assert.Equal(5, AppUtilsClient.GetWeeksOfMonth(2025, 11));
+            Assert.Equal("cdef", AppUtilsClient.CopyStr("abcdef", 2, 10));
+            // Unselecting a child takes it and its parent out of the list; the rows between stay.
+            IHashObject other = new HashObject(new object[] { "ptypeid", "00002" });
+            var list = new System.Collections.Generic.List<IHashObject> { new HashObject(new object[] { "ptypeid", "00001" }), other, new HashObject(new object[] { "ptypeid", "0000100001" }) };
+            SelectorUtils.MoveData(list, "ptypeid", "0000100001");
+            Assert.Same(other, Assert.Single(list));
+        }
+
+        [Fact]
         public void UnitRatesConvertToTheBaseUnitAndAZeroRateNot()
         {
             TwoPlaces();

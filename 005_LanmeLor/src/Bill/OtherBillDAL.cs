@@ -156,7 +156,10 @@ namespace LanmeLor.Bill
         /// <returns></returns>
         public DataTable GetPriceInfo(IHashObject parms) {
             GetPriceInfoProc proc = new GetPriceInfoProc();
-            proc.Run(GraspDbHelper.DbHelper, parms);
+            using (DbHelper db = GraspDbHelper.DbHelper)
+            {
+                proc.Run(db, parms);
+            }
             return proc.ReturnValues.GetValue<DataTable>("returnValue");
 
         }
@@ -169,7 +172,10 @@ namespace LanmeLor.Bill
         /// <returns></returns>
         public int SavePromoNdx(IHashObject parms) {
             SavePromoNdxProc proc = new SavePromoNdxProc();
-            proc.Run(GraspDbHelper.DbHelper, parms);
+            using (DbHelper db = GraspDbHelper.DbHelper)
+            {
+                proc.Run(db, parms);
+            }
             return proc.ReturnValues.GetValue<int>("returnValue");
 
         }
@@ -181,7 +187,10 @@ namespace LanmeLor.Bill
         /// <returns></returns>
         public int SavePromoDly(IHashObject parms) {
             SavePromoDlyProc proc = new SavePromoDlyProc();
-            proc.Run(GraspDbHelper.DbHelper, parms);
+            using (DbHelper db = GraspDbHelper.DbHelper)
+            {
+                proc.Run(db, parms);
+            }
             return proc.ReturnValues.GetValue<int>("returnValue");
         }
 
@@ -192,7 +201,10 @@ namespace LanmeLor.Bill
         public int SavePosFullPromoDly(IHashObject parms)
         {
             SavePosFullPromoDlyProc proc = new SavePosFullPromoDlyProc();
-            proc.Run(GraspDbHelper.DbHelper, parms);
+            using (DbHelper db = GraspDbHelper.DbHelper)
+            {
+                proc.Run(db, parms);
+            }
             return proc.ReturnValues.GetValue<int>("returnValue");
         }
 
@@ -202,7 +214,10 @@ namespace LanmeLor.Bill
         public static IHashObject SavePosFullPromoDlyMulti(IHashObject parms)
         {
             SavePosFullPromoDlyMultiProc proc = new SavePosFullPromoDlyMultiProc();
-            proc.Run(GraspDbHelper.DbHelper, parms);
+            using (DbHelper db = GraspDbHelper.DbHelper)
+            {
+                proc.Run(db, parms);
+            }
             return proc.ReturnValues.GetValue<IHashObject>("returnValue");
         }
 
@@ -240,7 +255,10 @@ namespace LanmeLor.Bill
         public IHashObject CheckPromoConflict(IHashObject parms)
         {
             CheckPromoConflictProc proc = new CheckPromoConflictProc();
-            proc.Run(GraspDbHelper.DbHelper, parms);
+            using (DbHelper db = GraspDbHelper.DbHelper)
+            {
+                proc.Run(db, parms);
+            }
             return proc.ReturnValues.GetValue<IHashObject>("returnValue");
         }
 
@@ -252,7 +270,10 @@ namespace LanmeLor.Bill
         /// <returns></returns>
         public DataTable LoadPromoNdx(IHashObject parms) {
             LoadPromoNdxProc proc = new LoadPromoNdxProc();
-            proc.Run(GraspDbHelper.DbHelper, parms);
+            using (DbHelper db = GraspDbHelper.DbHelper)
+            {
+                proc.Run(db, parms);
+            }
             return proc.ReturnValues.GetValue<DataTable>("returnValue");
 
         }
@@ -265,7 +286,10 @@ namespace LanmeLor.Bill
         public DataTable LoadPromoDly(IHashObject parms)
         {
             LoadPromoDlyroc proc = new LoadPromoDlyroc();
-            proc.Run(GraspDbHelper.DbHelper, parms);
+            using (DbHelper db = GraspDbHelper.DbHelper)
+            {
+                proc.Run(db, parms);
+            }
             return proc.ReturnValues.GetValue<DataTable>("returnValue");
 
         }
@@ -273,32 +297,47 @@ namespace LanmeLor.Bill
 
         public IHashObject GetLastNextPromo(IHashObject parms) {
             GetLastNextPromoProc proc = new GetLastNextPromoProc();
-            proc.Run(GraspDbHelper.DbHelper, parms);
+            using (DbHelper db = GraspDbHelper.DbHelper)
+            {
+                proc.Run(db, parms);
+            }
             return proc.ReturnValues.GetValue<IHashObject>("returnValue");
         }
 
         public DataTable LoadPromoData(IHashObject parms) {
             LoadPromoDataProc proc = new LoadPromoDataProc();
-            proc.Run(GraspDbHelper.DbHelper, parms);
+            using (DbHelper db = GraspDbHelper.DbHelper)
+            {
+                proc.Run(db, parms);
+            }
             return proc.ReturnValues.GetValue<DataTable>("returnValue");
         }
 
         public DataTable LoadUpPromoDly(IHashObject parms) {
             LoadUpPromoDlyProc proc = new LoadUpPromoDlyProc();
-            proc.Run(GraspDbHelper.DbHelper, parms);
+            using (DbHelper db = GraspDbHelper.DbHelper)
+            {
+                proc.Run(db, parms);
+            }
             return proc.ReturnValues.GetValue<DataTable>("returnValue");
 
         }
 
         public DataTable LoadPosFullPromoDly(IHashObject parms) {
             LoadPosFullPromoDlyProc proc = new LoadPosFullPromoDlyProc();
-            proc.Run(GraspDbHelper.DbHelper, parms);
+            using (DbHelper db = GraspDbHelper.DbHelper)
+            {
+                proc.Run(db, parms);
+            }
             return proc.ReturnValues.GetValue<DataTable>("returnValue");
         }
 
         public DataTable LoadDownPromoDly(IHashObject parms) {
             LoadDownPromoDlyProc proc = new LoadDownPromoDlyProc();
-            proc.Run(GraspDbHelper.DbHelper, parms);
+            using (DbHelper db = GraspDbHelper.DbHelper)
+            {
+                proc.Run(db, parms);
+            }
             return proc.ReturnValues.GetValue<DataTable>("returnValue");
 
         }
@@ -309,7 +348,10 @@ namespace LanmeLor.Bill
         public int SavePosGiftCondPromoDly(IHashObject parms)
         {
             SavePosGiftCondPromoDlyProc proc = new SavePosGiftCondPromoDlyProc();
-            proc.Run(GraspDbHelper.DbHelper, parms);
+            using (DbHelper db = GraspDbHelper.DbHelper)
+            {
+                proc.Run(db, parms);
+            }
             return proc.ReturnValues.GetValue<int>("returnValue");
         }
 
@@ -319,7 +361,10 @@ namespace LanmeLor.Bill
         public static IHashObject SavePosGiftCondPromoDlyMulti(IHashObject parms)
         {
             SavePosGiftCondPromoDlyMultiProc proc = new SavePosGiftCondPromoDlyMultiProc();
-            proc.Run(GraspDbHelper.DbHelper, parms);
+            using (DbHelper db = GraspDbHelper.DbHelper)
+            {
+                proc.Run(db, parms);
+            }
             return proc.ReturnValues.GetValue<IHashObject>("returnValue");
         }
 
@@ -329,7 +374,10 @@ namespace LanmeLor.Bill
         public int SavePosGiftPromoDly(IHashObject parms)
         {
             SavePosGiftPromoDlyProc proc = new SavePosGiftPromoDlyProc();
-            proc.Run(GraspDbHelper.DbHelper, parms);
+            using (DbHelper db = GraspDbHelper.DbHelper)
+            {
+                proc.Run(db, parms);
+            }
             return proc.ReturnValues.GetValue<int>("returnValue");
         }
 
@@ -341,14 +389,20 @@ namespace LanmeLor.Bill
         public IHashObject CheckPosPromoConflict(IHashObject parms)
         {
             CheckPosPromoConflictProc proc = new CheckPosPromoConflictProc();
-            proc.Run(GraspDbHelper.DbHelper, parms);
+            using (DbHelper db = GraspDbHelper.DbHelper)
+            {
+                proc.Run(db, parms);
+            }
             return proc.ReturnValues.GetValue<IHashObject>("returnValue");
         }
 
         public DataTable LoadPosPromoRoleDly(IHashObject parms)
         {
             LoadPosPromoRoleDlyProc proc = new LoadPosPromoRoleDlyProc();
-            proc.Run(GraspDbHelper.DbHelper, parms);
+            using (DbHelper db = GraspDbHelper.DbHelper)
+            {
+                proc.Run(db, parms);
+            }
             return proc.ReturnValues.GetValue<DataTable>("returnValue");
         }
 
@@ -359,10 +413,11 @@ namespace LanmeLor.Bill
             // are promotion types 1 to 3 or ptypeid types 1 and 2.
             sql = string.Format(" SELECT COUNT(PromoVchcode) AS cnt FROM DlyRetail WHERE (Promotype IN(1, 2, 3) OR ptypeidtype IN(1,2)) AND PromoVchcode = '{0}'", vchcode);
 
-            // This helper and GetPtypeType do not wrap the DbHelper in using, unlike the other
-            // methods.
-            DbHelper db = GraspDbHelper.DbHelper;
-            DataRow Dr= (DataRow)db.ExecuteFirstRowSQL(sql);
+            DataRow Dr;
+            using (DbHelper db = GraspDbHelper.DbHelper)
+            {
+                Dr = (DataRow)db.ExecuteFirstRowSQL(sql);
+            }
 
             if(Dr==null || Convert.ToInt32(Dr["cnt"]) <= 0)
             {
@@ -381,9 +436,11 @@ namespace LanmeLor.Bill
             string sql = string.Empty;
             sql = "SELECT  Pfullname, Pusercode, costmode,  pgManCode, snMancode, kwMancode FROM dbo.ptype WHERE  PTypeid = @ptypeid";
 
-            DbHelper db = GraspDbHelper.DbHelper;
-            db.AddParameter("@ptypeid", ptypeid ?? string.Empty);
-            return (DataRow)db.ExecuteFirstRowSQL(sql);
+            using (DbHelper db = GraspDbHelper.DbHelper)
+            {
+                db.AddParameter("@ptypeid", ptypeid ?? string.Empty);
+                return (DataRow)db.ExecuteFirstRowSQL(sql);
+            }
         }
 
         /// <summary>
@@ -394,7 +451,10 @@ namespace LanmeLor.Bill
         public IHashObject GetLastNextPosPromo(IHashObject parms)
         {
             GetLastNextPosPromoProc proc = new GetLastNextPosPromoProc();
-            proc.Run(GraspDbHelper.DbHelper, parms);
+            using (DbHelper db = GraspDbHelper.DbHelper)
+            {
+                proc.Run(db, parms);
+            }
             return proc.ReturnValues.GetValue<IHashObject>("returnValue");
         }
 
@@ -405,7 +465,10 @@ namespace LanmeLor.Bill
         /// <returns></returns>
         public string SaveBillPosCombPromoUp(IHashObject parms) {
             SaveBillPosCombPromoUpProc proc = new SaveBillPosCombPromoUpProc();
-            proc.Run(GraspDbHelper.DbHelper, parms);
+            using (DbHelper db = GraspDbHelper.DbHelper)
+            {
+                proc.Run(db, parms);
+            }
             IHashObject hashReturn = proc.ReturnValues.GetValue<IHashObject>("returnValue");
             // Returns the "@szstring" output from the procedure, or an empty string if it is
             // absent.
@@ -421,7 +484,10 @@ namespace LanmeLor.Bill
         public int SaveBillPosCombPromoDown(IHashObject parms)
         {
             SaveBillPosCombPromoDownProc proc = new SaveBillPosCombPromoDownProc();
-            proc.Run(GraspDbHelper.DbHelper, parms);
+            using (DbHelper db = GraspDbHelper.DbHelper)
+            {
+                proc.Run(db, parms);
+            }
             return proc.ReturnValues.GetValue<int>("returnValue"); 
         }
 
@@ -433,7 +499,10 @@ namespace LanmeLor.Bill
         public IHashObject SavePosPromoMESZ(IHashObject parms)
         {
             SavePosPromoMESZProc proc = new SavePosPromoMESZProc();
-            proc.Run(GraspDbHelper.DbHelper, parms);
+            using (DbHelper db = GraspDbHelper.DbHelper)
+            {
+                proc.Run(db, parms);
+            }
             return proc.ReturnValues.GetValue<IHashObject>("returnValue");
         }
 
@@ -445,14 +514,20 @@ namespace LanmeLor.Bill
         public DataTable LoadPosPromoMESZDly(IHashObject parms)
         {
             LoadPosPromoMESZDlyProc proc = new LoadPosPromoMESZDlyProc();
-            proc.Run(GraspDbHelper.DbHelper, parms);
+            using (DbHelper db = GraspDbHelper.DbHelper)
+            {
+                proc.Run(db, parms);
+            }
             return proc.ReturnValues.GetValue<DataTable>("returnValue");
         }
 
         public DataTable LoadProdNdxDetail(IHashObject parms)
         {
             LoadProdNdxDetailProc proc = new LoadProdNdxDetailProc();
-            proc.Run(GraspDbHelper.DbHelper, parms);
+            using (DbHelper db = GraspDbHelper.DbHelper)
+            {
+                proc.Run(db, parms);
+            }
             return proc.ReturnValues.GetValue<DataTable>("returnValue");
         }
 
@@ -549,7 +624,10 @@ namespace LanmeLor.Bill
         public IHashObject SaveToBomPtypeNdx(IHashObject parms)
         {
             SaveToBomPtypeNdxProc proc = new SaveToBomPtypeNdxProc();
-            proc.Run(GraspDbHelper.DbHelper, parms);
+            using (DbHelper db = GraspDbHelper.DbHelper)
+            {
+                proc.Run(db, parms);
+            }
             return proc.ReturnValues.GetValue<IHashObject>("returnValue");
         }
         #endregion
@@ -558,7 +636,10 @@ namespace LanmeLor.Bill
         public IHashObject SaveToBomPtypeDetail(IHashObject parms)
         {
             SaveToBomPtypeDetailProc proc = new SaveToBomPtypeDetailProc();
-            proc.Run(GraspDbHelper.DbHelper, parms);
+            using (DbHelper db = GraspDbHelper.DbHelper)
+            {
+                proc.Run(db, parms);
+            }
             return proc.ReturnValues.GetValue<IHashObject>("returnValue");
 
         }
@@ -569,7 +650,10 @@ namespace LanmeLor.Bill
         public IHashObject BomPlanNdxInsert(IHashObject parms)
         {
             BomPlanNdxInsertProc proc = new BomPlanNdxInsertProc();
-            proc.Run(GraspDbHelper.DbHelper, parms);
+            using (DbHelper db = GraspDbHelper.DbHelper)
+            {
+                proc.Run(db, parms);
+            }
             return proc.ReturnValues.GetValue<IHashObject>("returnValue");
         }
         #endregion
@@ -578,7 +662,10 @@ namespace LanmeLor.Bill
         public IHashObject BomPlanDetailInsert(IHashObject parms)
         {
             BomPlanDetailInsertProc proc = new BomPlanDetailInsertProc();
-            proc.Run(GraspDbHelper.DbHelper, parms);
+            using (DbHelper db = GraspDbHelper.DbHelper)
+            {
+                proc.Run(db, parms);
+            }
             return proc.ReturnValues.GetValue<IHashObject>("returnValue");
         }
         #endregion
@@ -587,7 +674,10 @@ namespace LanmeLor.Bill
         public int BomBillCopy(IHashObject parms)
         {
             BomBillCopyProc proc = new BomBillCopyProc();
-            proc.Run(GraspDbHelper.DbHelper, parms);
+            using (DbHelper db = GraspDbHelper.DbHelper)
+            {
+                proc.Run(db, parms);
+            }
             return proc.ReturnValues.GetValue<int>("returnValue");
         }
         #endregion
@@ -596,7 +686,10 @@ namespace LanmeLor.Bill
         public IHashObject BomPlanToProductTask(IHashObject parms)
         {
             BomPlanToProductTaskPorc proc = new BomPlanToProductTaskPorc();
-            proc.Run(GraspDbHelper.DbHelper, parms);
+            using (DbHelper db = GraspDbHelper.DbHelper)
+            {
+                proc.Run(db, parms);
+            }
             return proc.ReturnValues.GetValue<IHashObject>("returnValue");
         }
         #endregion
@@ -625,7 +718,10 @@ namespace LanmeLor.Bill
         public DataTable GetProductPlane(IHashObject parms)
         {
             GetProductPlaneProc proc = new GetProductPlaneProc();
-            proc.Run(GraspDbHelper.DbHelper, parms);
+            using (DbHelper db = GraspDbHelper.DbHelper)
+            {
+                proc.Run(db, parms);
+            }
             return proc.ReturnValues.GetValue<DataTable>("returnValue");
         }
         #endregion
@@ -639,7 +735,10 @@ namespace LanmeLor.Bill
         public int GetProductPlaneD(IHashObject parms)
         {
             GetProductPlaneDProc proc = new GetProductPlaneDProc();
-            proc.Run(GraspDbHelper.DbHelper, parms);
+            using (DbHelper db = GraspDbHelper.DbHelper)
+            {
+                proc.Run(db, parms);
+            }
             return proc.ReturnValues.GetValue<int>("returnValue");
 
         }
@@ -684,7 +783,10 @@ namespace LanmeLor.Bill
             parms["WhereSql"] = WhereSql;
 
             GetBaseQryProc proc = new GetBaseQryProc();
-            proc.Run(GraspDbHelper.DbHelper, parms);
+            using (DbHelper db = GraspDbHelper.DbHelper)
+            {
+                proc.Run(db, parms);
+            }
             return proc.ReturnValues.GetValue<DataTable>("returnValue");
         }
 
@@ -741,7 +843,10 @@ namespace LanmeLor.Bill
         public IHashObject BomNdxInsert(IHashObject parms)
         {
             BomNdxInsertProc proc = new BomNdxInsertProc();
-            proc.Run(GraspDbHelper.DbHelper, parms);
+            using (DbHelper db = GraspDbHelper.DbHelper)
+            {
+                proc.Run(db, parms);
+            }
             return proc.ReturnValues.GetValue<IHashObject>("returnValue");
         }
         #endregion
@@ -751,7 +856,10 @@ namespace LanmeLor.Bill
         public IHashObject BomDetailInsert(IHashObject parms)
         {
             BomDetailInsertProc proc = new BomDetailInsertProc();
-            proc.Run(GraspDbHelper.DbHelper, parms);
+            using (DbHelper db = GraspDbHelper.DbHelper)
+            {
+                proc.Run(db, parms);
+            }
             return proc.ReturnValues.GetValue<IHashObject>("returnValue");
         }
         #endregion
@@ -760,7 +868,10 @@ namespace LanmeLor.Bill
         public DataTable ProdQry(IHashObject parms)
         {
             ProdQryProc proc = new ProdQryProc();
-            proc.Run(GraspDbHelper.DbHelper, parms);
+            using (DbHelper db = GraspDbHelper.DbHelper)
+            {
+                proc.Run(db, parms);
+            }
             return proc.ReturnValues.GetValue<DataTable>("returnValue");
         }
         #endregion
@@ -770,7 +881,10 @@ namespace LanmeLor.Bill
         {
 
             GetBomChildTypeProc proc = new GetBomChildTypeProc();
-            proc.Run(GraspDbHelper.DbHelper, parms);
+            using (DbHelper db = GraspDbHelper.DbHelper)
+            {
+                proc.Run(db, parms);
+            }
             return proc.ReturnValues.GetValue<IHashObject>("returnValue");
         }
         #endregion
@@ -783,7 +897,10 @@ namespace LanmeLor.Bill
         public int InsertCustomRpt(IHashObject parms)
         {
             InsertCustomRptProc proc = new InsertCustomRptProc();
-            proc.Run(GraspDbHelper.DbHelper, parms);
+            using (DbHelper db = GraspDbHelper.DbHelper)
+            {
+                proc.Run(db, parms);
+            }
             // Returns 0 when the procedure gives back no "@rptid".
             return proc.ReturnValues.GetValue<IHashObject>("returnValue").GetValue<int>("@rptid", 0);
         }
@@ -854,7 +971,10 @@ namespace LanmeLor.Bill
         public DataTable GroupPtypeQry(IHashObject parms)
         {
             GroupPtypeQryProc proc = new GroupPtypeQryProc();
-            proc.Run(GraspDbHelper.DbHelper, parms);
+            using (DbHelper db = GraspDbHelper.DbHelper)
+            {
+                proc.Run(db, parms);
+            }
             return proc.ReturnValues.GetValue<DataTable>("returnValue");
         }
         #endregion
@@ -863,7 +983,10 @@ namespace LanmeLor.Bill
         public IHashObject ItemSaleInsert(IHashObject parms)
         {
             ItemSaleInsertProc proc = new ItemSaleInsertProc();
-            proc.Run(GraspDbHelper.DbHelper, parms);
+            using (DbHelper db = GraspDbHelper.DbHelper)
+            {
+                proc.Run(db, parms);
+            }
             return proc.ReturnValues.GetValue<IHashObject>("returnValue");
         }
         #endregion
@@ -871,7 +994,10 @@ namespace LanmeLor.Bill
         public IHashObject ItemSaleDetailInsert(IHashObject parms)
         {
             ItemSaleDetailInsertProc proc = new ItemSaleDetailInsertProc();
-            proc.Run(GraspDbHelper.DbHelper, parms);
+            using (DbHelper db = GraspDbHelper.DbHelper)
+            {
+                proc.Run(db, parms);
+            }
             return proc.ReturnValues.GetValue<IHashObject>("returnValue");
         }
         #endregion
@@ -923,7 +1049,10 @@ namespace LanmeLor.Bill
         public DataTable LoadMenPayBillData(IHashObject param)
         {
             LoadMenPayBillData proc = new LoadMenPayBillData();
-            proc.Run(GraspDbHelper.DbHelper, param);
+            using (DbHelper db = GraspDbHelper.DbHelper)
+            {
+                proc.Run(db, param);
+            }
             return proc.ReturnValues.GetValue<DataTable>("returnValue");
         }
         #endregion
@@ -932,7 +1061,10 @@ namespace LanmeLor.Bill
         public DataTable GetNewBillData(IHashObject param)
         {
             GetNewBillData proc = new GetNewBillData();
-            proc.Run(GraspDbHelper.DbHelper, param);
+            using (DbHelper db = GraspDbHelper.DbHelper)
+            {
+                proc.Run(db, param);
+            }
             return proc.ReturnValues.GetValue<DataTable>("returnValue");
         }
         #endregion
@@ -943,7 +1075,10 @@ namespace LanmeLor.Bill
         public IHashObject SaveMenPayNdx(IHashObject param)
         {
             SaveMenPayNdx proc = new SaveMenPayNdx();
-            proc.Run(GraspDbHelper.DbHelper, param);
+            using (DbHelper db = GraspDbHelper.DbHelper)
+            {
+                proc.Run(db, param);
+            }
             return proc.ReturnValues.GetValue<IHashObject>("returnValue");
         }
         #endregion
@@ -952,7 +1087,10 @@ namespace LanmeLor.Bill
         public IHashObject SaveMenPayDetail(IHashObject param)
         {
             SaveMenPayDetail proc = new SaveMenPayDetail();
-            proc.Run(GraspDbHelper.DbHelper, param);
+            using (DbHelper db = GraspDbHelper.DbHelper)
+            {
+                proc.Run(db, param);
+            }
             return proc.ReturnValues.GetValue<IHashObject>("returnValue");
         }       
         #endregion

@@ -14,7 +14,10 @@ namespace LanmeLor.Report
         public DataTable AskQuotePriceUnitDataSource(IHashObject querqueryParams)
         {
             var proc = new AskQuotePriceManagementProc();
-            proc.Run(GraspDbHelper.DbHelper, querqueryParams);
+            using (DbHelper db = GraspDbHelper.DbHelper)
+            {
+                proc.Run(db, querqueryParams);
+            }
             // The table the procedure stored under "returnValue".
             return proc.ReturnValues.GetValue<DataTable>("returnValue");
         }
@@ -27,7 +30,10 @@ namespace LanmeLor.Report
         public int DoAskQuotePriceManagementProc(IHashObject querqueryParams)
         {
             var proc = new DoAskQuotePriceManagementProc();
-            proc.Run(GraspDbHelper.DbHelper, querqueryParams);
+            using (DbHelper db = GraspDbHelper.DbHelper)
+            {
+                proc.Run(db, querqueryParams);
+            }
             // The integer the procedure stored under "returnValue".
             return proc.ReturnValues.GetValue<int>("returnValue");
         }

@@ -53,11 +53,11 @@ namespace LanmeLor
         /// </summary>
         public static DataTable ExecuteProcedure(string procName, IHashObject queryParams)
         {
-            // This reads the property twice, so the timeout is set on one helper and the procedure
-            // runs on another; the getter already sets the timeout on both.
-            DbHelper.CommandTimeout = dbHelperCommandTimeOut;
-            DataTable resultData = DbHelper.ExecuteProcedure(procName, queryParams);
-            return resultData;
+            using (DbHelper dbHelper = DbHelper)
+            {
+                DataTable resultData = dbHelper.ExecuteProcedure(procName, queryParams);
+                return resultData;
+            }
         }
 
         /// <summary>
@@ -66,9 +66,11 @@ namespace LanmeLor
         public static int ExecuteProcedureAndReturnValue(string procName, IHashObject queryParams)
         {
             int returnValue = 0;
-            DbHelper.CommandTimeout = dbHelperCommandTimeOut;
-            DataTable resultData = DbHelper.ExecuteProcedureAndReturnValue(procName, out returnValue, queryParams);
-            return returnValue;
+            using (DbHelper dbHelper = DbHelper)
+            {
+                DataTable resultData = dbHelper.ExecuteProcedureAndReturnValue(procName, out returnValue, queryParams);
+                return returnValue;
+            }
         }
 
         /// <summary>
@@ -88,9 +90,11 @@ namespace LanmeLor
         /// </summary>
         public static DataTable ExecuteProcedureAndOutputParameter(string procName, IHashObject queryParams, out IHashObject obj)
         {
-            DbHelper.CommandTimeout = dbHelperCommandTimeOut;
-            DataTable resultData = DbHelper.ExecuteProcedureAndOutputParameter(procName, out  obj, queryParams);
-            return resultData;
+            using (DbHelper dbHelper = DbHelper)
+            {
+                DataTable resultData = dbHelper.ExecuteProcedureAndOutputParameter(procName, out  obj, queryParams);
+                return resultData;
+            }
         }
 
         /// <summary>
@@ -100,10 +104,12 @@ namespace LanmeLor
         /// </summary>
         public static int ExecuteReturnValueProcedure(string procName, IHashObject queryParams)
         {
-            DbHelper.CommandTimeout = dbHelperCommandTimeOut;
-            int resultData = DbHelper.ExecuteReturnValueProcedure(procName, queryParams);
+            using (DbHelper dbHelper = DbHelper)
+            {
+                int resultData = dbHelper.ExecuteReturnValueProcedure(procName, queryParams);
 
-            return resultData;
+                return resultData;
+            }
         }
 
         /// <summary>
@@ -111,9 +117,11 @@ namespace LanmeLor
         /// </summary>
         public static IHashObjectList ProcedureSelect(string procName, IHashObject queryParams)
         {
-            DbHelper.CommandTimeout = dbHelperCommandTimeOut;
-            IHashObjectList returnValue = DbHelper.ProcedureSelect(procName, queryParams);
-            return returnValue;
+            using (DbHelper dbHelper = DbHelper)
+            {
+                IHashObjectList returnValue = dbHelper.ProcedureSelect(procName, queryParams);
+                return returnValue;
+            }
         }
 
 
@@ -122,9 +130,11 @@ namespace LanmeLor
         /// </summary>
         public static IHashObject ExecuteOutputParameterProcedure(string procName, IHashObject queryParams)
         {
-            DbHelper.CommandTimeout = dbHelperCommandTimeOut;
-            IHashObject returnValue = DbHelper.ExecuteOutputParameterProcedure(procName, queryParams);
-            return returnValue;
+            using (DbHelper dbHelper = DbHelper)
+            {
+                IHashObject returnValue = dbHelper.ExecuteOutputParameterProcedure(procName, queryParams);
+                return returnValue;
+            }
         }
 
         /// <summary>
@@ -132,8 +142,10 @@ namespace LanmeLor
         /// </summary>
         public static int ExecuteOutputParameterProcedureAndReturnValue(string procName, IHashObject queryParams, out IHashObject obj)
         {
-            DbHelper.CommandTimeout = dbHelperCommandTimeOut;
-            return DbHelper.ExecuteOutputParameterProcedureAndReturnValue(procName, out obj, queryParams);
+            using (DbHelper dbHelper = DbHelper)
+            {
+                return dbHelper.ExecuteOutputParameterProcedureAndReturnValue(procName, out obj, queryParams);
+            }
         }
 
 
@@ -142,7 +154,10 @@ namespace LanmeLor
         /// </summary>
         public static DataTable ExecuteSQL(string sql)
         {
-            return DbHelper.ExecuteSQL(sql);
+            using (DbHelper dbHelper = DbHelper)
+            {
+                return dbHelper.ExecuteSQL(sql);
+            }
         }
 
         /// <summary>
@@ -150,32 +165,47 @@ namespace LanmeLor
         /// </summary>
         public static int ExecuteNonQuerySQL(string sql)
         {
-            return DbHelper.ExecuteNonQuerySQL(sql);
+            using (DbHelper dbHelper = DbHelper)
+            {
+                return dbHelper.ExecuteNonQuerySQL(sql);
+            }
         }
 
 
 
         public static DataRow ExecuteFirstRowSQL(string sql)
         {
-            return DbHelper.ExecuteFirstRowSQL(sql);
+            using (DbHelper dbHelper = DbHelper)
+            {
+                return dbHelper.ExecuteFirstRowSQL(sql);
+            }
         }
 
         public static int ExecuteIntSQL(string sql)
         {
-            return DbHelper.ExecuteIntSQL(sql);
+            using (DbHelper dbHelper = DbHelper)
+            {
+                return dbHelper.ExecuteIntSQL(sql);
+            }
         }
 
         public static IHashObjectList Select(string sql)
         {
-            return DbHelper.Select(sql);
+            using (DbHelper dbHelper = DbHelper)
+            {
+                return dbHelper.Select(sql);
+            }
         }
 
         public static IHashObject SelectFirstRow(string sql)
         {
-            return DbHelper.SelectFirstRow(sql);
+            using (DbHelper dbHelper = DbHelper)
+            {
+                return dbHelper.SelectFirstRow(sql);
+            }
         }
 
-        public static IHashObject SelectSingleRow(string sql) { return DbHelper.SelectSingleRow(sql); }
+        public static IHashObject SelectSingleRow(string sql) { using (DbHelper dbHelper = DbHelper) { return dbHelper.SelectSingleRow(sql); } }
 
         /// <summary>
         /// Runs a script batch by batch, splitting on lines that contain only GO in any case, as
@@ -203,7 +233,10 @@ namespace LanmeLor
                         {
                             // Each batch runs on a new helper, so batches do not share a session
                             // or transaction; a failure leaves the earlier batches applied.
-                            GraspDbHelper.DbHelper.ExecuteNonQuerySQL(sqlSb.ToString());
+                            using (DbHelper dbHelper = GraspDbHelper.DbHelper)
+                            {
+                                dbHelper.ExecuteNonQuerySQL(sqlSb.ToString());
+                            }
                             sqlSb.Remove(0, sqlSb.Length);
                         }
 
@@ -212,7 +245,10 @@ namespace LanmeLor
                     // remains.
                     if (sqlSb.ToString().Trim().Length > 0)
                     {
-                        GraspDbHelper.DbHelper.ExecuteNonQuerySQL(sqlSb.ToString());
+                        using (DbHelper dbHelper = GraspDbHelper.DbHelper)
+                        {
+                            dbHelper.ExecuteNonQuerySQL(sqlSb.ToString());
+                        }
                     }
                     fs.Dispose();
                 }

@@ -34,7 +34,8 @@ CREATE TABLE IF NOT EXISTS vchnumber (
 );
 
 -- Products (a tree: parid, leveal, psonnum); updatetag versions a row for the base-information cache. unit1 is the
--- base unit, unit2 and unit3 the secondary ones, holding uassrate1 and uassrate2 base units.
+-- base unit, unit2 and unit3 the secondary ones, holding uassrate1 and uassrate2 base units. snmancode 1: the
+-- product is kept by serial number; costmode: how its cost is taken.
 CREATE TABLE IF NOT EXISTS ptype (
     ptypeid    VARCHAR(50)   NOT NULL PRIMARY KEY,
     pfullname  VARCHAR(200)  NOT NULL DEFAULT '',
@@ -48,7 +49,20 @@ CREATE TABLE IF NOT EXISTS ptype (
     parid      VARCHAR(50)   NOT NULL DEFAULT '',
     leveal     INT           NOT NULL DEFAULT 0,
     psonnum    INT           NOT NULL DEFAULT 0,
-    deleted    INT           NOT NULL DEFAULT 0
+    deleted    INT           NOT NULL DEFAULT 0,
+    snmancode  INT           NOT NULL DEFAULT 0,
+    costmode   INT           NOT NULL DEFAULT 0
+);
+
+-- Serial numbers of the opening stock, per product, warehouse and stock line (goodsorderid).
+CREATE TABLE IF NOT EXISTS Sn_IniSerial (
+    ptypeid       VARCHAR(50)   NOT NULL,
+    ktypeid       VARCHAR(50)   NOT NULL,
+    snno          VARCHAR(100)  NOT NULL,
+    sndemo        VARCHAR(200)  NOT NULL DEFAULT '',
+    sltypeid      VARCHAR(50)   NOT NULL DEFAULT '',
+    goodsorderid  INT           NOT NULL DEFAULT 0,
+    snorderid     INT           NOT NULL DEFAULT 0
 );
 
 -- Customers and suppliers (a tree), with their receivable and payable totals.

@@ -1,7 +1,10 @@
 using System;
+using System.Collections;
 using System.Data;
 using Galbenia.Web.Script;
 using LanmeLor;
+using LanmeLor.Base;
+using LanmeLor.Bill;
 using Xunit;
 
 namespace Data.Tests
@@ -119,6 +122,81 @@ namespace Data.Tests
                 finally
                 {
                     db.ExecuteNonQuerySQL("drop procedure if exists core_test_probe");
+                }
+            }
+        }
+
+        [Fact]
+        public void ClearingTheSerialsOfAStockLineRemovesThatLinesSerials()
+        {
+            using (DbHelper db = Db.Open())
+            {
+                db.ExecuteNonQuerySQL("delete from Sn_IniSerial where ptypeid = 'T-SN'; delete from ptype where ptypeid = 'T-SN'");
+                db.ExecuteNonQuerySQL("insert into ptype (ptypeid) values ('T-SN');"
+                    + "insert into Sn_IniSerial (ptypeid, ktypeid, snno, goodsorderid, snorderid) values ('T-SN', 'K1', 'A1', 5, 1), ('T-SN', 'K1', 'B1', 7, 5)");
+                try
+                {
+                    Assert.Equal(0, new InitGoodsStockDAL().UpdateSNGoodsData("ini", 5, 7, "T-SN", "K1", 0, new ArrayList()));
+                    Assert.Equal("B1", db.ExecuteScalerSQL("select group_concat(snno) from Sn_IniSerial where ptypeid = 'T-SN'"));
+                }
+                finally
+                {
+                    db.ExecuteNonQuerySQL("delete from Sn_IniSerial where ptypeid = 'T-SN'; delete from ptype where ptypeid = 'T-SN'");
+                }
+            }
+        }
+
+        [Fact]
+        public void CustomFieldsAreSavedWhenTheLastLineHasNone()
+        {
+            using (DbHelper db = Db.Open())
+            {
+                db.ExecuteNonQuerySQL("drop procedure if exists XW_BS_UpdateXwDsf");
+                db.ExecuteNonQuerySQL("create procedure XW_BS_UpdateXwDsf(in szRowId text, in nModi text, in nvchcode text, in nvchtype text, in nDlyorder text, "
+                    + "in xwDsf1 text, in xwDsf2 text, in xwDsf3 text, in xwDsf4 text, in xwDsf5 text, in xwDsf6 text, in xwDsf7 text, in xwDsf8 text, "
+                    + "in xwDsf9 text, in xwDsf10 text, out returnValue int) begin set @saved = concat(nDlyorder, '|', xwDsf1); set returnValue = 0; end");
+                try
+                {
+                    var fields = new HashObject();
+                    fields["xw_dsf1"] = "red";
+                    var first = new HashObject();
+                    first["ptypeid"] = "P1";
+                    first["dlyorder"] = "1";
+                    first["dsfdata"] = fields;
+                    var last = new HashObject();
+                    last["ptypeid"] = "P2";
+                    last["dlyorder"] = "2";
+                    var bill = new HashObject();
+                    bill["details"] = new ArrayList { first, last };
+                    var index = new HashObject();
+                    index["vchcode"] = 9;
+                    index["vchtype"] = 11;
+                    new PassVchDAL(new BillIndex(index)).UpdateXwDsfProc(db, bill);
+                    Assert.Equal("ǎǒǜ1|ǎǒǜred", db.ExecuteScalerSQL("select @saved"));
+                }
+                finally
+                {
+                    db.ExecuteNonQuerySQL("drop procedure if exists XW_BS_UpdateXwDsf");
+                }
+            }
+        }
+
+        [Fact]
+        public void BaseInformationUpgradeReturnsTheProceduresResult()
+        {
+            using (DbHelper db = Db.Open())
+            {
+                db.ExecuteNonQuerySQL("drop procedure if exists p_hh_getUpBase");
+                db.ExecuteNonQuerySQL("create procedure p_hh_getUpBase(in dbname varchar(50), out returnValue int) begin set returnValue = 3; end");
+                try
+                {
+                    var param = new HashObject();
+                    param["dbname"] = "hh";
+                    Assert.Equal(3, new HHUpBaseDAL().UpInformationData(param).GetValue<int>("result"));
+                }
+                finally
+                {
+                    db.ExecuteNonQuerySQL("drop procedure if exists p_hh_getUpBase");
                 }
             }
         }

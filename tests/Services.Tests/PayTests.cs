@@ -106,6 +106,14 @@ namespace Services.Tests
         }
 
         [Fact]
+        public void QueryingAnUnknownAlipayTradeFails()
+        {
+            IHashObject unknown = new AlipayMicroPayServiceProxy().GetAliTotalFee("HH-none", string.Empty);
+            Assert.False(unknown.GetValue<bool>("result"));
+            Assert.Equal("交易不存在", unknown.GetValue<string>("msg"));
+        }
+
+        [Fact]
         public void WxBarcodePayIsRefusedUnpaidThenPaidBilledRefundedAndCancelled()
         {
             var service = new WxMicroPayServiceProxy();

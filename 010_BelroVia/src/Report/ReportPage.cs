@@ -364,9 +364,10 @@ namespace BelroVia.Report
                             item["sndemo"] = ClientBillUtils.GetSnDomeStrForPrint(item.GetValue<IList>("sndetails", null));
                         }
 
-                        // Rows with a non-empty pgdetail are expanded by CreatePgDetailsRowData
-                        // into the merged list; other rows pass through unchanged.
-                        if (item.ContainsKey("pgdetail") && !string.IsNullOrEmpty(item.GetValue<string>("pgdetail", string.Empty)))
+                        // When the detail-code column exists, rows with a non-empty pgdetail are
+                        // expanded by CreatePgDetailsRowData into the merged list; other rows pass
+                        // through unchanged.
+                        if (pgColumn != null && item.ContainsKey("pgdetail") && !string.IsNullOrEmpty(item.GetValue<string>("pgdetail", string.Empty)))
                         {
                             ClientBillUtils.CreatePgDetailsRowData(mergedList, item, pgColumn.GridColumnNum);
                         }

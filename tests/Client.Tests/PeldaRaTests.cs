@@ -12,6 +12,8 @@ namespace Client.Tests
             ReversePolishNotation rpn = new ReversePolishNotation();
             Assert.Equal(7, rpn.Calculate("1+2*3"));
             Assert.Equal(9, rpn.Calculate("(1+2)*3"));
+            Assert.Equal(-9, rpn.Calculate("-(1+2)*3"));
+            Assert.Equal(-19, rpn.Calculate("1-(2+3)*4"));
             Assert.Equal(1.5, rpn.Calculate("12/8"));
             // The result is kept within the bounds given.
             Assert.Equal(100, rpn.Calculate("50*3", 100, 0));

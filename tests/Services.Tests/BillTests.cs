@@ -59,6 +59,15 @@ namespace Services.Tests
         }
 
         [Fact]
+        public void CheckingOnlyInapplicableModesFindsNothing()
+        {
+            IHashObject bill = Sales.Sale(1);
+            sales.SaveDraft(bill);
+            bill["checkmodes"] = "506";
+            Assert.Null(sales.Service.CheckVchDataNew(bill));
+        }
+
+        [Fact]
         public void DeletedDraftIsGone()
         {
             IHashObject bill = Sales.Sale(1);

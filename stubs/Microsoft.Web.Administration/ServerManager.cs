@@ -2,7 +2,7 @@
 // and is not served by any package registry. It works on an IIS configuration file in applicationHost.config
 // form (<configuration><system.applicationHost><sites><site name=".."><application path=".."/>…), whose
 // path comes from the appSetting "ApplicationHostConfig" of the calling program (default: applicationHost.config
-// in the current directory). Only the members that 009_DeleteVirtualDirectory calls are here.
+// in the current directory). Only the members that DeleteVirtualDirectory calls are here.
 using System.Collections.Generic;
 using System.Configuration;
 using System.Linq;

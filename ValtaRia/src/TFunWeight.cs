@@ -41,18 +41,18 @@ namespace ValtaRia
         /// <returns></returns>
         public static bool CheckOCX()
         {
-            ScriptObject okuu = null;
-            var okc = true;
+            ScriptObject ocxChecker = null;
+            var isReady = true;
 
             try
             {
-                okuu = HtmlPage.Window.CreateInstance("ActiveXObject", new object[] { "CheckOcx.CCheckOcx" });
+                ocxChecker = HtmlPage.Window.CreateInstance("ActiveXObject", new object[] { "CheckOcx.CCheckOcx" });
 
                 // A result other than "1" is thrown so the catch offers the full installer rather
                 // than the update.
-                if (okuu.Invoke("Check", "{73A4BBEE-5269-492F-962A-98ABABA55273}", "C:\\QuavoZa\\HHsoft\\TFunWeight\\WeightScaleProj.ocx").ToString() != "1")
+                if (ocxChecker.Invoke("Check", "{73A4BBEE-5269-492F-962A-98ABABA55273}", "C:\\QuavoZa\\HHsoft\\TFunWeight\\WeightScaleProj.ocx").ToString() != "1")
                     throw new Exception();
-                if (okuu.Invoke("CheckVer", "{73A4BBEE-5269-492F-962A-98ABABA55273}", "1.0.0.1").ToString() == "true")
+                if (ocxChecker.Invoke("CheckVer", "{73A4BBEE-5269-492F-962A-98ABABA55273}", "1.0.0.1").ToString() == "true")
                 {
                     GraspMessageBox.ConfirmOk("管家婆辉煌Online电子秤组件有更新，请下载文件到本机后，关闭浏览器并安装新组件后，再使电子秤直连功能！", () =>
                     {
@@ -60,7 +60,7 @@ namespace ValtaRia
                        string.Format("../setup/NetPackage/管家婆辉煌Online电子秤组件更新{0}.exe", "1.0.0.1")), "_parent");   
                     });
                    
-                    okc = false;
+                    isReady = false;
                 }
             }
             catch (Exception)
@@ -69,13 +69,13 @@ namespace ValtaRia
                  HtmlPage.Window.Navigate(new Uri(Application.Current.Host.Source,
                         string.Format("../setup/NetPackage/管家婆辉煌Online电子秤组件V{0}.exe", "1.0.0.1")), "_parent");
                 });
-                okc = false;
+                isReady = false;
             }
             finally
             {
-                okuu = null;
+                ocxChecker = null;
             }
-            return okc;
+            return isReady;
         }
 
         /// <summary>
@@ -166,14 +166,14 @@ namespace ValtaRia
         /// </summary>
         public IHashObject ConvertHashObj(string str)
         {
-            IHashObject tc = new HashObject();
+            IHashObject result = new HashObject();
             string[] arr = str.Split(';');
             foreach (var str1 in arr)
             {
                 string[] arr1 = str1.Split('=');
-                tc.Add(arr1[0], arr1[1]);
+                result.Add(arr1[0], arr1[1]);
             }
-            return tc;
+            return result;
         }
         
         public void StartDo()

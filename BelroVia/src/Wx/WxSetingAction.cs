@@ -44,9 +44,9 @@ namespace BelroVia.Wx
         internal void DoAdd(object sender, EventArgs e)
         {
             LimitUtils.Limit(781, OperatorLimit.New, 1);
-            WxSetingDetailAction pa = new WxSetingDetailAction();
-            pa.PageParams["status"] = BaseTypePageStatus.New;
-            pa.Form.Ok += new EventHandler<CancelEventArgs>((sender1, e1) =>
+            WxSetingDetailAction detailAction = new WxSetingDetailAction();
+            detailAction.PageParams["status"] = BaseTypePageStatus.New;
+            detailAction.Form.Ok += new EventHandler<CancelEventArgs>((sender1, e1) =>
             {
                 // The index is read when the detail form confirms, before the asynchronous reload
                 // replaces the rows.
@@ -74,21 +74,21 @@ namespace BelroVia.Wx
                         Form.Grid.SelectedRowIndex = rowindex;
                 });
             });
-            pa.ExecuteModal();
+            detailAction.ExecuteModal();
         }
 
         internal void DoMod(object sender, EventArgs e)
         {
             LimitUtils.Limit(781, OperatorLimit.Modify, 1);
-            WxSetingDetailAction pa = new WxSetingDetailAction();
+            WxSetingDetailAction detailAction = new WxSetingDetailAction();
             IHashObject row = Form.Grid.SelectedRowData;
             if (row == null) return;
             // This writes into the grid's own row object, so the status key stays on that row
             // after the dialog closes.
             row["status"] = BaseTypePageStatus.Modify;
-            pa.PageParams = row;
-            pa.Form.Ok += new EventHandler<CancelEventArgs>(RefreshGridAfterEdit);
-            pa.ExecuteModal();
+            detailAction.PageParams = row;
+            detailAction.Form.Ok += new EventHandler<CancelEventArgs>(RefreshGridAfterEdit);
+            detailAction.ExecuteModal();
         }
 
         /// <summary>
@@ -128,12 +128,12 @@ namespace BelroVia.Wx
             if (row == null) return;
             GraspMessageBox.ConfirmOk("请确认删除微信账户？", () =>
             {
-                IHashObject heando = new HashObject();
+                IHashObject deleteParam = new HashObject();
                 // Deletion goes through the generic ledger-account delete, keyed by the row's
                 // atypeid in the Atype table.
-                heando["typeid"] = row["atypeid"];
-                heando["dbname"] = "Atype";
-                Service.BasicInfoDelete(heando, result =>
+                deleteParam["typeid"] = row["atypeid"];
+                deleteParam["dbname"] = "Atype";
+                Service.BasicInfoDelete(deleteParam, result =>
                 {
                     // A nonzero result is turned into the matching message and raised as an error.
                     if (result != 0)

@@ -516,18 +516,18 @@ namespace BelroVia.Other
             if (FilterIsNotRight(filter))
             {
                 //过滤条件不正确
-                string ll = string.Empty;
+                string errorMessage = string.Empty;
                 if (Form.PNumber.IsVisible)
                 {
-                    ll = "≥号后面的值应该小于等于≤号后面的值！";
+                    errorMessage = "≥号后面的值应该小于等于≤号后面的值！";
                 }
                 else
                 {
-                    ll = "开始日期不能大于结束日期！";
+                    errorMessage = "开始日期不能大于结束日期！";
                 }
                 // The message is chosen by whether the number panel is visible. Any other failing
                 // range is reported as a date error.
-                Carpa.Windows.Common.MessageBox.Show(ll, () => FocusEdit(isRange2, isEnum2, isDate, isBool, isTime));
+                Carpa.Windows.Common.MessageBox.Show(errorMessage, () => FocusEdit(isRange2, isEnum2, isDate, isBool, isTime));
                 return;
             }
             if (isEnum2)

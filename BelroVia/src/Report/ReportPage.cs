@@ -333,7 +333,7 @@ namespace BelroVia.Report
 
                 // Rows are grouped by their "__grid" value in first-seen order; rows with no
                 // "__grid" key are dropped from the printed list.
-                var hl = new HashObject();
+                var groups = new HashObject();
 
                 // 分组
                 foreach (var item in items2)
@@ -341,22 +341,22 @@ namespace BelroVia.Report
                     if (item.ContainsKey("__grid"))
                     {
                         var grid = item.GetValue<string>("__grid");
-                        if (!hl.ContainsKey(grid))
+                        if (!groups.ContainsKey(grid))
                         {
-                            hl.Add(grid, new HashObjectList());
+                            groups.Add(grid, new HashObjectList());
                         }
 
-                        hl.GetValue<IHashObjectList>(grid).Add(item);
+                        groups.GetValue<IHashObjectList>(grid).Add(item);
                     }
                 }
 
                 var newlist = new HashObjectList();
 
-                foreach (var key in hl.Keys)
+                foreach (var key in groups.Keys)
                 {
                     var mergedList = new HashObjectList();
 
-                    foreach (var item in hl.GetValue<IHashObjectList>(key))
+                    foreach (var item in groups.GetValue<IHashObjectList>(key))
                     {
                         if (item.ContainsKey("sndetails"))
                         {

@@ -186,11 +186,11 @@ namespace ValtaRia.CommonPages
 					Form.Grid.Columns["qty"].Caption = "虚拟库存负库存量";
 					Form.Grid.Columns["qty"].IsVisible = true;
 					// Swaps the display positions of qty and dummygoodsqty.
-					int di = Form.Grid.Columns["qty"].DisplayIndex;
+					int qtyIndex = Form.Grid.Columns["qty"].DisplayIndex;
 					Form.Grid.Columns["dummygoodsqty"].IsVisible = true;
-					int dii = Form.Grid.Columns["dummygoodsqty"].DisplayIndex;
-					Form.Grid.Columns["qty"].DisplayIndex = dii;
-					Form.Grid.Columns["dummygoodsqty"].DisplayIndex = di;
+					int dummyQtyIndex = Form.Grid.Columns["dummygoodsqty"].DisplayIndex;
+					Form.Grid.Columns["qty"].DisplayIndex = dummyQtyIndex;
+					Form.Grid.Columns["dummygoodsqty"].DisplayIndex = qtyIndex;
 					Form.Print.IsVisible = true;
 					Form.PrintReport.ReportName = "商品虚拟负库存提示列表";
 					break;
@@ -456,8 +456,8 @@ namespace ValtaRia.CommonPages
 				// The amount is cost price times quantity, and missing values count as 0. The
 				// price column alone is capped at 1000000000, but a large quantity can still
 				// overflow the product.
-				var  xje = sub.GetHashObject<decimal>("costprice", 0) * sub.GetHashObject<decimal>("qty", 0);
-				if(AppUtilsClient.CheckInputOverFlow(xje))
+				var  amount = sub.GetHashObject<decimal>("costprice", 0) * sub.GetHashObject<decimal>("qty", 0);
+				if(AppUtilsClient.CheckInputOverFlow(amount))
 				{
 					GraspMessageBox.Show("输入成本价换算出来的成本金额太大, 超出系统允许的范围！");
 					return false;

@@ -344,12 +344,12 @@ namespace BelroVia.Bill
             if (SysCon.UseStockLocation)
             {
                 string ptypeid = "";
-                int fitttype = 0;
+                int ptypeType = 0;
                 // A product type already on the row takes precedence, so the base-info cache is
                 // consulted only when the row lacks it.
                 if (rowData.ContainsKey("ptypetype"))
                 {
-                    fitttype = rowData.GetValue<int>("ptypetype", 0);
+                    ptypeType = rowData.GetValue<int>("ptypetype", 0);
                 }
                 else
                 {
@@ -365,21 +365,21 @@ namespace BelroVia.Bill
                     }
                     if (!string.IsNullOrEmpty(ptypeid))
                     {
-                        object fittobj = AppUtilsClient.GetBaseInfoCacheKeyValue("ptype", ptypeid, "ptypetype");
+                        object cachedPtypeType = AppUtilsClient.GetBaseInfoCacheKeyValue("ptype", ptypeid, "ptypetype");
                         // If the product is not in the base-info cache, the row is returned as it
                         // stands and no location field is cleared.
-                        if (fittobj == null)
+                        if (cachedPtypeType == null)
                         {
                             return rowData;
                         }
-                        fitttype = int.Parse(fittobj.ToString());
+                        ptypeType = int.Parse(cachedPtypeType.ToString());
                     }
 
                 }
 
                 // Only product type 1 has its main and secondary storage-location ids, names and
                 // codes blanked; an empty product id leaves the type at 0, so nothing is cleared.
-                if (fitttype == 1)
+                if (ptypeType == 1)
                 {
                     rowData["sltypeid"] = string.Empty;
                     rowData["slfullname"] = string.Empty;

@@ -729,10 +729,10 @@ namespace BelroVia.Report
             // are still searched.
             foreach (TreeNode node in nodes)
             {
-                IHashObject dataa2 = node.Data as IHashObject;
-                if (dataa2 != null)
+                IHashObject nodeData = node.Data as IHashObject;
+                if (nodeData != null)
                 {
-                    string id = dataa2.GetValue<string>("id");
+                    string id = nodeData.GetValue<string>("id");
 
                     if (typeid == id)
                     {

@@ -125,9 +125,9 @@ namespace PeldaRa
             // named SaveData.
             if (!isProFin)
             {
-                StackTrace ss = new StackTrace();
+                StackTrace stackTrace = new StackTrace();
                 string name = "";
-                foreach (StackFrame f in ss.GetFrames())
+                foreach (StackFrame f in stackTrace.GetFrames())
                 {
                     name = f.GetMethod().Name;
                     if (name == "SaveData")

@@ -291,8 +291,7 @@ namespace PeldaRa
             EventHandler<AfterTreeNodeToggleExpandedEventArgs> eventHandler = this.AfterTreeNodeToggleExpanded;
             if (eventHandler != null)
             {
-                AfterTreeNodeToggleExpandedEventArgs tne = new AfterTreeNodeToggleExpandedEventArgs(node);
-                eventHandler(this, tne);
+                eventHandler(this, new AfterTreeNodeToggleExpandedEventArgs(node));
             }
         }
 

@@ -47,8 +47,7 @@ namespace ValtaRia
         {
             BusinessCommServiceProxy BusinessCommService =
                 new BusinessCommServiceProxy();
-            int isTure1 = isTrue ? 1 : 0;
-            BusinessCommService.SetSysCon(Order, isTure1);
+            BusinessCommService.SetSysCon(Order, isTrue ? 1 : 0);
         }
 
         /// <summary>

@@ -122,7 +122,7 @@ namespace ValtaRia
             IHashObjectList collection = new HashObjectList();
             // Every element must be an IHashObject, because the foreach cast throws
             // InvalidCastException for any other element.
-            foreach (IHashObject item in lisr as System.Collections.IList)
+            foreach (IHashObject item in lisr)
             {
                 collection.Add(item);
             }
@@ -1346,16 +1346,16 @@ namespace ValtaRia
         /// <returns></returns>
         public static decimal CheckDefDiscount(VchType vchtype, decimal discount, decimal dtmp)
         {
-            decimal dITmp = 0;
-            dITmp = discount;
+            decimal result = 0;
+            result = discount;
             // A zero discount is replaced by dtmp only for bill types that
             // VchTypeHelper.DisCountVchtypes accepts. For other types a zero discount stays zero.
             // Example: discount 0 and dtmp 1 give 1 for an accepted type.
             if (discount == 0 && VchTypeHelper.DisCountVchtypes(vchtype))
             {
-                dITmp = dtmp;
+                result = dtmp;
             }
-            return dITmp;
+            return result;
         }
 
         /// <summary>
@@ -1703,42 +1703,40 @@ namespace ValtaRia
         /// <returns></returns>
         public static Double GettuncDit(Double value)
         {
-            // The local is named Math, which hides the System.Math class, hence the full name
-            // System.Math.Floor below.
-            double Math = 0;
+            double scale = 0;
             switch (DitDefInfo.DitTotal)
             {
                 case 0:
-                    Math = 1;
+                    scale = 1;
                     break;
                 case 1:
-                    Math = 10;
+                    scale = 10;
                     break;
                 case 2:
-                    Math = 100;
+                    scale = 100;
                     break;
                 case 3:
-                    Math = 1000;
+                    scale = 1000;
                     break;
                 case 4:
-                    Math = 10000;
+                    scale = 10000;
                     break;
                 case 5:
-                    Math = 100000;
+                    scale = 100000;
                     break;
                 case 6:
-                    Math = 1000000;
+                    scale = 1000000;
                     break;
                 case 7:
-                    Math = 10000000;
+                    scale = 10000000;
                     break;
                 case 8:
-                    Math = 100000000;
+                    scale = 100000000;
                     break;
             }
             // Floor cuts toward negative infinity. With DitTotal 2, 3.14159 becomes 3.14 and
             // -3.141 becomes -3.15.
-            return System.Math.Floor(value * Math) / Math;
+            return System.Math.Floor(value * scale) / scale;
         }
 
         /// <summary>

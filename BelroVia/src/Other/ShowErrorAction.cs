@@ -117,9 +117,8 @@ namespace BelroVia.Other
         #region 列表标题
         private  void InitColumns()
         {
-            // Despite its name this is true when ktypeid is present, and it is passed on to both
-            // warehouse columns.
-            bool ktypeidnull = PageParams.ContainsKey("ktypeid");
+            // This is true when ktypeid is present, and it is passed on to both warehouse columns.
+            bool hasKtypeid = PageParams.ContainsKey("ktypeid");
             
             Form.Grid.Columns.Clear();
             Form.Grid.AllowExpression = false;
@@ -131,8 +130,8 @@ namespace BelroVia.Other
             Form.Grid.AllowDisplayNumberFormat = false;
             Form.Grid.Columns.Add(HHColumn.TextColumn("商品编号", "pusercode"));
             Form.Grid.Columns.Add(HHColumn.TextColumn("商品全名", "pfullname"));
-            Form.Grid.Columns.Add(HHColumn.TextColumn("仓库编号", "kusercode", ktypeidnull));
-            Form.Grid.Columns.Add(HHColumn.TextColumn("仓库全名", "kfullname", ktypeidnull));
+            Form.Grid.Columns.Add(HHColumn.TextColumn("仓库编号", "kusercode", hasKtypeid));
+            Form.Grid.Columns.Add(HHColumn.TextColumn("仓库全名", "kfullname", hasKtypeid));
             // Error -303 lists serial numbers that do not exist; every other code lists
             // duplicates.
             Form.Grid.Columns.Add(HHColumn.TextColumn(

@@ -361,10 +361,10 @@ namespace BelroVia.Bill
             var rebuilder = new RebuildVchData(Action);
 
             IHashObject newData = new HashObject();
-            newData = rebuilder.RebuildIndex(Data) as IHashObject;
+            newData = rebuilder.RebuildIndex(Data);
             IList details = new List<IHashObject>();
             // Null rows are skipped; a missing "details" list throws here.
-            foreach (IHashObject item in (IList)(Data["details"] as IList))
+            foreach (IHashObject item in Data["details"] as IList)
             {
                 if (item != null)
                 {
@@ -411,7 +411,7 @@ namespace BelroVia.Bill
             newData["billopenstate"] = Action.GoodsBillState.BillOpenState;
             newData["billsavestate"] = Action.GoodsBillState.BillSaveState;
 
-            return newData as IHashObject;
+            return newData;
         }
 
         #endregion

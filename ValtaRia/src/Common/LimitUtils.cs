@@ -118,7 +118,7 @@ namespace ValtaRia.Common
 
             if (aFind)
             {
-                bRet = GetLimit((int)limitID, (int)limitType, UserInfo.lim);
+                bRet = GetLimit(limitID, (int)limitType, UserInfo.lim);
                 if (dmLimit != null && dmLimit.GetValue<int>("limitPageNo") == 1)//单据类
                 {
                     switch (limitType)

@@ -262,7 +262,7 @@ namespace ValtaRia
             {
                 string line = lines[i];
                 w = this.GetDisplayWidth(line);
-                width = Math.Max(width, (int)w);
+                width = Math.Max(width, w);
             }
 
             return width;

@@ -65,7 +65,7 @@ public class QRPopup : DependencyObject
     /// </summary>
     public static readonly DependencyProperty TipCalloutArrowHeightProperty
         = DependencyProperty.RegisterAttached("TipCalloutArrowHeight", typeof(double), typeof(FrameworkElement),
-            new PropertyMetadata((double)0.1));
+            new PropertyMetadata(0.1));
 
     /// <summary>
     /// 最大宽度
@@ -92,7 +92,7 @@ public class QRPopup : DependencyObject
 
     public static readonly DependencyProperty TipDurationProperty
         = DependencyProperty.RegisterAttached("TipDuration", typeof(int), typeof(FrameworkElement),
-            new PropertyMetadata((int)2000));
+            new PropertyMetadata(2000));
 
     public static readonly DependencyProperty TipTextProperty
         = DependencyProperty.RegisterAttached("TipText", typeof(string), typeof(FrameworkElement),

@@ -22,8 +22,8 @@ namespace LanmeLor
             IHashObject paramReturn = new HashObject();
             // The output parameters come back in paramReturn, and the return value is stored in it
             // under "result" so one hash carries both.
-            int jubje = dbHelper.ExecuteOutputParameterProcedureAndReturnValue(Name, out paramReturn);
-            paramReturn["result"] = jubje;
+            int returnValue = dbHelper.ExecuteOutputParameterProcedureAndReturnValue(Name, out paramReturn);
+            paramReturn["result"] = returnValue;
             ReturnValues.Add(Str_ReturnValue, paramReturn);
         }
 }

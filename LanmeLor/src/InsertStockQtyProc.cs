@@ -24,8 +24,8 @@ namespace LanmeLor
         {
             base.Run(dbHelper, param);
             // Only the integer return value is kept.
-            int jubje = dbHelper.ExecuteReturnValueProcedure(Name);
-            ReturnValues.Add(Str_ReturnValue, jubje);
+            int returnValue = dbHelper.ExecuteReturnValueProcedure(Name);
+            ReturnValues.Add(Str_ReturnValue, returnValue);
         }
 }
 }

@@ -42,14 +42,14 @@ namespace LanmeLor
         {
             base.Run(dbHelper, param);
             IHashObject paramReturn = new HashObject();
-            int jubje = dbHelper.ExecuteOutputParameterProcedureAndReturnValue(Name, out paramReturn);
+            int returnValue = dbHelper.ExecuteOutputParameterProcedureAndReturnValue(Name, out paramReturn);
             // Output values come back keyed with the "@" prefix; these lines copy them to plain
             // keys so callers need not know the prefix.
             paramReturn["retvchcode"] = paramReturn["@retvchcode"];
             paramReturn["retmsg"] = paramReturn["@retmsg"];
             // The return value goes in the same hash under Str_ReturnValue, giving callers both
             // outputs and status together.
-            paramReturn[Str_ReturnValue] = jubje;
+            paramReturn[Str_ReturnValue] = returnValue;
 
             ReturnValues.Add(Str_ReturnValue, paramReturn);
         }
@@ -85,10 +85,10 @@ namespace LanmeLor
         {
             base.Run(dbHelper, param);
             IHashObject paramReturn = new HashObject();
-            int jubje = dbHelper.ExecuteOutputParameterProcedureAndReturnValue(Name, out paramReturn);
+            int returnValue = dbHelper.ExecuteOutputParameterProcedureAndReturnValue(Name, out paramReturn);
             // Only retmsg is copied back to a plain key; other output values keep the "@" prefix.
             paramReturn["retmsg"] = paramReturn["@retmsg"];
-            paramReturn[Str_ReturnValue] = jubje;
+            paramReturn[Str_ReturnValue] = returnValue;
 
             ReturnValues.Add(Str_ReturnValue, paramReturn);
         }
@@ -116,12 +116,12 @@ namespace LanmeLor
         {
             base.Run(dbHelper, param);
             IHashObject paramReturn = new HashObject();
-            int jubje = dbHelper.ExecuteOutputParameterProcedureAndReturnValue(Name, out paramReturn);
+            int returnValue = dbHelper.ExecuteOutputParameterProcedureAndReturnValue(Name, out paramReturn);
             paramReturn["retmsg"] = paramReturn["@retmsg"];
             // retvchcode125 is copied to a plain key together with retmsg; the return value goes
             // under Str_ReturnValue.
             paramReturn["retvchcode125"] = paramReturn["@retvchcode125"];
-            paramReturn[Str_ReturnValue] = jubje;
+            paramReturn[Str_ReturnValue] = returnValue;
 
             ReturnValues.Add(Str_ReturnValue, paramReturn);
         }
@@ -174,10 +174,10 @@ namespace LanmeLor
         {
             base.Run(dbHelper, param);
             IHashObject paramReturn = new HashObject();
-            int jubje = dbHelper.ExecuteOutputParameterProcedureAndReturnValue(Name, out paramReturn);
+            int returnValue = dbHelper.ExecuteOutputParameterProcedureAndReturnValue(Name, out paramReturn);
             paramReturn["retmsg"] = paramReturn["@retmsg"];
             paramReturn["retvchcode125"] = paramReturn["@retvchcode125"];
-            paramReturn[Str_ReturnValue] = jubje;
+            paramReturn[Str_ReturnValue] = returnValue;
 
             ReturnValues.Add(Str_ReturnValue, paramReturn);
         }

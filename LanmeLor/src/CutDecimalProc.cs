@@ -23,9 +23,9 @@ namespace LanmeLor {
 			base.Run(dbHelper, param);
 
 			IHashObject retval = new HashObject();
-			var tp = dbHelper.ExecuteOutputParameterProcedureAndReturnValue(this.Name,out retval);
+			var returnValue = dbHelper.ExecuteOutputParameterProcedureAndReturnValue(this.Name,out retval);
 			// The return code goes into the output hash under "result".
-			retval["result"] = tp;
+			retval["result"] = returnValue;
 			this.ReturnValues.Add(Str_ReturnValue, retval);
 		}
 	}

@@ -24,10 +24,10 @@ namespace LanmeLor {
 			base.Run(dbHelper, param);
 
 			IHashObject retval = new HashObject();
-			var tp = dbHelper.ExecuteOutputParameterProcedureAndReturnValue(this.Name,out retval);
+			var returnValue = dbHelper.ExecuteOutputParameterProcedureAndReturnValue(this.Name,out retval);
 			// Copies "@orderid" into "orderid" as an int, giving 0 when it is missing.
 			retval["orderid"] = retval.GetValue<int>("@orderid", 0);
-			retval["result"] = tp;
+			retval["result"] = returnValue;
 			this.ReturnValues.Add(Str_ReturnValue, retval);
 		}
 	}

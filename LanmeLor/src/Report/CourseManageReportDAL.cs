@@ -224,8 +224,8 @@ namespace LanmeLor.Report
                 IHashObject result = new HashObject();
                 // The return code is stored under lowercase "returnvalue", next to the output
                 // parameters.
-                int en = dh.ExecuteOutputParameterProcedureAndReturnValue("p_hh_CourseReportPreCheck", out result, param);
-                result["returnvalue"] = en;
+                int returnValue = dh.ExecuteOutputParameterProcedureAndReturnValue("p_hh_CourseReportPreCheck", out result, param);
+                result["returnvalue"] = returnValue;
                 return result;
             }
         }
@@ -234,14 +234,14 @@ namespace LanmeLor.Report
             IHashObject result = new HashObject();
             using (DbHelper dh = GraspDbHelper.DbHelper)
             {
-                int en = dh.ExecuteOutputParameterProcedureAndReturnValue("P_HH_ModifyDly", out result, queryParam);
+                int returnValue = dh.ExecuteOutputParameterProcedureAndReturnValue("P_HH_ModifyDly", out result, queryParam);
                 // The output ids are copied to shorter keys; the original sz... keys stay in
                 // place.
                 result["ptypeid"] = result.GetValue<string>("szPTypeIDo");
                 result["btypeid"] = result.GetValue<string>("szBTypeIDo");
                 result["atypeid"] = result.GetValue<string>("szATypeIDo");
                 result["ktypeid"] = result.GetValue<string>("szKTypeIDo");
-                result["value"] = en;
+                result["value"] = returnValue;
                 return result;
             }
         }

@@ -62,14 +62,14 @@ namespace LanmeLor
         {
             base.Run(dbHelper, param);
             int ReturnNumber = 0;
-            IHashObjectList ReturnValuese = null;
+            IHashObjectList outputRows = null;
             // The output rows and return code are bundled below under Str_ReturnValue and
             // outPutData.
-            ReturnValuese = dbHelper.ProcedureSelectAndReturnValue(Name, out ReturnNumber);
+            outputRows = dbHelper.ProcedureSelectAndReturnValue(Name, out ReturnNumber);
 
             var hashobj = new HashObject();
             hashobj[Str_ReturnValue] = ReturnNumber;
-            hashobj["outPutData"] = ReturnValuese;
+            hashobj["outPutData"] = outputRows;
             ReturnValues.Add(Str_ReturnValue, hashobj);
 
         }

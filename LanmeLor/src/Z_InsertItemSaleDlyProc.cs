@@ -64,13 +64,13 @@ namespace LanmeLor
         {
             base.Run(dbHelper, param);
             int ReturnNumber = 0;
-            IHashObjectList ReturnValuese = null;
+            IHashObjectList outputRows = null;
             // Result rows and return code are bundled below, using the same keys as the other row
             // saves so callers can handle them the same way.
-            ReturnValuese = dbHelper.ProcedureSelectAndReturnValue(Name, out ReturnNumber);
+            outputRows = dbHelper.ProcedureSelectAndReturnValue(Name, out ReturnNumber);
             var hashobj = new HashObject();
             hashobj[Str_ReturnValue] = ReturnNumber;
-            hashobj["outPutData"] = ReturnValuese;
+            hashobj["outPutData"] = outputRows;
             ReturnValues.Add(Str_ReturnValue, hashobj);
         }
 	}

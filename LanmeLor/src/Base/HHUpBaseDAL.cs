@@ -45,21 +45,21 @@ namespace LanmeLor.Base
         {
             // Counts the non-deleted rows in each base table, leaving out the '00000' record, and
             // adds the sysdata row that marks initialisation as complete.
-            StringBuilder sbswl = new StringBuilder();
-            sbswl.Append("select sum(cnt) cnt from( ");
-            sbswl.Append("select count(*) cnt from ptype where ptypeid <> '00000' and deleted = 0  union   ");
-            sbswl.Append("select count(*) cnt from btype where btypeid <> '00000' and deleted = 0  union   ");
-            sbswl.Append("select count(*) cnt from employee where etypeid <> '00000' and deleted = 0 union ");
-            sbswl.Append(" select count(*) cnt from stock where ktypeid <> '00000' and deleted = 0  union  ");
-            sbswl.Append(" select count(*) cnt from department where dtypeid <> '00000' and deleted = 0 union ");
-            sbswl.Append("select count(*) cnt from areatype where rtypeid <> '00000' and deleted = 0 union  ");
-            sbswl.Append(" select count(*) cnt from sysdata where subname = 'iniover' and subvalue = '1') a");
+            StringBuilder countSql = new StringBuilder();
+            countSql.Append("select sum(cnt) cnt from( ");
+            countSql.Append("select count(*) cnt from ptype where ptypeid <> '00000' and deleted = 0  union   ");
+            countSql.Append("select count(*) cnt from btype where btypeid <> '00000' and deleted = 0  union   ");
+            countSql.Append("select count(*) cnt from employee where etypeid <> '00000' and deleted = 0 union ");
+            countSql.Append(" select count(*) cnt from stock where ktypeid <> '00000' and deleted = 0  union  ");
+            countSql.Append(" select count(*) cnt from department where dtypeid <> '00000' and deleted = 0 union ");
+            countSql.Append("select count(*) cnt from areatype where rtypeid <> '00000' and deleted = 0 union  ");
+            countSql.Append(" select count(*) cnt from sysdata where subname = 'iniover' and subvalue = '1') a");
 
             using (var db = GraspDbHelper.DbHelper)
             {
                 // Returns true only when the summed count is zero. The query always yields one
                 // row, so Rows[0] is present.
-                return (int.Parse(db.ExecuteSQL(sbswl.ToString()).Rows[0]["cnt"].ToString()) == 0);
+                return (int.Parse(db.ExecuteSQL(countSql.ToString()).Rows[0]["cnt"].ToString()) == 0);
             }
         }
     }

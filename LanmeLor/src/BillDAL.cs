@@ -334,9 +334,9 @@ namespace LanmeLor
                 case "b":                                       //客户基本资料                        
                     queryParam["filter"] = "%" + param.GetValue<string>("filter", "") + "%";
 
-                    BTypeBaseInfoProc procole = new BTypeBaseInfoProc();
-                    procole.Run(dbHelper,queryParam);
-                    dtBaseInfo = procole.ReturnValues.GetValue<DataTable>("returnValue", null);
+                    BTypeBaseInfoProc bproce = new BTypeBaseInfoProc();
+                    bproce.Run(dbHelper,queryParam);
+                    dtBaseInfo = bproce.ReturnValues.GetValue<DataTable>("returnValue", null);
 
                     break;
                 case "d":

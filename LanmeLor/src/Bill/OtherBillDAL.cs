@@ -416,7 +416,7 @@ namespace LanmeLor.Bill
             DataRow Dr;
             using (DbHelper db = GraspDbHelper.DbHelper)
             {
-                Dr = (DataRow)db.ExecuteFirstRowSQL(sql);
+                Dr = db.ExecuteFirstRowSQL(sql);
             }
 
             if(Dr==null || Convert.ToInt32(Dr["cnt"]) <= 0)
@@ -439,7 +439,7 @@ namespace LanmeLor.Bill
             using (DbHelper db = GraspDbHelper.DbHelper)
             {
                 db.AddParameter("@ptypeid", ptypeid ?? string.Empty);
-                return (DataRow)db.ExecuteFirstRowSQL(sql);
+                return db.ExecuteFirstRowSQL(sql);
             }
         }
 
@@ -1119,7 +1119,7 @@ namespace LanmeLor.Bill
           using (DbHelper db = GraspDbHelper.DbHelper)
           {
               db.AddParameter("@vchcode", vchcode);
-              DataRow Dr= (DataRow)db.ExecuteFirstRowSQL(sqlQuery);
+              DataRow Dr= db.ExecuteFirstRowSQL(sqlQuery);
 
               // Returns false when the header row is missing and true when it still exists, so
               // true means not deleted.
@@ -1207,7 +1207,7 @@ namespace LanmeLor.Bill
                 throw new ArgumentException("参数无效！");
             }
 
-            IList dataList = (IList)source.GetValue<IList>(dataList_Key, null); if (dataList == null) { throw new Exception("未正常获取到数据列表！"); }
+            IList dataList = source.GetValue<IList>(dataList_Key, null); if (dataList == null) { throw new Exception("未正常获取到数据列表！"); }
 
             IHashObjectList concatList = new HashObjectList();
 

@@ -41,7 +41,7 @@ namespace LanmeLor
             Add("@szProjectid", "projectid", string.Empty,null);
             Add("@PRTypeid","prtypeid",string.Empty,null);
             // When no value is supplied, the state is 2.
-            Add("@VchtypeState","vchtypestate",(int)2,null);
+            Add("@VchtypeState","vchtypestate",2,null);
             Add("@VIPCardID", "vipcardid", 0, null);
             Add("@VIPDisCount", "vipdiscount", 0.0M, null);
             Add("@DefDiscount","defdiscount",0.0M,null);

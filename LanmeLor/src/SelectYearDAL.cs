@@ -17,7 +17,7 @@ namespace LanmeLor
             {
                 SelectYearProc SelectYearModel = new SelectYearProc();
                 SelectYearModel.Run(dbOperate, queryParam);
-                return  (System.Data.DataTable)SelectYearModel.ReturnValues.GetValue<System.Data.DataTable>("returnValue");
+                return  SelectYearModel.ReturnValues.GetValue<System.Data.DataTable>("returnValue");
             }
         }
     }

@@ -17,7 +17,7 @@ namespace LanmeLor.Report
             {
                 GetComPkuCunProc GetComPkuCunModel = new GetComPkuCunProc();
                 GetComPkuCunModel.Run(dbOperate, queryParam);
-                return (System.Data.DataTable)GetComPkuCunModel.ReturnValues.GetValue<System.Data.DataTable>("returnValue");
+                return GetComPkuCunModel.ReturnValues.GetValue<System.Data.DataTable>("returnValue");
             }
         }
 
@@ -31,7 +31,7 @@ namespace LanmeLor.Report
             {
                 GetComPkuCunListProc GetComPkuCunListModel = new GetComPkuCunListProc();
                 GetComPkuCunListModel.Run(dbOperate, queryParam);
-                return (System.Data.DataTable)GetComPkuCunListModel.ReturnValues.GetValue<System.Data.DataTable>("returnValue");
+                return GetComPkuCunListModel.ReturnValues.GetValue<System.Data.DataTable>("returnValue");
             }
         }
 
@@ -45,7 +45,7 @@ namespace LanmeLor.Report
             {
                 P_HH_GetComDlyMemoProc GetComDlyMemoModel = new P_HH_GetComDlyMemoProc();
                 GetComDlyMemoModel.Run(dbOperate, queryParam);
-                return (System.Data.DataTable)GetComDlyMemoModel.ReturnValues.GetValue<System.Data.DataTable>("returnValue");
+                return GetComDlyMemoModel.ReturnValues.GetValue<System.Data.DataTable>("returnValue");
             }
         }
     }

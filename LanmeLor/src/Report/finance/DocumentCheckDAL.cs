@@ -17,7 +17,7 @@ namespace LanmeLor.Report.finance
 
                 DocumentDataProc DocumentDataModel = new DocumentDataProc();
                 DocumentDataModel.Run(dbOperate, queryParam);
-                return (System.Data.DataTable)DocumentDataModel.ReturnValues.GetValue<System.Data.DataTable>("returnValue");
+                return DocumentDataModel.ReturnValues.GetValue<System.Data.DataTable>("returnValue");
             }
         }
     }

@@ -31,7 +31,7 @@ namespace LanmeLor
                 dwID = CardID;
             }
             RetailDAL dao = new RetailDAL();
-            string t = "";
+            string atypeIdList = "";
             if (!CanEdited)
             {
                 userId = "00000";
@@ -47,13 +47,13 @@ namespace LanmeLor
                 case 188:
                 case 89:
                     string vc = isFee == 1 ? "0000100009" : "0000200005";
-                    t = (CanUseVIPSave(dwID, mendianID) || lsSave == 1 || hasMuliSave) && isFee == 0 ? ",'0000100003','" + vc + "','0000100004','0000200006'" : ",'0000100003','" + vc + "','0000100004'";
+                    atypeIdList = (CanUseVIPSave(dwID, mendianID) || lsSave == 1 || hasMuliSave) && isFee == 0 ? ",'0000100003','" + vc + "','0000100004','0000200006'" : ",'0000100003','" + vc + "','0000100004'";
                     break;
                 default:
                     if (vchtype == 34 || vchtype == 6 || vchtype == 143 || vchtype == 181 || vchtype == 186 || vchtype == 187 || vchtype == 73)
-                        t = ",'0000100009','0000100004'";
+                        atypeIdList = ",'0000100009','0000100004'";
                     else
-                        t = ",'0000100004'";
+                        atypeIdList = ",'0000100004'";
                     break;
             }
             string lsSqlStr = (lsRetail == 1 && isFee == 0) ? " or atypeid in ('000040000300007','000040000300008')" : "";
@@ -62,7 +62,7 @@ namespace LanmeLor
             string tablewherestr = obj.GetValue<string>("@tablewherestr", string.Empty);
             tablestr += "atype";
             string sql = "select a.atypeid, ausercode, afullname,a.WxMchID from " + tablestr + " a where " + tablewherestr
-                + " (left(a.atypeid, 10) in ('0000100003' " + t + ")" + lsSqlStr + ")"
+                + " (left(a.atypeid, 10) in ('0000100003' " + atypeIdList + ")" + lsSqlStr + ")"
                 + " and asonnum = 0 and deleted = 0 order by a.atypeid";
             using (DbHelper helper = GraspDbHelper.DbHelper)
             {

@@ -518,7 +518,7 @@ namespace LanmeLor.Base
             // returns -2.
             sncount = snlist == null ? 0 : snlist.Count;
             int count = snlist == null ? 0 : snlist.Count;
-            string snstr22 = string.Empty;
+            string quotedSnList = string.Empty;
             string snstr = string.Empty;
             // The serial numbers are concatenated only to test whether any are non-empty. The
             // joined text is not used in SQL.
@@ -572,7 +572,7 @@ namespace LanmeLor.Base
                             // statement is valid only when the list is non-empty.
                             for (int j = 1; j < count; j++)
                             {
-                                snstr22 += "'" + SqlText(((IHashObject)snlist[j]).GetValue<string>("snno")) + "',";
+                                quotedSnList += "'" + SqlText(((IHashObject)snlist[j]).GetValue<string>("snno")) + "',";
                                 // In a batch change, an entry whose colour/size differs from the
                                 // target keeps oldOrderID. All other entries take GoodsOrderID.
                                 if (((IHashObject)snlist[j]).GetValue<string>("sltypeid", string.Empty) != sltypeid && isBacthChange != false)
@@ -587,7 +587,7 @@ namespace LanmeLor.Base
                                     sql = sql + " union all select '" + SqlText(ptypeid) + "','" + SqlText(ktypeid) + "','" + SqlText(((IHashObject)snlist[j]).GetValue<string>("snno")) + "','" + SqlText(((IHashObject)snlist[j]).GetValue<string>("sndemo")) + "','" + SqlText(((IHashObject)snlist[j]).GetValue<string>("sltypeid", string.Empty)) + "'," + GoodsOrderID + "," + (SnOrderID + j + 1);
                                 }
                             }
-                            snstr22 += "'" + SqlText(((IHashObject)snlist[0]).GetValue<string>("snno")) + "'";
+                            quotedSnList += "'" + SqlText(((IHashObject)snlist[0]).GetValue<string>("snno")) + "'";
                             if (((IHashObject)snlist[0]).GetValue<string>("sltypeid", string.Empty) != sltypeid && isBacthChange != false)
                             {
                                 sql = " Insert into " + tableName + " (ptypeid,ktypeid,snNo,SnDemo,sltypeid,goodsorderid,SnOrderID) select '" + SqlText(ptypeid) + "','" + SqlText(ktypeid) + "','" + SqlText(((IHashObject)snlist[0]).GetValue<string>("snno")) + "','" + SqlText(((IHashObject)snlist[0]).GetValue<string>("sndemo")) + "','" + SqlText(((IHashObject)snlist[0]).GetValue<string>("sltypeid", string.Empty)) + "'," + oldOrderID + "," + (SnOrderID + 1) + sql;
@@ -600,7 +600,7 @@ namespace LanmeLor.Base
                             int sncnts2;
                             // This counts the submitted serials that already exist for the product
                             // outside this warehouse and order, which would make them duplicates.
-                            sql2 = "select count(1) as cnt from ( select snno from " + tableName + " where ptypeid =  '" + SqlText(ptypeid) + "' and snno not in (select snno FROM " + tableName + " where ptypeid = '" + SqlText(ptypeid) + "' and ktypeid =  '" + SqlText(ktypeid) + "'and goodsorderid = " + GoodsOrderID + ")) a where snno in (" + snstr22 + ")";
+                            sql2 = "select count(1) as cnt from ( select snno from " + tableName + " where ptypeid =  '" + SqlText(ptypeid) + "' and snno not in (select snno FROM " + tableName + " where ptypeid = '" + SqlText(ptypeid) + "' and ktypeid =  '" + SqlText(ktypeid) + "'and goodsorderid = " + GoodsOrderID + ")) a where snno in (" + quotedSnList + ")";
                             using (DbHelper myDbHelper = GraspDbHelper.DbHelper)
                             {
                                 sncnts = myDbHelper.ExecuteIntSQL(sql2);
@@ -609,7 +609,7 @@ namespace LanmeLor.Base
                                 if (sncnts > 0)
                                 {
                                     sncnts2 = -100;
-                                    myDbHelper.ExecuteIntSQL("insert into tmp_SnDup(tmpId,ptypeid,Ktypeid,SnNo) select " + sncnts2 + ",ptypeid,ktypeid,snno from ( select ptypeid,ktypeid,snno from " + tableName + " where ptypeid = '" + SqlText(ptypeid) + "' and snno NOT IN (select snno FROM " + tableName + " where ptypeid = '" + SqlText(ptypeid) + "' and ktypeid =  '" + SqlText(ktypeid) + "' and goodsorderid = " + GoodsOrderID + ")) a where SnNo in (" + snstr22 + ")");
+                                    myDbHelper.ExecuteIntSQL("insert into tmp_SnDup(tmpId,ptypeid,Ktypeid,SnNo) select " + sncnts2 + ",ptypeid,ktypeid,snno from ( select ptypeid,ktypeid,snno from " + tableName + " where ptypeid = '" + SqlText(ptypeid) + "' and snno NOT IN (select snno FROM " + tableName + " where ptypeid = '" + SqlText(ptypeid) + "' and ktypeid =  '" + SqlText(ktypeid) + "' and goodsorderid = " + GoodsOrderID + ")) a where SnNo in (" + quotedSnList + ")");
                                     return sncnts2;
                                 }
                                 // The insert runs only after the duplicate check passes, and on

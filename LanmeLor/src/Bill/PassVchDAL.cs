@@ -1116,13 +1116,13 @@ namespace LanmeLor.Bill
                                 sb.Append(",");
                             }
                             string fieldvalue = data.GetValue<string>("custom" + i, string.Empty);
-                            string fiedlname = data.GetValue<string>("custom" + i + "_name", string.Empty);
+                            string fieldname = data.GetValue<string>("custom" + i + "_name", string.Empty);
                             // Only the column index i, in the range 1 to 10, goes into the SQL
                             // text. The values are passed as parameters.
                             sb.Append(@"xw_vsf" + i + @"=@xw_vsf" + i + @",");
                             sb.Append(@"xw_vsf" + i + @"_name=@xw_vsf" + i + @"_name");
                             db.AddParameter("@xw_vsf" + i, fieldvalue);
-                            db.AddParameter("@xw_vsf" + i + "_name", fiedlname);
+                            db.AddParameter("@xw_vsf" + i + "_name", fieldname);
                         }
                     }
                     sb.Append(@" where vchcode = @vchcode and vchtype = @vchtype");

@@ -18,8 +18,8 @@ namespace LanmeLor
         public override void Run(DbHelper dbHelper, IHashObject param)
         {
             base.Run(dbHelper, param);
-            var reutrnvalue = dbHelper.ExecuteReturnValueProcedure(this.Name);
-            ReturnValues.Add(Str_ReturnValue, reutrnvalue);
+            var returnValue = dbHelper.ExecuteReturnValueProcedure(this.Name);
+            ReturnValues.Add(Str_ReturnValue, returnValue);
         }
     }
 }

@@ -16,8 +16,8 @@ namespace LanmeLor
         public override void Run(DbHelper dbHelper, IHashObject param)
         {
             base.Run(dbHelper, param);
-            var d1 = dbHelper.ExecuteProcedure(Name);
-            ReturnValues.Add(Str_ReturnValue, d1);
+            var table = dbHelper.ExecuteProcedure(Name);
+            ReturnValues.Add(Str_ReturnValue, table);
         }
     }
 }

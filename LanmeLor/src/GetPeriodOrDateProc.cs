@@ -18,9 +18,9 @@ namespace LanmeLor
         public override void Run(DbHelper dbHelper, IHashObject param)
         {
             base.Run(dbHelper, param);
-            var d = dbHelper.ExecuteOutputParameterProcedure(this.Name);
+            var outputParams = dbHelper.ExecuteOutputParameterProcedure(this.Name);
 
-            ReturnValues.Add(Str_ReturnValue, d); ;
+            ReturnValues.Add(Str_ReturnValue, outputParams); ;
         }
     }
 }

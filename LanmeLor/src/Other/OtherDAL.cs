@@ -307,16 +307,16 @@ namespace LanmeLor.Other
 
                 // Both the live table and the backup table are checked, because rows in either one
                 // count as already executed.
-                string dly = string.Format(@"SELECT 1 FROM GetAndReturnProfitsNdx g,DlyProfit d WHERE g.vchcode = '{0}' and g.vchcode = d.fvchcode",SqlText(vchcode));
-                DataTable dly2 = db.ExecuteSQL(dly);
-                if (dly2.Rows.Count > 0)//已经执行过
+                string dlySql = string.Format(@"SELECT 1 FROM GetAndReturnProfitsNdx g,DlyProfit d WHERE g.vchcode = '{0}' and g.vchcode = d.fvchcode",SqlText(vchcode));
+                DataTable dlyRows = db.ExecuteSQL(dlySql);
+                if (dlyRows.Rows.Count > 0)//已经执行过
                 {
                     return -2;
                 }
 
-                string dly2bak = string.Format(@"SELECT 1 FROM GetAndReturnProfitsNdx g,DlyProfitbak d WHERE g.vchcode = '{0}' and g.vchcode = d.fvchcode", SqlText(vchcode));
-                DataTable dly2bak2 = db.ExecuteSQL(dly2bak);
-                if (dly2bak2.Rows.Count > 0)//已经执行过
+                string bakSql = string.Format(@"SELECT 1 FROM GetAndReturnProfitsNdx g,DlyProfitbak d WHERE g.vchcode = '{0}' and g.vchcode = d.fvchcode", SqlText(vchcode));
+                DataTable bakRows = db.ExecuteSQL(bakSql);
+                if (bakRows.Rows.Count > 0)//已经执行过
                 {
                     return -2;
                 }

@@ -93,9 +93,9 @@ namespace LanmeLor.Report
             {
                 int rowNo = 0;
 
-                int sum = 200; // 设定一次保存条数  
-                int sumi = 0;
-                int sumn = 0;
+                int batchSize = 200; // 设定一次保存条数  
+                int batchRows = 0;
+                int batchNo = 0;
 
                 string separation = "ǎǒǜ"; // 表示分隔符  
                 string vch = string.Empty;
@@ -114,7 +114,7 @@ namespace LanmeLor.Report
 
                 foreach (IHashObject o in details)
                 {
-                    if (sumi < sum && sumi + sumn * sum < details.Count)
+                    if (batchRows < batchSize && batchRows + batchNo * batchSize < details.Count)
                     {
                         rowNo++;
                         vch = vchcode.ToString();
@@ -127,8 +127,8 @@ namespace LanmeLor.Report
                         sb_ordercode.Append(separation + o.GetValue<string>("ordercode"));
                         sb_orderdlycode.Append(separation + o.GetValue<string>("orderdlycode"));
                         sb_ordervchtype.Append(separation + o.GetValue<string>("ordervchtype"));
-                        sumi++;
-                        if (sumi + sumn * sum < details.Count && sumi < sum)
+                        batchRows++;
+                        if (batchRows + batchNo * batchSize < details.Count && batchRows < batchSize)
                         {
                             continue;
                         }
@@ -158,8 +158,8 @@ namespace LanmeLor.Report
 
                     #region 重置参数
 
-                    sumi = 0;
-                    sumn++;
+                    batchRows = 0;
+                    batchNo++;
                     sb_rowid.Clear();
                     sb_ptypeid.Clear();
                     sb_qty.Clear();
@@ -192,9 +192,9 @@ namespace LanmeLor.Report
             {
                 int rowNo = 0;
 
-                int sum = 200; // 设定一次保存条数  
-                int sumi = 0;
-                int sumn = 0;
+                int batchSize = 200; // 设定一次保存条数  
+                int batchRows = 0;
+                int batchNo = 0;
 
                 string separation = "ǎǒǜ"; // 表示分隔符  
                 string vch = string.Empty;
@@ -213,7 +213,7 @@ namespace LanmeLor.Report
 
                 foreach (IHashObject o in details)
                 {
-                    if (sumi < sum && sumi + sumn * sum < details.Count)
+                    if (batchRows < batchSize && batchRows + batchNo * batchSize < details.Count)
                     {
                         rowNo++;
                         vch = vchcode.ToString();
@@ -227,8 +227,8 @@ namespace LanmeLor.Report
                         sb_usedtype.Append(separation + o.GetValue<string>("usedtype"));
                         sb_orderid.Append(separation + o.GetValue<string>("orderid"));
 
-                        sumi++;
-                        if (sumi + sumn * sum < details.Count && sumi < sum)
+                        batchRows++;
+                        if (batchRows + batchNo * batchSize < details.Count && batchRows < batchSize)
                         {
                             continue;
                         }
@@ -259,8 +259,8 @@ namespace LanmeLor.Report
 
                     #region 重置参数
 
-                    sumi = 0;
-                    sumn++;
+                    batchRows = 0;
+                    batchNo++;
                     sb_rowid.Clear();
                     sb_todate.Clear();
                     sb_ptypeid.Clear();
@@ -292,9 +292,9 @@ namespace LanmeLor.Report
             {
                 int rowNo = 0;
 
-                int sum = 200; // 设定一次保存条数  
-                int sumi = 0;
-                int sumn = 0;
+                int batchSize = 200; // 设定一次保存条数  
+                int batchRows = 0;
+                int batchNo = 0;
 
                 string separation = "ǎǒǜ"; // 表示分隔符  
                 string vch = string.Empty;
@@ -318,7 +318,7 @@ namespace LanmeLor.Report
 
                 foreach (IHashObject o in details)
                 {
-                    if (sumi < sum && sumi + sumn * sum < details.Count)
+                    if (batchRows < batchSize && batchRows + batchNo * batchSize < details.Count)
                     {
                         rowNo++;
                         vch = vchcode.ToString();
@@ -337,8 +337,8 @@ namespace LanmeLor.Report
                         sb_lackqty.Append(separation + o.GetValue<string>("lackqty"));
                         sb_usedtype.Append(separation + o.GetValue<string>("usedtype"));
 
-                        sumi++;
-                        if (sumi + sumn * sum < details.Count && sumi < sum)
+                        batchRows++;
+                        if (batchRows + batchNo * batchSize < details.Count && batchRows < batchSize)
                         {
                             continue;
                         }
@@ -374,8 +374,8 @@ namespace LanmeLor.Report
 
                     #region 重置参数
 
-                    sumi = 0;
-                    sumn++;
+                    batchRows = 0;
+                    batchNo++;
                     sb_rowid.Clear();
                     sb_todate.Clear();
                     sb_ptypeid.Clear();
@@ -414,9 +414,9 @@ namespace LanmeLor.Report
             {
                 int rowNo = 0;
 
-                int sum = 200; // 设定一次保存条数  
-                int sumi = 0;
-                int sumn = 0;
+                int batchSize = 200; // 设定一次保存条数  
+                int batchRows = 0;
+                int batchNo = 0;
 
                 string separation = "ǎǒǜ"; // 表示分隔符  
                 string vch = string.Empty;
@@ -439,7 +439,7 @@ namespace LanmeLor.Report
 
                 foreach (IHashObject o in details)
                 {
-                    if (sumi < sum && sumi + sumn * sum < details.Count)
+                    if (batchRows < batchSize && batchRows + batchNo * batchSize < details.Count)
                     {
                         rowNo++;
                         vch = vchcode.ToString();
@@ -457,8 +457,8 @@ namespace LanmeLor.Report
                         sb_overdate.Append(separation + o.GetValue<string>("overdate"));
                         sb_usedtype.Append(separation + o.GetValue<string>("usedtype"));
 
-                        sumi++;
-                        if (sumi + sumn * sum < details.Count && sumi < sum)
+                        batchRows++;
+                        if (batchRows + batchNo * batchSize < details.Count && batchRows < batchSize)
                         {
                             continue;
                         }
@@ -493,8 +493,8 @@ namespace LanmeLor.Report
 
                     #region 重置参数
 
-                    sumi = 0;
-                    sumn++;
+                    batchRows = 0;
+                    batchNo++;
                     sb_rowid.Clear();
                     sb_todate.Clear();
                     sb_ptypeid.Clear();
@@ -616,9 +616,9 @@ namespace LanmeLor.Report
             {
                 int rowNo = 0;
 
-                int sum = 200; // 设定一次保存条数  
-                int sumi = 0;
-                int sumn = 0;
+                int batchSize = 200; // 设定一次保存条数  
+                int batchRows = 0;
+                int batchNo = 0;
                 string separation = "ǎǒǜ"; // 表示分隔符  
                 string vch = string.Empty;
                 string vtype = string.Empty;
@@ -703,7 +703,7 @@ namespace LanmeLor.Report
 
                 foreach (IHashObject o in details)
                 {
-                    if (sumi < sum && sumi + sumn * sum < details.Count)
+                    if (batchRows < batchSize && batchRows + batchNo * batchSize < details.Count)
                     {
                         rowNo++;
                         sb_rowid.Append(separation + rowNo);
@@ -784,8 +784,8 @@ namespace LanmeLor.Report
                         sb_dlyorder1.Append(separation + o.GetValue<string>("dlyorder"));
 
 
-                        sumi++;
-                        if (sumi + sumn * sum < details.Count && sumi < sum)
+                        batchRows++;
+                        if (batchRows + batchNo * batchSize < details.Count && batchRows < batchSize)
                         {
                             continue;
                         }
@@ -891,8 +891,8 @@ namespace LanmeLor.Report
 
                     #region 重置参数
 
-                    sumi = 0;
-                    sumn++;
+                    batchRows = 0;
+                    batchNo++;
                     sb_rowid.Clear();
                     sb_colrowno.Clear();
                     sb_atypeid.Clear();

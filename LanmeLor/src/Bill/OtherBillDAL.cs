@@ -1220,7 +1220,7 @@ namespace LanmeLor.Bill
 
             #endregion
 
-            int curCnt = 0, tatolCnt = 0; 
+            int curCnt = 0, totalCnt = 0; 
             // The separator is an unusual multi-character string, so it is unlikely to appear
             // inside a field value. Any value that does contain it would split wrongly on the
             // procedure side.
@@ -1230,7 +1230,7 @@ namespace LanmeLor.Bill
             bool hasFixedParams = (fixedMapArr != null && fixedMapArr.Length > 0);
 
             int arr_Length = mapArr.Length;
-            string[] toagetParamAlias;
+            string[] targetParamAlias;
             string[] sourceValueAlias = new string[arr_Length];
             string[] sql_ParamName = new string[arr_Length];
             StringBuilder[] mapValueArr = new StringBuilder[arr_Length];
@@ -1242,11 +1242,11 @@ namespace LanmeLor.Bill
                 {
                     if (fixedMap.Contains("="))
                     {
-                        toagetParamAlias = fixedMap.Split('=');
+                        targetParamAlias = fixedMap.Split('=');
                         // Only slot 0 of these arrays is used as scratch space here. This is safe
                         // because the loop below overwrites every slot before the arrays are read.
-                        sql_ParamName[0]   = toagetParamAlias[0].Trim();
-                        sourceValueAlias[0] = toagetParamAlias[1].Trim();
+                        sql_ParamName[0]   = targetParamAlias[0].Trim();
+                        sourceValueAlias[0] = targetParamAlias[1].Trim();
                     } 
                     else
                     {
@@ -1268,9 +1268,9 @@ namespace LanmeLor.Bill
                 string map = mapArr[i];
                 if (map.Contains("="))
                 {
-                    toagetParamAlias   = map.Split('=');
-                    sql_ParamName[i]   = toagetParamAlias[0].Trim();
-                    sourceValueAlias[i] = toagetParamAlias[1].Trim();
+                    targetParamAlias   = map.Split('=');
+                    sql_ParamName[i]   = targetParamAlias[0].Trim();
+                    sourceValueAlias[i] = targetParamAlias[1].Trim();
                 }
                 else
                 {
@@ -1283,7 +1283,7 @@ namespace LanmeLor.Bill
             #region 遍历合并数据
             foreach (IHashObject origRow in dataList)
             {
-                curCnt++; tatolCnt++;
+                curCnt++; totalCnt++;
                 for(i = 0; i < arr_Length; i++)
                 {
                     // Each value, including an empty or missing one, gets a leading holder, so the
@@ -1295,7 +1295,7 @@ namespace LanmeLor.Bill
                 // A batch closes when it reaches interval rows or at the last row, so the final
                 // batch may be shorter. If interval is 0 with rows present, everything goes into a
                 // single batch at the end.
-                if (curCnt == interval || tatolCnt == dataList.Count)
+                if (curCnt == interval || totalCnt == dataList.Count)
                 {
                     row = new HashObject();
                     for (i = 0; i < arr_Length; i++)
@@ -1312,7 +1312,7 @@ namespace LanmeLor.Bill
                     }
                     concatList.Add(row);
 
-                    // Only the per-batch counter resets, and tatolCnt keeps counting toward
+                    // Only the per-batch counter resets, and totalCnt keeps counting toward
                     // dataList.Count to detect the last row.
                     curCnt = 0;
                     for (i = 0; i < arr_Length; i++)

@@ -1275,7 +1275,7 @@ namespace LanmeLor.Bill
             }
             // Types 160 and 161 go through the batched department-sales save for the whole list,
             // not the per-row loop.
-            if (this.BillIndex.VchType == 160 || this.BillIndex.VchType == 161)
+            if (this.BillIndex.VchType == (int)VchType.ItemSaleOrder || this.BillIndex.VchType == (int)VchType.ItemSale)
             {
                 InsertItemSalePtypeDly(dbHelper, accountDetails, billOpenBillState, this.BillIndex.VchType);
                 return;

@@ -2085,8 +2085,8 @@ namespace LanmeLor.Bill
             IHashObject data = dbHelper.SelectFirstRow(sql);
             // The product's costmode decides whether serials are stored. Any mode other than Sn or
             // OneSn writes nothing.
-            int snManCode = data.GetValue<int>("costmode", 0);
-            switch (snManCode)
+            int costMode = data.GetValue<int>("costmode", 0);
+            switch (costMode)
             {
                 case (int)CostMode.Sn:
                 case (int)CostMode.OneSn:

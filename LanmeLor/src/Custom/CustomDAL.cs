@@ -522,8 +522,8 @@ namespace LanmeLor.Custom
             if (GetBaseInfoField(groupId, controlname) == null)
             {
                 string fieldname = param.GetValue<string>("fieldname", string.Empty);
-                string bsfId = param.GetValue<string>("bsfcaption", string.Empty);
-                param["bsfcaption"] = fieldname == bsfId ? string.Empty : bsfId;
+                string bsfCaption = param.GetValue<string>("bsfcaption", string.Empty);
+                param["bsfcaption"] = fieldname == bsfCaption ? string.Empty : bsfCaption;
                 SaveBaseInfoCustomFields(param);
             }
             else

@@ -206,7 +206,7 @@ namespace LanmeLor.Bill
             // any SQL runs. A missing menid becomes 0.
             int menid = Convert.ToInt32(data.GetValue<string>("menid", "0"));
             string menposname = data.GetValue<string>("posname", string.Empty);
-            string strMasAddress = data.GetValue<string>("mac", string.Empty);
+            string strMacAddress = data.GetValue<string>("mac", string.Empty);
             string updateMenName = string.Empty;
             // PosName in BS_RetailConfig is only overwritten when the caller sets posname_return.
             // Otherwise an existing config keeps its register name.
@@ -238,7 +238,7 @@ namespace LanmeLor.Bill
                 db.AddParameter("@menname", menname);
                 db.AddParameter("@menid", menid);
                 db.AddParameter("@posname", menposname);
-                db.AddParameter("@mac", strMasAddress);
+                db.AddParameter("@mac", strMacAddress);
                 db.ExecuteNonQuerySQL(sql.ToString());
             }
         }

@@ -916,7 +916,7 @@ namespace LanmeLor.Bill
                 IHashObject ihDlyBill = new HashObject();
 
                 #region 保存单据索引
-                int formvchtype = detail.GetValue<int>("fromvchtype");
+                int fromvchtype = detail.GetValue<int>("fromvchtype");
                 int fromvchcode = detail.GetValue<int>("fromvchcode");
                 ihDlyBill["dealoperid"] = detail.GetValue<string>("dealoperid");
                 ihDlyBill["dealguid"] = detail.GetValue<string>("dealguid");
@@ -924,7 +924,7 @@ namespace LanmeLor.Bill
                 ihDlyBill["vchcode"] = this.BillIndex.VchCode;//绩效调拨单单号
                 ihDlyBill["vchtype"] = detail.GetValue<string>("vchtype");
                 ihDlyBill["comment"] = detail.GetValue<string>("comment");
-                ihDlyBill["fromvchtype"] = formvchtype;
+                ihDlyBill["fromvchtype"] = fromvchtype;
                 ihDlyBill["fromvchcode"] = fromvchcode;
 
 
@@ -944,7 +944,7 @@ namespace LanmeLor.Bill
                 #region 保存单据索引详细
                 // Detail rows belong to a header when fromvchtype and fromvchcode both match. A
                 // detail row that matches no header is never saved.
-                IList distdetails = DistHelper.TransformList(distDetails).Where(a => a.GetValue<int>("fromvchtype") == formvchtype && a.GetValue<int>("fromvchcode") == fromvchcode).ToList();
+                IList distdetails = DistHelper.TransformList(distDetails).Where(a => a.GetValue<int>("fromvchtype") == fromvchtype && a.GetValue<int>("fromvchcode") == fromvchcode).ToList();
                 foreach (IHashObject distdetail in distdetails)
                 {
                     proc = new AddDistDlyPtype();

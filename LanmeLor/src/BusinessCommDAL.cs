@@ -13,10 +13,10 @@ namespace LanmeLor
         /// <param name="execParams">执行参数</param>
         public static void WriteLog(IHashObject execParams)
         {
-            using (DbHelper bddb = GraspDbHelper.DbHelper)
+            using (DbHelper dbHelper = GraspDbHelper.DbHelper)
             {
                 WriteLogProc proc = new WriteLogProc();
-                proc.Run(bddb, execParams);
+                proc.Run(dbHelper, execParams);
             }
         }
 
@@ -30,10 +30,10 @@ namespace LanmeLor
             IHashObject ret = new HashObject();
             // Both period bounds come back in one row, taken from two scalar database functions.
             string sql = "select szBeginDate = dbo.f_getCurYearPerStart(@period) ,szEndDate = dbo.f_getCurYearPerEnd(@period)";
-            using (DbHelper bdHelper = GraspDbHelper.DbHelper)
+            using (DbHelper dbHelper = GraspDbHelper.DbHelper)
             {
-                bdHelper.AddParameter("@period", period);
-                var dataRow = bdHelper.ExecuteFirstRowSQL(sql);
+                dbHelper.AddParameter("@period", period);
+                var dataRow = dbHelper.ExecuteFirstRowSQL(sql);
                 // "return" shows whether a row came back; on false both dates are empty strings.
                 ret["return"] = dataRow != null;
                 ret["startdate"] = dataRow == null ? string.Empty : dataRow["szBeginDate"];

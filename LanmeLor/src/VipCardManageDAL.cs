@@ -21,10 +21,10 @@ namespace LanmeLor
         /// </param>
         public DataTable GetVipCardInfo(IHashObject objparam)
         {
-            using (DbHelper bdHelper = GraspDbHelper.DbHelper)
+            using (DbHelper dbHelper = GraspDbHelper.DbHelper)
             {
                 GetVipCardTypeInfoProc proc = new GetVipCardTypeInfoProc();
-                proc.Run(bdHelper, objparam);
+                proc.Run(dbHelper, objparam);
                 return proc.ReturnValues.GetValue<DataTable>("returnValue");
             }
         }
@@ -36,10 +36,10 @@ namespace LanmeLor
         /// <returns></returns>
         public int GetVipCardState(IHashObject obj)
         {
-            using (DbHelper bdHelper = GraspDbHelper.DbHelper)
+            using (DbHelper dbHelper = GraspDbHelper.DbHelper)
             {
                 GetVipCardStateProc proc = new GetVipCardStateProc();
-                proc.Run(bdHelper, obj);
+                proc.Run(dbHelper, obj);
                 // The card state is read as an int from "returnValue"; its meaning is decided by
                 // the procedure.
                 return proc.ReturnValues.GetValue<int>("returnValue");
@@ -56,13 +56,13 @@ namespace LanmeLor
             // Returns the card type's lsSave together with CardState, so the caller can check both
             // in one round trip.
             string sql = "Select t.lsSave,v.CardState from VIPCards v,VIPCardTypes t where v.CardTypeID = t.CardTypeID and v.CardID = @cardId";
-            using (DbHelper bdHelper = GraspDbHelper.DbHelper)
+            using (DbHelper dbHelper = GraspDbHelper.DbHelper)
             {
                 // cardId is passed as a string and converted by the database for the CardID
                 // comparison.
-                bdHelper.AddParameter("@cardId", cardId.ToString());
+                dbHelper.AddParameter("@cardId", cardId.ToString());
                 // SelectFirstRow takes the first match only; an unknown cardId gives no row.
-                return bdHelper.SelectFirstRow(sql);
+                return dbHelper.SelectFirstRow(sql);
             }
         }
 
@@ -75,10 +75,10 @@ namespace LanmeLor
         {
             // Same join as the method above, but without the card state.
             string sql = "Select t.lsSave from VIPCards v,VIPCardTypes t where v.CardTypeID = t.CardTypeID and v.CardID = @cardId";
-            using (DbHelper bdHelper = GraspDbHelper.DbHelper)
+            using (DbHelper dbHelper = GraspDbHelper.DbHelper)
             {
-                bdHelper.AddParameter("@cardId", cardId.ToString());
-                return bdHelper.SelectFirstRow(sql);
+                dbHelper.AddParameter("@cardId", cardId.ToString());
+                return dbHelper.SelectFirstRow(sql);
             }
         }
 
@@ -91,9 +91,9 @@ namespace LanmeLor
             // Reads the single-store number from sysdata under the key 'MenDianID'; only the first
             // row is used.
             string sql = "SELECT SubValue  FROM sysdata WHERE SubName = 'MenDianID'";
-            using (DbHelper bdHelper = GraspDbHelper.DbHelper)
+            using (DbHelper dbHelper = GraspDbHelper.DbHelper)
             {
-                return bdHelper.SelectFirstRow(sql);
+                return dbHelper.SelectFirstRow(sql);
             }
         }
 
@@ -106,10 +106,10 @@ namespace LanmeLor
             // Looks the store up by name, so two stores sharing a name return whichever row comes
             // first.
             string sql = "SELECT MenID  FROM MenInfo WHERE MenName = @menName";
-            using (DbHelper bdHelper = GraspDbHelper.DbHelper)
+            using (DbHelper dbHelper = GraspDbHelper.DbHelper)
             {
-                bdHelper.AddParameter("@menName", menName);
-                return bdHelper.SelectFirstRow(sql);
+                dbHelper.AddParameter("@menName", menName);
+                return dbHelper.SelectFirstRow(sql);
             }
         }
 
@@ -123,10 +123,10 @@ namespace LanmeLor
             // Selects the constant 1; a returned row means the name exists, and no row means it
             // does not.
             string sql = "SELECT 1 FROM dbo.MenInfo WHERE MenName = @storename";
-            using (DbHelper bdHelper = GraspDbHelper.DbHelper)
+            using (DbHelper dbHelper = GraspDbHelper.DbHelper)
             {
-                bdHelper.AddParameter("@storename", storeName);
-                return bdHelper.SelectFirstRow(sql);
+                dbHelper.AddParameter("@storename", storeName);
+                return dbHelper.SelectFirstRow(sql);
             }
         }
 
@@ -137,10 +137,10 @@ namespace LanmeLor
         /// <returns>return</returns>
         public int DelVipCardTypeInfo(IHashObject obj)
         {
-            using (DbHelper bdHelper = GraspDbHelper.DbHelper)
+            using (DbHelper dbHelper = GraspDbHelper.DbHelper)
             {
                 DeleteCardTypeProc proc = new DeleteCardTypeProc();
-                proc.Run(bdHelper, obj);
+                proc.Run(dbHelper, obj);
                 // The procedure's int result is passed back as is; its meaning is decided by the
                 // procedure.
                 return proc.ReturnValues.GetValue<int>("returnValue");

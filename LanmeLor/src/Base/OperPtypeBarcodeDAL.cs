@@ -17,13 +17,13 @@ namespace LanmeLor.Base
             // Empty ptypeids are left out, so barcode rows not yet tied to goods never count as a
             // clash; when adding, ptypeID is empty and every real owner counts.
             string sqlw = string.Format(@"SELECT Count(*) AS ACount FROM xw_PtypeBarCode WHERE BarCode = @barcode AND PTypeId <> @ptypeid AND PTypeId <> @empty");
-            using (DbHelper bdHelper = GraspDbHelper.DbHelper)
+            using (DbHelper dbHelper = GraspDbHelper.DbHelper)
             {
-                bdHelper.AddParameter("@barcode", barcode);
-                bdHelper.AddParameter("@ptypeid", ptypeID);
-                bdHelper.AddParameter("@empty", string.Empty);
+                dbHelper.AddParameter("@barcode", barcode);
+                dbHelper.AddParameter("@ptypeid", ptypeID);
+                dbHelper.AddParameter("@empty", string.Empty);
 
-                DataRow rows = bdHelper.ExecuteFirstRowSQL(sqlw);
+                DataRow rows = dbHelper.ExecuteFirstRowSQL(sqlw);
                 // No row is treated as no duplicate.
                 if (rows == null)
                 {

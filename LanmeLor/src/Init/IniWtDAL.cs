@@ -29,10 +29,10 @@ namespace LanmeLor.Init
         /// <returns>return</returns>
         public int ModInitWt(IHashObject obj)
         {
-            using (DbHelper bdHelper = GraspDbHelper.DbHelper)
+            using (DbHelper dbHelper = GraspDbHelper.DbHelper)
             {
                 ModifyDbfcomIniProc proc = new ModifyDbfcomIniProc();
-                proc.Run(bdHelper, obj);
+                proc.Run(dbHelper, obj);
                 return proc.ReturnValues.GetValue<int>("returnValue");
             }
         }
@@ -44,12 +44,12 @@ namespace LanmeLor.Init
         /// <returns>返回 Objval</returns>
         public int GetPgManCode(string ptypeid)
         {
-            using (DbHelper bdHelper = GraspDbHelper.DbHelper)
+            using (DbHelper dbHelper = GraspDbHelper.DbHelper)
             {
                 // A missing ptypeid is turned into an empty string before binding.
                 string str = "select pgmancode from ptype where ptypeid = @ptypeid";
-                bdHelper.AddParameter("@ptypeid", ptypeid ?? string.Empty);
-                DataRow row = bdHelper.ExecuteFirstRowSQL(str);
+                dbHelper.AddParameter("@ptypeid", ptypeid ?? string.Empty);
+                DataRow row = dbHelper.ExecuteFirstRowSQL(str);
                 // -1 means no goods row was found; callers must not treat it as a real pgmancode.
                 if (row == null)
                 {

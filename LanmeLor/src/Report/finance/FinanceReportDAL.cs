@@ -140,10 +140,10 @@ namespace LanmeLor.Report.finance
         /// <returns></returns>
         public DataTable AccountFtypeDayReport(IHashObject queryParam)
         {
-            using (DbHelper myDbHeler = GraspDbHelper.DbHelper)
+            using (DbHelper myDbHelper = GraspDbHelper.DbHelper)
             {
                 AccountFtypeDayReportProc proc = new AccountFtypeDayReportProc();
-                proc.Run(myDbHeler, queryParam);
+                proc.Run(myDbHelper, queryParam);
                 return proc.ReturnValues.GetValue<DataTable>("returnValue");
             }
         }

@@ -111,20 +111,20 @@ namespace LanmeLor
 
         public IHashObject IsBarCodeRepeat(IHashObject queryParam)
         {
-            using (DbHelper DbHelper = GraspDbHelper.DbHelper)
+            using (DbHelper dbHelper = GraspDbHelper.DbHelper)
             {
                 var proc = new IsBarCodeRepeatProc();
-                proc.Run(DbHelper, queryParam);
+                proc.Run(dbHelper, queryParam);
                 return proc.ReturnValues.GetValue<IHashObject>("returnValue");;
             }
         }
 
         public IHashObject PosBarCodeRepeat(IHashObject obj)
         {
-            using (DbHelper DbHelper = GraspDbHelper.DbHelper)
+            using (DbHelper dbHelper = GraspDbHelper.DbHelper)
             {
                 var proc = new PosBarCodeRepeatProc();
-                proc.Run(DbHelper, obj);
+                proc.Run(dbHelper, obj);
                 return proc.ReturnValues.GetValue<IHashObject>("returnValue");
             }
         }
@@ -138,10 +138,10 @@ namespace LanmeLor
         /// <returns></returns>
         public IHashObject ItemSaleBarCodeRepet(IHashObject obj)
         {
-            using (DbHelper DbHelper = GraspDbHelper.DbHelper)
+            using (DbHelper dbHelper = GraspDbHelper.DbHelper)
             {
                 var proc = new ItemSaleBarCodeRepetProc();
-                proc.Run(DbHelper, obj);
+                proc.Run(dbHelper, obj);
                 return proc.ReturnValues.GetValue<IHashObject>("returnValue");
             }
         }
@@ -246,10 +246,10 @@ namespace LanmeLor
         /// <returns></returns>
         public IHashObject GetOnePUserCode(IHashObject obj)
         {
-            using (DbHelper DbHelper = GraspDbHelper.DbHelper)
+            using (DbHelper dbHelper = GraspDbHelper.DbHelper)
             {
                 var proc = new GetOnePUserCodeProc();
-                proc.Run(DbHelper, obj);
+                proc.Run(dbHelper, obj);
                 return proc.ReturnValues.GetValue<IHashObject>("returnValue");
             }
         }

@@ -7,10 +7,10 @@ namespace LanmeLor.Report
     {
         public IHashObject GetItemSaleOrder(IHashObject queryParam)
         {
-            using (DbHelper DbHelper = GraspDbHelper.DbHelper)
+            using (DbHelper dbHelper = GraspDbHelper.DbHelper)
             {
                 var proc = new ItemSaleOrderProc();
-                proc.Run(DbHelper, queryParam);
+                proc.Run(dbHelper, queryParam);
                 return proc.ReturnValues.GetValue<IHashObject>("returnValue");
             }
         }
@@ -20,23 +20,23 @@ namespace LanmeLor.Report
         /// </summary>
         public int GetAuditState(int Vchtype, int Vchcode)
         {
-            using (DbHelper DbHelper = GraspDbHelper.DbHelper)
+            using (DbHelper dbHelper = GraspDbHelper.DbHelper)
             {
                 var hashObj = new HashObject();
                 hashObj["vchtype"] = Vchtype;
                 hashObj["vchcode"] = Vchcode;
                 var proc = new GetAuditStateProc();
-                proc.Run(DbHelper, hashObj);
+                proc.Run(dbHelper, hashObj);
                 return proc.ReturnValues.GetValue<int>("returnValue");
             }
         }
 
         public IHashObject ISOrderClone(IHashObject obj)
         {
-            using (DbHelper DbHelper = GraspDbHelper.DbHelper)
+            using (DbHelper dbHelper = GraspDbHelper.DbHelper)
             {
                 var proc = new ISOrderCloneProc();
-                proc.Run(DbHelper, obj);
+                proc.Run(dbHelper, obj);
                 return proc.ReturnValues.GetValue<IHashObject>("returnValue");
             }
         }
@@ -47,15 +47,15 @@ namespace LanmeLor.Report
         /// </summary>
         public IHashObject GetItemPtypeQtyPrice(IHashObject data)
         {
-            using (DbHelper DbHelper = GraspDbHelper.DbHelper)
+            using (DbHelper dbHelper = GraspDbHelper.DbHelper)
             {
                 string sql = "IF EXISTS (SELECT 1 FROM dbo.itemSaleDetail WHERE ISTypeId =@istypeid AND ptypeid = @ptypeid AND ucode =@ucode ) ";
                 sql += " SELECT qty,price preprice4 FROM dbo.itemSaleDetail WHERE ISTypeId = @istypeid AND ptypeid =@ptypeid AND ucode =@ucode ELSE ";
                 sql += " SELECT 1 qty,preprice4 FROM dbo.fn_GetUnitPrice(@ptypeid,0) WHERE ptypeid = @ptypeid and ucode=@ucode ";
-                DbHelper.AddParameter("@istypeid", data.GetValue<string>("istypeid"));
-                DbHelper.AddParameter("@ptypeid", data.GetValue<string>("ptypeid"));
-                DbHelper.AddParameter("@ucode", data.GetValue<int>("ucode", 0));
-                IHashObject result = DbHelper.SelectFirstRow(sql);
+                dbHelper.AddParameter("@istypeid", data.GetValue<string>("istypeid"));
+                dbHelper.AddParameter("@ptypeid", data.GetValue<string>("ptypeid"));
+                dbHelper.AddParameter("@ucode", data.GetValue<int>("ucode", 0));
+                IHashObject result = dbHelper.SelectFirstRow(sql);
                 // When no row comes back, an empty hash is returned instead of null, so callers
                 // can read it without a null check.
                 if (result == null)
@@ -72,11 +72,11 @@ namespace LanmeLor.Report
         /// </summary>
         public decimal GetypeIsReperice4(string istypeId)
         {
-            using (DbHelper DbHelper = GraspDbHelper.DbHelper)
+            using (DbHelper dbHelper = GraspDbHelper.DbHelper)
             {
                 string sql = "SELECT top 1 price FROM dbo.itemSale WHERE istypeid = @istypeid and deleted = 0";
-                DbHelper.AddParameter("@istypeid", istypeId);
-                IHashObject row = DbHelper.SelectFirstRow(sql);
+                dbHelper.AddParameter("@istypeid", istypeId);
+                IHashObject row = dbHelper.SelectFirstRow(sql);
                 if (row == null)
                 {
                     return 0;

@@ -19,10 +19,10 @@ namespace LanmeLor.Report
 
             // The procedure chooses the data source from the query conditions and returns one
             // table.
-            using (DbHelper DbHelper = GraspDbHelper.DbHelper)
+            using (DbHelper dbHelper = GraspDbHelper.DbHelper)
             {
                 var proc = new OrdeStatisticsDataSourceProc();
-                proc.Run(DbHelper, queryParam);
+                proc.Run(dbHelper, queryParam);
                 return proc.ReturnValues.GetValue<DataTable>("returnValue");
             }
         }
@@ -34,10 +34,10 @@ namespace LanmeLor.Report
         /// <returns></returns>
         public DataTable CommoditySalesListDataSource(IHashObject queryParam)
         {
-            using (DbHelper DbHelper = GraspDbHelper.DbHelper)
+            using (DbHelper dbHelper = GraspDbHelper.DbHelper)
             {
                 var proc = new CommoditySalesListProc();
-                proc.Run(DbHelper, queryParam);
+                proc.Run(dbHelper, queryParam);
                 return proc.ReturnValues.GetValue<DataTable>("returnValue");
             }
         }
@@ -49,10 +49,10 @@ namespace LanmeLor.Report
         /// <returns></returns>
         public DataTable SuitSalesOrdeBOMDataSource(IHashObject queryParam)
         {
-            using (DbHelper DbHelper = GraspDbHelper.DbHelper)
+            using (DbHelper dbHelper = GraspDbHelper.DbHelper)
             {
                 var proc = new SuitSalesOrdeBOMProc();
-                proc.Run(DbHelper, queryParam);
+                proc.Run(dbHelper, queryParam);
                 return proc.ReturnValues.GetValue<DataTable>("returnValue");
             }
         }
@@ -63,10 +63,10 @@ namespace LanmeLor.Report
         public DataTable CommoditySalesDataSource(IHashObject queryParam)
         {
 
-            using (DbHelper DbHelper = GraspDbHelper.DbHelper)
+            using (DbHelper dbHelper = GraspDbHelper.DbHelper)
             {
                 var proc = new CommoditySalesDataSourceProc();
-                proc.Run(DbHelper, queryParam);
+                proc.Run(dbHelper, queryParam);
                 return proc.ReturnValues.GetValue<DataTable>("returnValue");
             }
         }

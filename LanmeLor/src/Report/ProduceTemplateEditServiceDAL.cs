@@ -43,16 +43,16 @@ namespace LanmeLor.Report
         public int CheckPtype(string ptypeid)
         {
             // This helper is wrapped in using, like the other methods in this file.
-            using (DbHelper DbHelper = GraspDbHelper.DbHelper)
+            using (DbHelper dbHelper = GraspDbHelper.DbHelper)
             {
                 string[] ids = (ptypeid ?? string.Empty).Split(',');
                 string[] names = new string[ids.Length];
                 for (int i = 0; i < ids.Length; i++)
                 {
                     names[i] = "@ptypeid" + i;
-                    DbHelper.AddParameter(names[i], ids[i].Trim().Trim('\''));
+                    dbHelper.AddParameter(names[i], ids[i].Trim().Trim('\''));
                 }
-                int returnValue = DbHelper.ExecuteIntSQL(string.Format("select count(1) from ptype where isStop = 1 and ptypeID in ({0})", string.Join(",", names)));
+                int returnValue = dbHelper.ExecuteIntSQL(string.Format("select count(1) from ptype where isStop = 1 and ptypeID in ({0})", string.Join(",", names)));
                 return returnValue;
             }
         }

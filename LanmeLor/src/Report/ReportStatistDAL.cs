@@ -493,15 +493,15 @@ namespace LanmeLor.Report
         #region 销售构成表 针对商品
         public DataTable SaleTypeConstruePtype(IHashObject queryParam)
         {
-            DataTable dtSaleType;
+            DataTable dtResult;
             IHashObject hashRetVal;
             using (DbHelper dbHelper = GraspDbHelper.DbHelper)
             {
                 SaleTypeConstrue saleTypeConstruePrcp = new SaleTypeConstrue();
                 saleTypeConstruePrcp.Run(dbHelper, queryParam);
                 hashRetVal = saleTypeConstruePrcp.ReturnValues;
-                dtSaleType = hashRetVal.GetValue<DataTable>("returnValue");
-                return dtSaleType;
+                dtResult = hashRetVal.GetValue<DataTable>("returnValue");
+                return dtResult;
             }
         }
         #endregion
@@ -509,15 +509,15 @@ namespace LanmeLor.Report
         #region 销售构成表 针对商品
         public DataTable SaleTypeConstruePtypeList(IHashObject queryParam)
         {
-            DataTable dtSaleType;
+            DataTable dtResult;
             IHashObject hashRetVal;
             using (DbHelper dbHelper = GraspDbHelper.DbHelper)
             {
                 SaleTypeConstrueList saleTypeConstruePrcp = new SaleTypeConstrueList();
                 saleTypeConstruePrcp.Run(dbHelper, queryParam);
                 hashRetVal = saleTypeConstruePrcp.ReturnValues;
-                dtSaleType = hashRetVal.GetValue<DataTable>("returnValue");
-                return dtSaleType;
+                dtResult = hashRetVal.GetValue<DataTable>("returnValue");
+                return dtResult;
             }
         }
         #endregion
@@ -525,15 +525,15 @@ namespace LanmeLor.Report
         #region 期间增长对比分析 针对客户
         public DataTable SaleTypeConstrueEtype(IHashObject queryParam) 
         {
-            DataTable dtSaleType;
+            DataTable dtResult;
             IHashObject hashRetVal;
             using (DbHelper dbHelper = GraspDbHelper.DbHelper)
             {
                 SaleTypeConstrue saleTypeConstruePrcp = new SaleTypeConstrue();
                 saleTypeConstruePrcp.Run(dbHelper, queryParam);
                 hashRetVal = saleTypeConstruePrcp.ReturnValues;
-                dtSaleType = hashRetVal.GetValue<DataTable>("returnValue");
-                return dtSaleType;
+                dtResult = hashRetVal.GetValue<DataTable>("returnValue");
+                return dtResult;
             }
         }
         #endregion
@@ -541,15 +541,15 @@ namespace LanmeLor.Report
         #region 期间增长对比分析 针对客户
         public DataTable SaleTypeConstrueEtypeList(IHashObject queryParam)
         {
-            DataTable dtSaleType;
+            DataTable dtResult;
             IHashObject hashRetVal;
             using (DbHelper dbHelper = GraspDbHelper.DbHelper)
             {
                 SaleTypeConstrueList saleTypeConstruePrcp = new SaleTypeConstrueList();
                 saleTypeConstruePrcp.Run(dbHelper, queryParam);
                 hashRetVal = saleTypeConstruePrcp.ReturnValues;
-                dtSaleType = hashRetVal.GetValue<DataTable>("returnValue");
-                return dtSaleType;
+                dtResult = hashRetVal.GetValue<DataTable>("returnValue");
+                return dtResult;
             }
         }
         #endregion
@@ -557,15 +557,15 @@ namespace LanmeLor.Report
         #region 正销构成表、逆销构成表，针对商品
         public DataTable SaleZxCxPtype(IHashObject queryParam) 
         {
-            DataTable dtSaleType;
+            DataTable dtResult;
             IHashObject hashRetVal;
             using (DbHelper dbHelper = GraspDbHelper.DbHelper)
             {
                 SaleZxCxPtype saleTypeConstruePrcp = new SaleZxCxPtype();
                 saleTypeConstruePrcp.Run(dbHelper, queryParam);
                 hashRetVal = saleTypeConstruePrcp.ReturnValues;
-                dtSaleType = hashRetVal.GetValue<DataTable>("returnValue");
-                return dtSaleType;
+                dtResult = hashRetVal.GetValue<DataTable>("returnValue");
+                return dtResult;
             }
         }
         #endregion
@@ -573,15 +573,15 @@ namespace LanmeLor.Report
         #region 库存查询（实体）
         public DataTable p_hh_PkuCunListPhysical(IHashObject queryParam)
         {
-            DataTable dtSaleType;
+            DataTable dtResult;
             IHashObject hashRetVal;
             using (DbHelper dbHelper = GraspDbHelper.DbHelper)
             {
                 p_hh_PkuCunListPhysical saleTypeConstruePrcp = new p_hh_PkuCunListPhysical();
                 saleTypeConstruePrcp.Run(dbHelper, queryParam);
                 hashRetVal = saleTypeConstruePrcp.ReturnValues;
-                dtSaleType = hashRetVal.GetValue<DataTable>("returnValue");
-                return dtSaleType;
+                dtResult = hashRetVal.GetValue<DataTable>("returnValue");
+                return dtResult;
             }
         }
         #endregion
@@ -589,15 +589,15 @@ namespace LanmeLor.Report
         #region 库存查询（实体）
         public DataTable p_hh_PkuCunListPhysicalList(IHashObject queryParam)
         {
-            DataTable dtSaleType;
+            DataTable dtResult;
             IHashObject hashRetVal;
             using (DbHelper dbHelper = GraspDbHelper.DbHelper)
             {
                 p_hh_PkuCunListPhysicalList saleTypeConstruePrcp = new p_hh_PkuCunListPhysicalList();
                 saleTypeConstruePrcp.Run(dbHelper, queryParam);
                 hashRetVal = saleTypeConstruePrcp.ReturnValues;
-                dtSaleType = hashRetVal.GetValue<DataTable>("returnValue");
-                return dtSaleType;
+                dtResult = hashRetVal.GetValue<DataTable>("returnValue");
+                return dtResult;
             }
         }
         #endregion
@@ -605,15 +605,15 @@ namespace LanmeLor.Report
         #region 库存查询对比（实体，虚仓）
         public DataTable P_HH_QryPhysicalCompare(IHashObject queryParam)
         {
-            DataTable dtSaleType;
+            DataTable dtResult;
             IHashObject hashRetVal;
             using (DbHelper dbHelper = GraspDbHelper.DbHelper)
             {
                 P_HH_QryPhysicalCompare compareProc = new P_HH_QryPhysicalCompare();
                 compareProc.Run(dbHelper, queryParam);
                 hashRetVal = compareProc.ReturnValues;
-                dtSaleType = hashRetVal.GetValue<DataTable>("returnValue");
-                return dtSaleType;
+                dtResult = hashRetVal.GetValue<DataTable>("returnValue");
+                return dtResult;
             }
         }
         #endregion
@@ -621,56 +621,56 @@ namespace LanmeLor.Report
         #region 库存查询
         public DataTable PkuCunListPtype(IHashObject queryParam)
         {
-            DataTable dtSaleType;
+            DataTable dtResult;
             IHashObject hashRetVal;
             using (DbHelper dbHelper = GraspDbHelper.DbHelper)
             {
                 PkuCunListPtype saleTypeConstruePrcp = new PkuCunListPtype();
                 saleTypeConstruePrcp.Run(dbHelper, queryParam);
                 hashRetVal = saleTypeConstruePrcp.ReturnValues;
-                dtSaleType = hashRetVal.GetValue<DataTable>("returnValue");
-                return dtSaleType;
+                dtResult = hashRetVal.GetValue<DataTable>("returnValue");
+                return dtResult;
             }
         }
 
         public DataTable PkuCunBSListPtype(IHashObject queryParam) 
         {
-            DataTable dtSaleType;
+            DataTable dtResult;
             IHashObject hashRetVal;
             using (DbHelper dbHelper = GraspDbHelper.DbHelper)
             {
                 PkuCunBSListPtype saleTypeConstruePrcp = new PkuCunBSListPtype();
                 saleTypeConstruePrcp.Run(dbHelper, queryParam);
                 hashRetVal = saleTypeConstruePrcp.ReturnValues;
-                dtSaleType = hashRetVal.GetValue<DataTable>("returnValue");
-                return dtSaleType;
+                dtResult = hashRetVal.GetValue<DataTable>("returnValue");
+                return dtResult;
             }
         }
 
         public DataTable PkuCunListBSPtypeList(IHashObject queryParam)
         {
-            DataTable dtSaleType;
+            DataTable dtResult;
             IHashObject hashRetVal;
             using (DbHelper dbHelper = GraspDbHelper.DbHelper)
             {
                 PkuCunListBSPtypeList saleTypeConstruePrcp = new PkuCunListBSPtypeList();
                 saleTypeConstruePrcp.Run(dbHelper, queryParam);
                 hashRetVal = saleTypeConstruePrcp.ReturnValues;
-                dtSaleType = hashRetVal.GetValue<DataTable>("returnValue");
-                return dtSaleType;
+                dtResult = hashRetVal.GetValue<DataTable>("returnValue");
+                return dtResult;
             }
         }
         #endregion
 
         #region 库存查询
         public DataTable PkuCunListPtypeList(IHashObject queryParam) {
-            DataTable dtSaleType;
+            DataTable dtResult;
             using (DbHelper dbHelper = GraspDbHelper.DbHelper)
             {
                 PkuCunListPtypeList saleTypeConstruePrcp = new PkuCunListPtypeList();
                 saleTypeConstruePrcp.Run(dbHelper, queryParam);
-                dtSaleType = saleTypeConstruePrcp.ReturnValues.GetValue<DataTable>("returnValue");
-                return dtSaleType;
+                dtResult = saleTypeConstruePrcp.ReturnValues.GetValue<DataTable>("returnValue");
+                return dtResult;
             }
         }
         #endregion
@@ -678,13 +678,13 @@ namespace LanmeLor.Report
         #region 整单金额分布
         public DataTable GetOnePfenBu(IHashObject queryParam)
         {
-            DataTable dtSaleType;
+            DataTable dtResult;
             using (DbHelper dbHelper = GraspDbHelper.DbHelper)
             {
                 GetOnePfenBu saleTypeConstruePrcp = new GetOnePfenBu();
                 saleTypeConstruePrcp.Run(dbHelper, queryParam);
-                dtSaleType = saleTypeConstruePrcp.ReturnValues.GetValue<DataTable>("returnValue");
-                return dtSaleType;
+                dtResult = saleTypeConstruePrcp.ReturnValues.GetValue<DataTable>("returnValue");
+                return dtResult;
             }
         }
         #endregion
@@ -692,13 +692,13 @@ namespace LanmeLor.Report
         #region 整单金额分布（实体）
         public DataTable GetOnePhysicalPfenBu(IHashObject queryParam)
         {
-            DataTable dtSaleType;
+            DataTable dtResult;
             using (DbHelper dbHelper = GraspDbHelper.DbHelper)
             {
                 GetOnePhysicalPfenBu saleTypeConstruePrcp = new GetOnePhysicalPfenBu();
                 saleTypeConstruePrcp.Run(dbHelper, queryParam);
-                dtSaleType = saleTypeConstruePrcp.ReturnValues.GetValue<DataTable>("returnValue");
-                return dtSaleType;
+                dtResult = saleTypeConstruePrcp.ReturnValues.GetValue<DataTable>("returnValue");
+                return dtResult;
             }
         }
         #endregion
@@ -706,13 +706,13 @@ namespace LanmeLor.Report
         #region 查询商品库存
         public DataTable GetPkGoodsStock(IHashObject queryParam)
         {
-            DataTable dtSaleType;
+            DataTable dtResult;
             using (DbHelper dbHelper = GraspDbHelper.DbHelper)
             {
                 GetPkGoodsStock saleTypeConstruePrcp = new GetPkGoodsStock();
                 saleTypeConstruePrcp.Run(dbHelper, queryParam);
-                dtSaleType = saleTypeConstruePrcp.ReturnValues.GetValue<DataTable>("returnValue");
-                return dtSaleType;
+                dtResult = saleTypeConstruePrcp.ReturnValues.GetValue<DataTable>("returnValue");
+                return dtResult;
             }
         }
         #endregion
@@ -720,13 +720,13 @@ namespace LanmeLor.Report
         #region 查询实体商品库存
         public DataTable GetPkPhysicalStock(IHashObject queryParam)
         {
-            DataTable dtSaleType;
+            DataTable dtResult;
             using (DbHelper dbHelper = GraspDbHelper.DbHelper)
             {
                 GetPkPhysicalStock saleTypeConstruePrcp = new GetPkPhysicalStock();
                 saleTypeConstruePrcp.Run(dbHelper, queryParam);
-                dtSaleType = saleTypeConstruePrcp.ReturnValues.GetValue<DataTable>("returnValue");
-                return dtSaleType;
+                dtResult = saleTypeConstruePrcp.ReturnValues.GetValue<DataTable>("returnValue");
+                return dtResult;
             }
         }
         #endregion
@@ -734,13 +734,13 @@ namespace LanmeLor.Report
         #region 商品进销波动分析
         public DataTable GetPriceWaveByInPtype(IHashObject queryParam)
         {
-            DataTable dtSaleType;
+            DataTable dtResult;
             using (DbHelper dbHelper = GraspDbHelper.DbHelper)
             {
                 GetPriceWaveByInPtype saleTypeConstruePrcp = new GetPriceWaveByInPtype();
                 saleTypeConstruePrcp.Run(dbHelper, queryParam);
-                dtSaleType = saleTypeConstruePrcp.ReturnValues.GetValue<DataTable>("returnValue");
-                return dtSaleType;
+                dtResult = saleTypeConstruePrcp.ReturnValues.GetValue<DataTable>("returnValue");
+                return dtResult;
             }
         }
         #endregion
@@ -748,13 +748,13 @@ namespace LanmeLor.Report
         #region 往来单位资料表
         public DataTable GetAtypeInfo(IHashObject queryParam)
         {
-            DataTable dtSaleType;
+            DataTable dtResult;
             using (DbHelper dbHelper = GraspDbHelper.DbHelper)
             {
                 GetAtypeInfoProc saleTypeConstruePrcp = new GetAtypeInfoProc();
                 saleTypeConstruePrcp.Run(dbHelper, queryParam);
-                dtSaleType = saleTypeConstruePrcp.ReturnValues.GetValue<DataTable>("returnValue");
-                return dtSaleType;
+                dtResult = saleTypeConstruePrcp.ReturnValues.GetValue<DataTable>("returnValue");
+                return dtResult;
             }
         }
         #endregion
@@ -762,13 +762,13 @@ namespace LanmeLor.Report
         #region 往来单位资料表
         public DataTable GetAllAtypeInfo(IHashObject queryParam)
         {
-            DataTable dtSaleType;
+            DataTable dtResult;
             using (DbHelper dbHelper = GraspDbHelper.DbHelper)
             {
                 GetAllAtypeInfoProc saleTypeConstruePrcp = new GetAllAtypeInfoProc();
                 saleTypeConstruePrcp.Run(dbHelper, queryParam);
-                dtSaleType = saleTypeConstruePrcp.ReturnValues.GetValue<DataTable>("returnValue");
-                return dtSaleType;
+                dtResult = saleTypeConstruePrcp.ReturnValues.GetValue<DataTable>("returnValue");
+                return dtResult;
             }
         }
         #endregion
@@ -776,11 +776,11 @@ namespace LanmeLor.Report
         #region 复合数据分析
         public DataTable GoodsFbData(IHashObject queryParam) 
         {
-            DataTable dtSaleType;
+            DataTable dtResult;
             using (DbHelper dbHelper = GraspDbHelper.DbHelper)
             {
-                dtSaleType = dbHelper.ExecuteProcedure("P_HH_GoodsFB_Week", queryParam);
-                return dtSaleType;
+                dtResult = dbHelper.ExecuteProcedure("P_HH_GoodsFB_Week", queryParam);
+                return dtResult;
             }
         }
         #endregion
@@ -788,26 +788,26 @@ namespace LanmeLor.Report
         #region 查询波动率分析
         public DataTable QryDataWaveZdy(IHashObject queryParam) 
         {
-            DataTable dtSaleType;
+            DataTable dtResult;
             using (DbHelper dbHelper = GraspDbHelper.DbHelper)
             {
                 QryDataWavezdyProc saleTypeConstruePrcp = new QryDataWavezdyProc();
                 saleTypeConstruePrcp.Run(dbHelper, queryParam);
-                dtSaleType = saleTypeConstruePrcp.ReturnValues.GetValue<DataTable>("returnValue");
-                return dtSaleType;
+                dtResult = saleTypeConstruePrcp.ReturnValues.GetValue<DataTable>("returnValue");
+                return dtResult;
             }
         }
         #endregion
 
         #region 商品会飞提成统计（按小票统计）
         public DataTable Retailptype(IHashObject queryParam) {
-            DataTable dtSaleType;
+            DataTable dtResult;
             using (DbHelper dbHelper = GraspDbHelper.DbHelper)
             {
                 RetailptypeProc saleTypeConstruePrcp = new RetailptypeProc();
                 saleTypeConstruePrcp.Run(dbHelper, queryParam);
-                dtSaleType = saleTypeConstruePrcp.ReturnValues.GetValue<DataTable>("returnValue");
-                return dtSaleType;
+                dtResult = saleTypeConstruePrcp.ReturnValues.GetValue<DataTable>("returnValue");
+                return dtResult;
             }
 
         }
@@ -818,13 +818,13 @@ namespace LanmeLor.Report
         #region 查询会飞支付账单
         public DataTable MenPayQuery(IHashObject queryParam)
         {
-            DataTable dtSaleType;
+            DataTable dtResult;
             using (DbHelper dbHelper = GraspDbHelper.DbHelper)
             {
                 MenPayQueryProc saleTypeConstruePrcp = new MenPayQueryProc();
                 saleTypeConstruePrcp.Run(dbHelper, queryParam);
-                dtSaleType = saleTypeConstruePrcp.ReturnValues.GetValue<DataTable>("returnValue");
-                return dtSaleType;
+                dtResult = saleTypeConstruePrcp.ReturnValues.GetValue<DataTable>("returnValue");
+                return dtResult;
             }
         }
         #endregion
@@ -832,13 +832,13 @@ namespace LanmeLor.Report
         #region 查询会飞支付明细
         public DataTable PayDetailQuery(IHashObject queryParam) 
         {
-            DataTable dtSaleType;
+            DataTable dtResult;
             using (DbHelper dbHelper = GraspDbHelper.DbHelper)
             {
                 PayDetailQueryProc saleTypeConstruePrcp = new PayDetailQueryProc();
                 saleTypeConstruePrcp.Run(dbHelper, queryParam);
-                dtSaleType = saleTypeConstruePrcp.ReturnValues.GetValue<DataTable>("returnValue");
-                return dtSaleType;
+                dtResult = saleTypeConstruePrcp.ReturnValues.GetValue<DataTable>("returnValue");
+                return dtResult;
             }
         }
         #endregion
@@ -859,13 +859,13 @@ namespace LanmeLor.Report
         #region 会飞零售统计表
         public DataTable MDRetailAnaly(IHashObject queryParam) 
         {
-            DataTable dtSaleType;
+            DataTable dtResult;
             using (DbHelper dbHelper = GraspDbHelper.DbHelper)
             {
                 MDRetailAnalyProc saleTypeConstruePrcp = new MDRetailAnalyProc();
                 saleTypeConstruePrcp.Run(dbHelper, queryParam);
-                dtSaleType = saleTypeConstruePrcp.ReturnValues.GetValue<DataTable>("returnValue");
-                return dtSaleType;
+                dtResult = saleTypeConstruePrcp.ReturnValues.GetValue<DataTable>("returnValue");
+                return dtResult;
             }
         }
         #endregion
@@ -873,13 +873,13 @@ namespace LanmeLor.Report
         #region 会飞销售统计表
         public DataTable MDSaleStatistic(IHashObject queryParam) 
         {
-            DataTable dtSaleType;
+            DataTable dtResult;
             using (DbHelper dbHelper = GraspDbHelper.DbHelper)
             {
                 MDSaleStatisticProc saleTypeConstruePrcp = new MDSaleStatisticProc();
                 saleTypeConstruePrcp.Run(dbHelper, queryParam);
-                dtSaleType = saleTypeConstruePrcp.ReturnValues.GetValue<DataTable>("returnValue");
-                return dtSaleType;
+                dtResult = saleTypeConstruePrcp.ReturnValues.GetValue<DataTable>("returnValue");
+                return dtResult;
             }
         }
         #endregion
@@ -887,13 +887,13 @@ namespace LanmeLor.Report
         #region 零售日明细查询(合并门店)
         public DataTable RetailKtypeSum(IHashObject queryParam)
         {
-            DataTable dtSaleType;
+            DataTable dtResult;
             using (DbHelper dbHelper = GraspDbHelper.DbHelper)
             {
                 RetailKtypeSumProc saleTypeConstruePrcp = new RetailKtypeSumProc();
                 saleTypeConstruePrcp.Run(dbHelper, queryParam);
-                dtSaleType = saleTypeConstruePrcp.ReturnValues.GetValue<DataTable>("returnValue");
-                return dtSaleType;
+                dtResult = saleTypeConstruePrcp.ReturnValues.GetValue<DataTable>("returnValue");
+                return dtResult;
             }
         }
         #endregion
@@ -901,13 +901,13 @@ namespace LanmeLor.Report
         #region 查询波动率分析
         public DataTable QryDataWave(IHashObject queryParam)
         {
-            DataTable dtSaleType;
+            DataTable dtResult;
             using (DbHelper dbHelper = GraspDbHelper.DbHelper)
             {
                 QryDataWaveProc saleTypeConstruePrcp = new QryDataWaveProc();
                 saleTypeConstruePrcp.Run(dbHelper, queryParam);
-                dtSaleType = saleTypeConstruePrcp.ReturnValues.GetValue<DataTable>("returnValue");
-                return dtSaleType;
+                dtResult = saleTypeConstruePrcp.ReturnValues.GetValue<DataTable>("returnValue");
+                return dtResult;
             }
         }
         #endregion
@@ -1015,13 +1015,13 @@ namespace LanmeLor.Report
         #region 查询//商品条码
         public DataTable GetBarCode(IHashObject queryParam) 
         {
-            DataTable dtSaleType;
+            DataTable dtResult;
             using (DbHelper dbHelper = GraspDbHelper.DbHelper)
             {
                 GetPtypeBarCodeProc getPtypeBarCode = new GetPtypeBarCodeProc();
                 getPtypeBarCode.Run(dbHelper, queryParam);
-                dtSaleType = getPtypeBarCode.ReturnValues.GetValue<DataTable>("returnValue");
-                return dtSaleType;
+                dtResult = getPtypeBarCode.ReturnValues.GetValue<DataTable>("returnValue");
+                return dtResult;
             }
         }
         #endregion
@@ -1029,13 +1029,13 @@ namespace LanmeLor.Report
         #region 零售日明细查询
         public DataTable QueryRetail(IHashObject queryParam)
         {
-            DataTable dtSaleType;
+            DataTable dtResult;
             using (DbHelper dbHelper = GraspDbHelper.DbHelper)
             {
                 RetailProc retailProc = new RetailProc();
                 retailProc.Run(dbHelper, queryParam);
-                dtSaleType = retailProc.ReturnValues.GetValue<DataTable>("returnValue");
-                return dtSaleType;
+                dtResult = retailProc.ReturnValues.GetValue<DataTable>("returnValue");
+                return dtResult;
             }
         }
         #endregion
@@ -1096,13 +1096,13 @@ namespace LanmeLor.Report
         #region 零售期初统计更新表(新表)
         public DataTable RetailPeriodTimeN(IHashObject queryParam)
         {
-            DataTable dtSaleType;
+            DataTable dtResult;
             using (DbHelper dbHelper = GraspDbHelper.DbHelper)
             {
                 RetailPeriodTimeNProc retailProc = new RetailPeriodTimeNProc();
                 retailProc.Run(dbHelper, queryParam);
-                dtSaleType = retailProc.ReturnValues.GetValue<DataTable>("returnValue");
-                return dtSaleType;
+                dtResult = retailProc.ReturnValues.GetValue<DataTable>("returnValue");
+                return dtResult;
             }
         }
         #endregion
@@ -1110,13 +1110,13 @@ namespace LanmeLor.Report
         #region 零售期初统计更新表(老表)
         public DataTable RetailPeriodTimeL(IHashObject queryParam)
         {
-            DataTable dtSaleType;
+            DataTable dtResult;
             using (DbHelper dbHelper = GraspDbHelper.DbHelper)
             {
                 RetailPeriodTimeLProc retailProc = new RetailPeriodTimeLProc();
                 retailProc.Run(dbHelper, queryParam);
-                dtSaleType = retailProc.ReturnValues.GetValue<DataTable>("returnValue");
-                return dtSaleType;
+                dtResult = retailProc.ReturnValues.GetValue<DataTable>("returnValue");
+                return dtResult;
             }
         }
         #endregion
@@ -1126,13 +1126,13 @@ namespace LanmeLor.Report
         #region 销售统计分析（导出汇总）
         public DataTable QrySaleAnaly(IHashObject queryParam)
         {
-            DataTable dtSaleType;
+            DataTable dtResult;
             using (DbHelper dbHelper = GraspDbHelper.DbHelper)
             {
                 QrySaleAnalyProc saleTypeConstruePrcp = new QrySaleAnalyProc();
                 saleTypeConstruePrcp.Run(dbHelper, queryParam);
-                dtSaleType = saleTypeConstruePrcp.ReturnValues.GetValue<DataTable>("returnValue");
-                return dtSaleType;
+                dtResult = saleTypeConstruePrcp.ReturnValues.GetValue<DataTable>("returnValue");
+                return dtResult;
             }
         }
         #endregion
@@ -1140,13 +1140,13 @@ namespace LanmeLor.Report
         #region 销售统计分析（导出明细）
         public DataTable QrySaleAnalyList(IHashObject queryParam)
         {
-            DataTable dtSaleType;
+            DataTable dtResult;
             using (DbHelper dbHelper = GraspDbHelper.DbHelper)
             {
                 QrySaleAnalyListProc saleTypeConstruePrcp = new QrySaleAnalyListProc();
                 saleTypeConstruePrcp.Run(dbHelper, queryParam);
-                dtSaleType = saleTypeConstruePrcp.ReturnValues.GetValue<DataTable>("returnValue");
-                return dtSaleType;
+                dtResult = saleTypeConstruePrcp.ReturnValues.GetValue<DataTable>("returnValue");
+                return dtResult;
             }
         }
         #endregion
@@ -1156,13 +1156,13 @@ namespace LanmeLor.Report
         #region 销售商品汇总（直配）
         public DataTable QryDataGoodsSaleCostList(IHashObject queryParam)
         {
-            DataTable dtSaleType;
+            DataTable dtResult;
             using (DbHelper dbHelper = GraspDbHelper.DbHelper)
             {
                 QryDataGoodsSaleCostListProc getSaleOrderProc = new QryDataGoodsSaleCostListProc();
                 getSaleOrderProc.Run(dbHelper, queryParam);
-                dtSaleType = getSaleOrderProc.ReturnValues.GetValue<DataTable>("returnValue");
-                return dtSaleType;
+                dtResult = getSaleOrderProc.ReturnValues.GetValue<DataTable>("returnValue");
+                return dtResult;
             }
         }
         #endregion
@@ -1170,13 +1170,13 @@ namespace LanmeLor.Report
         #region 销售统计（商品汇总）（直配）
         public DataTable QryDataGoodsSaleCostDetail(IHashObject queryParam)
         {
-            DataTable dtSaleType;
+            DataTable dtResult;
             using (DbHelper dbHelper = GraspDbHelper.DbHelper)
             {
                 QryDataGoodsSaleCostDetailProc saleOrderListProc = new QryDataGoodsSaleCostDetailProc();
                 saleOrderListProc.Run(dbHelper, queryParam);
-                dtSaleType = saleOrderListProc.ReturnValues.GetValue<DataTable>("returnValue");
-                return dtSaleType;
+                dtResult = saleOrderListProc.ReturnValues.GetValue<DataTable>("returnValue");
+                return dtResult;
             }
         }
         #endregion
@@ -1184,13 +1184,13 @@ namespace LanmeLor.Report
         #region 采购订货统计（明细整单）
         public DataTable QryDataBuyOrderDetail(IHashObject queryParam)
         {
-            DataTable dtSaleType;
+            DataTable dtResult;
             using (DbHelper dbHelper = GraspDbHelper.DbHelper)
             {
                 QryDataBuyOrderDetailProc vchStatList = new QryDataBuyOrderDetailProc();
                 vchStatList.Run(dbHelper, queryParam);
-                dtSaleType = vchStatList.ReturnValues.GetValue<DataTable>("returnValue");
-                return dtSaleType;
+                dtResult = vchStatList.ReturnValues.GetValue<DataTable>("returnValue");
+                return dtResult;
             }
         }
         #endregion
@@ -1198,13 +1198,13 @@ namespace LanmeLor.Report
         #region 订单统计(购销平台)
         public DataTable QryDataOrderFormStatistic(IHashObject queryParam)
         {
-            DataTable dtSaleType;
+            DataTable dtResult;
             using (DbHelper dbHelper = GraspDbHelper.DbHelper)
             {
                 QryDataOrderFormStatisticProc vchStatList = new QryDataOrderFormStatisticProc();
                 vchStatList.Run(dbHelper, queryParam);
-                dtSaleType = vchStatList.ReturnValues.GetValue<DataTable>("returnValue");
-                return dtSaleType;
+                dtResult = vchStatList.ReturnValues.GetValue<DataTable>("returnValue");
+                return dtResult;
             }
         }
         #endregion
@@ -1212,13 +1212,13 @@ namespace LanmeLor.Report
         #region 订单执行统计(购销平台)(明细)
         public DataTable QrySaleOrderProductionDetail(IHashObject queryParam)
         {
-            DataTable dtSaleType;
+            DataTable dtResult;
             using (DbHelper dbHelper = GraspDbHelper.DbHelper)
             {
                 QrySaleOrderProductionDetailProc vchStatList = new QrySaleOrderProductionDetailProc();
                 vchStatList.Run(dbHelper, queryParam);
-                dtSaleType = vchStatList.ReturnValues.GetValue<DataTable>("returnValue");
-                return dtSaleType;
+                dtResult = vchStatList.ReturnValues.GetValue<DataTable>("returnValue");
+                return dtResult;
             }
         }
         #endregion
@@ -1226,13 +1226,13 @@ namespace LanmeLor.Report
         #region 订单执行统计(购销平台)(汇总)
         public DataTable QrySaleOrderProductionStatistics(IHashObject queryParam)
         {
-            DataTable dtSaleType;
+            DataTable dtResult;
             using (DbHelper dbHelper = GraspDbHelper.DbHelper)
             {
                 QrySaleOrderProductionStatisticProc vchStatList = new QrySaleOrderProductionStatisticProc();
                 vchStatList.Run(dbHelper, queryParam);
-                dtSaleType = vchStatList.ReturnValues.GetValue<DataTable>("returnValue");
-                return dtSaleType;
+                dtResult = vchStatList.ReturnValues.GetValue<DataTable>("returnValue");
+                return dtResult;
             }
         }
         #endregion
@@ -1812,15 +1812,15 @@ namespace LanmeLor.Report
         /// <returns></returns>
         public DataTable CommissionStockQuery(IHashObject queryParam) 
         {
-            DataTable dtdtCommissionStockQuery;
+            DataTable dtResult;
             IHashObject hashRetVal;
             using (DbHelper dbHelper = GraspDbHelper.DbHelper)
             {
                 CommissionStockQueryProc CommissionStockQueryProc = new CommissionStockQueryProc();
                 CommissionStockQueryProc.Run(dbHelper, queryParam);
                 hashRetVal = CommissionStockQueryProc.ReturnValues;
-                dtdtCommissionStockQuery = hashRetVal.GetValue<DataTable>("returnValue");
-                return dtdtCommissionStockQuery;
+                dtResult = hashRetVal.GetValue<DataTable>("returnValue");
+                return dtResult;
             }
         }
         #endregion
@@ -1832,15 +1832,15 @@ namespace LanmeLor.Report
         /// <returns></returns>
         public DataTable CommissionStockQueryList(IHashObject queryParam)
         {
-            DataTable dtdtCommissionStockQueryList;
+            DataTable dtResult;
             IHashObject hashRetVal;
             using (DbHelper dbHelper = GraspDbHelper.DbHelper)
             {
                 CommissionStockQueryListProc CommissionStockQueryListProc = new CommissionStockQueryListProc();
                 CommissionStockQueryListProc.Run(dbHelper, queryParam);
                 hashRetVal = CommissionStockQueryListProc.ReturnValues;
-                dtdtCommissionStockQueryList = hashRetVal.GetValue<DataTable>("returnValue");
-                return dtdtCommissionStockQueryList;
+                dtResult = hashRetVal.GetValue<DataTable>("returnValue");
+                return dtResult;
             }
         }
         #endregion
@@ -1870,15 +1870,15 @@ namespace LanmeLor.Report
         /// <returns></returns>
         public DataTable CommissionBalanceQuery(IHashObject queryParam)
         {
-            DataTable dtdtCommissionStockQueryList;
+            DataTable dtResult;
             IHashObject hashRetVal;
             using (DbHelper dbHelper = GraspDbHelper.DbHelper)
             {
                 CommissionBalanceQueryProc CommissionBalanceQueryProc = new CommissionBalanceQueryProc();
                 CommissionBalanceQueryProc.Run(dbHelper, queryParam);
                 hashRetVal = CommissionBalanceQueryProc.ReturnValues;
-                dtdtCommissionStockQueryList = hashRetVal.GetValue<DataTable>("returnValue");
-                return dtdtCommissionStockQueryList;
+                dtResult = hashRetVal.GetValue<DataTable>("returnValue");
+                return dtResult;
             }
         }
         #endregion
@@ -1890,15 +1890,15 @@ namespace LanmeLor.Report
         /// <returns></returns>
         public DataTable CommissionBalanceQuerylist(IHashObject queryParam)
         {
-            DataTable dtdtCommissionStockQueryList;
+            DataTable dtResult;
             IHashObject hashRetVal;
             using (DbHelper dbHelper = GraspDbHelper.DbHelper)
             {
                 CommissionBalanceQuerylistProc CommissionBalanceQuerylistProc = new CommissionBalanceQuerylistProc();
                 CommissionBalanceQuerylistProc.Run(dbHelper, queryParam);
                 hashRetVal = CommissionBalanceQuerylistProc.ReturnValues;
-                dtdtCommissionStockQueryList = hashRetVal.GetValue<DataTable>("returnValue");
-                return dtdtCommissionStockQueryList;
+                dtResult = hashRetVal.GetValue<DataTable>("returnValue");
+                return dtResult;
             }
         }
         #endregion
@@ -1910,15 +1910,15 @@ namespace LanmeLor.Report
         /// <returns></returns>
         public DataTable CommissionClientQuery(IHashObject queryParam)
         {
-            DataTable dtdtCommissionStockQueryList;
+            DataTable dtResult;
             IHashObject hashRetVal;
             using (DbHelper dbHelper = GraspDbHelper.DbHelper)
             {
                 CommissionClientQueryProc CommissionClientQueryProc = new CommissionClientQueryProc();
                 CommissionClientQueryProc.Run(dbHelper, queryParam);
                 hashRetVal = CommissionClientQueryProc.ReturnValues;
-                dtdtCommissionStockQueryList = hashRetVal.GetValue<DataTable>("returnValue");
-                return dtdtCommissionStockQueryList;
+                dtResult = hashRetVal.GetValue<DataTable>("returnValue");
+                return dtResult;
             }
         }
         #endregion
@@ -1930,15 +1930,15 @@ namespace LanmeLor.Report
         /// <returns></returns>
         public DataTable CommissionClientQuerylist(IHashObject queryParam)
         {
-            DataTable dtdtCommissionStockQueryList;
+            DataTable dtResult;
             IHashObject hashRetVal;
             using (DbHelper dbHelper = GraspDbHelper.DbHelper)
             {
                 CommissionClientQuerylistProc CommissionClientQuerylistProc = new CommissionClientQuerylistProc();
                 CommissionClientQuerylistProc.Run(dbHelper, queryParam);
                 hashRetVal = CommissionClientQuerylistProc.ReturnValues;
-                dtdtCommissionStockQueryList = hashRetVal.GetValue<DataTable>("returnValue");
-                return dtdtCommissionStockQueryList;
+                dtResult = hashRetVal.GetValue<DataTable>("returnValue");
+                return dtResult;
             }
         }
         #endregion
@@ -1950,15 +1950,15 @@ namespace LanmeLor.Report
         /// <returns></returns>
         public DataTable CommissionReCommissionBTypeQuery(IHashObject queryParam)
         {
-            DataTable dtdtCommissionStockQueryList;
+            DataTable dtResult;
             IHashObject hashRetVal;
             using (DbHelper dbHelper = GraspDbHelper.DbHelper)
             {
                 CommissionReCommissionBTypeQueryProc CommissionReCommissionBTypeQueryProc = new CommissionReCommissionBTypeQueryProc();
                 CommissionReCommissionBTypeQueryProc.Run(dbHelper, queryParam);
                 hashRetVal = CommissionReCommissionBTypeQueryProc.ReturnValues;
-                dtdtCommissionStockQueryList = hashRetVal.GetValue<DataTable>("returnValue");
-                return dtdtCommissionStockQueryList;
+                dtResult = hashRetVal.GetValue<DataTable>("returnValue");
+                return dtResult;
             }
         }
         #endregion
@@ -1970,15 +1970,15 @@ namespace LanmeLor.Report
         /// <returns></returns>
         public DataTable GetProductTrack(IHashObject queryParam) 
         {
-            DataTable dtdtCommissionStockQueryList;
+            DataTable dtResult;
             IHashObject hashRetVal;
             using (DbHelper dbHelper = GraspDbHelper.DbHelper)
             {
                 GetProductTrackProc GetProductTrackProc = new GetProductTrackProc();
                 GetProductTrackProc.Run(dbHelper, queryParam);
                 hashRetVal = GetProductTrackProc.ReturnValues;
-                dtdtCommissionStockQueryList = hashRetVal.GetValue<DataTable>("returnValue");
-                return dtdtCommissionStockQueryList;
+                dtResult = hashRetVal.GetValue<DataTable>("returnValue");
+                return dtResult;
             }
         }
         #endregion
@@ -1990,15 +1990,15 @@ namespace LanmeLor.Report
         /// <returns></returns>
         public DataTable GetListByBatch(IHashObject queryParam)
         {
-            DataTable dtdtCommissionStockQueryList;
+            DataTable dtResult;
             IHashObject hashRetVal;
             using (DbHelper dbHelper = GraspDbHelper.DbHelper)
             {
                 GetListByBatchProc GetListByBatchProc = new GetListByBatchProc();
                 GetListByBatchProc.Run(dbHelper, queryParam);
                 hashRetVal = GetListByBatchProc.ReturnValues;
-                dtdtCommissionStockQueryList = hashRetVal.GetValue<DataTable>("returnValue");
-                return dtdtCommissionStockQueryList;
+                dtResult = hashRetVal.GetValue<DataTable>("returnValue");
+                return dtResult;
             }
         }
         #endregion
@@ -2010,15 +2010,15 @@ namespace LanmeLor.Report
         /// <returns></returns>
         public DataTable BaoZhiQi(IHashObject queryParam)
         {
-            DataTable dtdtCommissionStockQueryList;
+            DataTable dtResult;
             IHashObject hashRetVal;
             using (DbHelper dbHelper = GraspDbHelper.DbHelper)
             {
                 BaoZhiQiProc BaoZhiQiProc = new BaoZhiQiProc();
                 BaoZhiQiProc.Run(dbHelper, queryParam);
                 hashRetVal = BaoZhiQiProc.ReturnValues;
-                dtdtCommissionStockQueryList = hashRetVal.GetValue<DataTable>("returnValue");
-                return dtdtCommissionStockQueryList;
+                dtResult = hashRetVal.GetValue<DataTable>("returnValue");
+                return dtResult;
             }
         }
         #endregion
@@ -2030,15 +2030,15 @@ namespace LanmeLor.Report
         /// <returns></returns>
         public DataTable StockAnalysePeriod(IHashObject queryParam)
         {
-            DataTable dtdtCommissionStockQueryList;
+            DataTable dtResult;
             IHashObject hashRetVal;
             using (DbHelper dbHelper = GraspDbHelper.DbHelper)
             {
                 StockAnalysePeriodProc StockAnalysePeriodProc = new StockAnalysePeriodProc();
                 StockAnalysePeriodProc.Run(dbHelper, queryParam);
                 hashRetVal = StockAnalysePeriodProc.ReturnValues;
-                dtdtCommissionStockQueryList = hashRetVal.GetValue<DataTable>("returnValue");
-                return dtdtCommissionStockQueryList;
+                dtResult = hashRetVal.GetValue<DataTable>("returnValue");
+                return dtResult;
             }
         }
         #endregion
@@ -2050,15 +2050,15 @@ namespace LanmeLor.Report
         /// <returns></returns>
         public DataTable QryDataOverStockStat(IHashObject queryParam)
         {
-            DataTable dtdtCommissionStockQueryList;
+            DataTable dtResult;
             IHashObject hashRetVal;
             using (DbHelper dbHelper = GraspDbHelper.DbHelper)
             {
                 QryDataOverStockStatProc QryDataOverStockStatProc = new QryDataOverStockStatProc();
                 QryDataOverStockStatProc.Run(dbHelper, queryParam);
                 hashRetVal = QryDataOverStockStatProc.ReturnValues;
-                dtdtCommissionStockQueryList = hashRetVal.GetValue<DataTable>("returnValue");
-                return dtdtCommissionStockQueryList;
+                dtResult = hashRetVal.GetValue<DataTable>("returnValue");
+                return dtResult;
             }
         }
         #endregion
@@ -2070,15 +2070,15 @@ namespace LanmeLor.Report
         /// <returns></returns>
         public DataTable MinusStockQuery(IHashObject queryParam)
         {
-            DataTable dtdtCommissionStockQueryList;
+            DataTable dtResult;
             IHashObject hashRetVal;
             using (DbHelper dbHelper = GraspDbHelper.DbHelper)
             {
                 MinusStockQueryProc MinusStockQueryProc = new MinusStockQueryProc();
                 MinusStockQueryProc.Run(dbHelper, queryParam);
                 hashRetVal = MinusStockQueryProc.ReturnValues;
-                dtdtCommissionStockQueryList = hashRetVal.GetValue<DataTable>("returnValue");
-                return dtdtCommissionStockQueryList;
+                dtResult = hashRetVal.GetValue<DataTable>("returnValue");
+                return dtResult;
             }
         }
         #endregion
@@ -2090,15 +2090,15 @@ namespace LanmeLor.Report
         /// <returns></returns>
         public DataTable QryDataEmployeeDayCashStatistic(IHashObject queryParam)
         {
-            DataTable dtdtCommissionStockQueryList;
+            DataTable dtResult;
             IHashObject hashRetVal;
             using (DbHelper dbHelper = GraspDbHelper.DbHelper)
             {
                 QryDataEmployeeDayCashStatisticProc QryDataEmployeeDayCashStatisticProc = new QryDataEmployeeDayCashStatisticProc();
                 QryDataEmployeeDayCashStatisticProc.Run(dbHelper, queryParam);
                 hashRetVal = QryDataEmployeeDayCashStatisticProc.ReturnValues;
-                dtdtCommissionStockQueryList = hashRetVal.GetValue<DataTable>("returnValue");
-                return dtdtCommissionStockQueryList;
+                dtResult = hashRetVal.GetValue<DataTable>("returnValue");
+                return dtResult;
             }
         }
         #endregion
@@ -2161,7 +2161,7 @@ namespace LanmeLor.Report
         /// <returns></returns>
         public DataTable QryDataBEbackMoneyStatistic(IHashObject queryParam)
         {
-            DataTable dtdtBEbackMoneyStatistic;
+            DataTable dtResult;
             IHashObject hashRetVal;
             using (DbHelper dbHelper = GraspDbHelper.DbHelper)
             {
@@ -2169,8 +2169,8 @@ namespace LanmeLor.Report
                 QryDataBEbackMoneyStatisticProc QryDataBEbackMoneyStatisticProc = new QryDataBEbackMoneyStatisticProc();
                 QryDataBEbackMoneyStatisticProc.Run(dbHelper, queryParam);
                 hashRetVal = QryDataBEbackMoneyStatisticProc.ReturnValues;
-                dtdtBEbackMoneyStatistic = hashRetVal.GetValue<DataTable>("returnValue");
-                return dtdtBEbackMoneyStatistic;
+                dtResult = hashRetVal.GetValue<DataTable>("returnValue");
+                return dtResult;
             }
         }
         #endregion
@@ -2182,7 +2182,7 @@ namespace LanmeLor.Report
         /// <returns></returns>
         public DataTable QryDataBEbackMoneyStatisticList(IHashObject queryParam)
         {
-            DataTable dtdtBEbackMoneyStatistic;
+            DataTable dtResult;
             IHashObject hashRetVal;
             using (DbHelper dbHelper = GraspDbHelper.DbHelper)
             {
@@ -2190,8 +2190,8 @@ namespace LanmeLor.Report
                 QryDataBEbackMoneyStatisticListProc QryDataBEbackMoneyStatisticListProc = new QryDataBEbackMoneyStatisticListProc();
                 QryDataBEbackMoneyStatisticListProc.Run(dbHelper, queryParam);
                 hashRetVal = QryDataBEbackMoneyStatisticListProc.ReturnValues;
-                dtdtBEbackMoneyStatistic = hashRetVal.GetValue<DataTable>("returnValue");
-                return dtdtBEbackMoneyStatistic;
+                dtResult = hashRetVal.GetValue<DataTable>("returnValue");
+                return dtResult;
             }
         }
         #endregion
@@ -2203,7 +2203,7 @@ namespace LanmeLor.Report
         /// <returns></returns>
         public DataTable QryDataDRbackMoneyStatistic(IHashObject queryParam)
         {
-            DataTable dtdtBEbackMoneyStatistic;
+            DataTable dtResult;
             IHashObject hashRetVal;
             using (DbHelper dbHelper = GraspDbHelper.DbHelper)
             {
@@ -2211,8 +2211,8 @@ namespace LanmeLor.Report
                 QryDataDRbackMoneyStatisticProc QryDataDRbackMoneyStatisticProc = new QryDataDRbackMoneyStatisticProc();
                 QryDataDRbackMoneyStatisticProc.Run(dbHelper, queryParam);
                 hashRetVal = QryDataDRbackMoneyStatisticProc.ReturnValues;
-                dtdtBEbackMoneyStatistic = hashRetVal.GetValue<DataTable>("returnValue");
-                return dtdtBEbackMoneyStatistic;
+                dtResult = hashRetVal.GetValue<DataTable>("returnValue");
+                return dtResult;
             }
         }
         #endregion
@@ -2224,7 +2224,7 @@ namespace LanmeLor.Report
         /// <returns></returns>
         public DataTable QryDataDRbackMoneyStatisticList(IHashObject queryParam)
         {
-            DataTable dtdtBEbackMoneyStatistic;
+            DataTable dtResult;
             IHashObject hashRetVal;
             using (DbHelper dbHelper = GraspDbHelper.DbHelper)
             {
@@ -2232,8 +2232,8 @@ namespace LanmeLor.Report
                 QryDataDRbackMoneyStatisticListProc QryDataDRbackMoneyStatisticListProc = new QryDataDRbackMoneyStatisticListProc();
                 QryDataDRbackMoneyStatisticListProc.Run(dbHelper, queryParam);
                 hashRetVal = QryDataDRbackMoneyStatisticListProc.ReturnValues;
-                dtdtBEbackMoneyStatistic = hashRetVal.GetValue<DataTable>("returnValue");
-                return dtdtBEbackMoneyStatistic;
+                dtResult = hashRetVal.GetValue<DataTable>("returnValue");
+                return dtResult;
             }
         }
         #endregion
@@ -2245,7 +2245,7 @@ namespace LanmeLor.Report
         /// <returns></returns>
         public DataTable DataDRbackMoneyStatistic(IHashObject queryParam)
         {
-            DataTable dtdtBEbackMoneyStatistic;
+            DataTable dtResult;
             IHashObject hashRetVal;
             using (DbHelper dbHelper = GraspDbHelper.DbHelper)
             {
@@ -2253,8 +2253,8 @@ namespace LanmeLor.Report
                 DataDRbackMoneyStatisticProc DataDRbackMoneyStatisticProc = new DataDRbackMoneyStatisticProc();
                 DataDRbackMoneyStatisticProc.Run(dbHelper, queryParam);
                 hashRetVal = DataDRbackMoneyStatisticProc.ReturnValues;
-                dtdtBEbackMoneyStatistic = hashRetVal.GetValue<DataTable>("returnValue");
-                return dtdtBEbackMoneyStatistic;
+                dtResult = hashRetVal.GetValue<DataTable>("returnValue");
+                return dtResult;
             }
         }
         #endregion
@@ -2266,7 +2266,7 @@ namespace LanmeLor.Report
         /// <returns></returns>
         public DataTable DataDRbackMoneyStatisticList(IHashObject queryParam)
         {
-            DataTable dtdtBEbackMoneyStatistic;
+            DataTable dtResult;
             IHashObject hashRetVal;
             using (DbHelper dbHelper = GraspDbHelper.DbHelper)
             {
@@ -2274,8 +2274,8 @@ namespace LanmeLor.Report
                 DataDRbackMoneyStatisticListProc DataDRbackMoneyStatisticListProc = new DataDRbackMoneyStatisticListProc();
                 DataDRbackMoneyStatisticListProc.Run(dbHelper, queryParam);
                 hashRetVal = DataDRbackMoneyStatisticListProc.ReturnValues;
-                dtdtBEbackMoneyStatistic = hashRetVal.GetValue<DataTable>("returnValue");
-                return dtdtBEbackMoneyStatistic;
+                dtResult = hashRetVal.GetValue<DataTable>("returnValue");
+                return dtResult;
             }
         }
         #endregion
@@ -2288,7 +2288,7 @@ namespace LanmeLor.Report
         /// <returns></returns>
         public DataTable WarnVchArtotal(IHashObject queryParam)
         {
-            DataTable dtdtBEbackMoneyStatistic;
+            DataTable dtResult;
             IHashObject hashRetVal;
             using (DbHelper dbHelper = GraspDbHelper.DbHelper)
             {
@@ -2296,8 +2296,8 @@ namespace LanmeLor.Report
                 WarnVchArtotalProc WarnVchArtotalProc = new WarnVchArtotalProc();
                 WarnVchArtotalProc.Run(dbHelper, queryParam);
                 hashRetVal = WarnVchArtotalProc.ReturnValues;
-                dtdtBEbackMoneyStatistic = hashRetVal.GetValue<DataTable>("returnValue");
-                return dtdtBEbackMoneyStatistic;
+                dtResult = hashRetVal.GetValue<DataTable>("returnValue");
+                return dtResult;
             }
         }
         #endregion
@@ -2309,7 +2309,7 @@ namespace LanmeLor.Report
         /// <returns></returns>
         public DataTable WarnVchAptotal(IHashObject queryParam)
         {
-            DataTable dtdtBEbackMoneyStatistic;
+            DataTable dtResult;
             IHashObject hashRetVal;
             using (DbHelper dbHelper = GraspDbHelper.DbHelper)
             {
@@ -2317,8 +2317,8 @@ namespace LanmeLor.Report
                 WarnVchAptotalProc WarnVchAptotalProc = new WarnVchAptotalProc();
                 WarnVchAptotalProc.Run(dbHelper, queryParam);
                 hashRetVal = WarnVchAptotalProc.ReturnValues;
-                dtdtBEbackMoneyStatistic = hashRetVal.GetValue<DataTable>("returnValue");
-                return dtdtBEbackMoneyStatistic;
+                dtResult = hashRetVal.GetValue<DataTable>("returnValue");
+                return dtResult;
             }
         }
         #endregion
@@ -2330,7 +2330,7 @@ namespace LanmeLor.Report
         /// <returns></returns>
         public DataTable WarningVchArtotal(IHashObject queryParam)
         {
-            DataTable dtdtBEbackMoneyStatistic;
+            DataTable dtResult;
             IHashObject hashRetVal;
             using (DbHelper dbHelper = GraspDbHelper.DbHelper)
             {
@@ -2338,8 +2338,8 @@ namespace LanmeLor.Report
                 WarningVchArtotalProc WarningVchArtotalProc = new WarningVchArtotalProc();
                 WarningVchArtotalProc.Run(dbHelper, queryParam);
                 hashRetVal = WarningVchArtotalProc.ReturnValues;
-                dtdtBEbackMoneyStatistic = hashRetVal.GetValue<DataTable>("returnValue");
-                return dtdtBEbackMoneyStatistic;
+                dtResult = hashRetVal.GetValue<DataTable>("returnValue");
+                return dtResult;
             }
         }
         #endregion
@@ -2351,7 +2351,7 @@ namespace LanmeLor.Report
         /// <returns></returns>
         public DataTable WarningVchAptotal(IHashObject queryParam)
         {
-            DataTable dtdtBEbackMoneyStatistic;
+            DataTable dtResult;
             IHashObject hashRetVal;
             using (DbHelper dbHelper = GraspDbHelper.DbHelper)
             {
@@ -2359,8 +2359,8 @@ namespace LanmeLor.Report
                 WarningVchAptotalProc WarningVchAptotalProc = new WarningVchAptotalProc();
                 WarningVchAptotalProc.Run(dbHelper, queryParam);
                 hashRetVal = WarningVchAptotalProc.ReturnValues;
-                dtdtBEbackMoneyStatistic = hashRetVal.GetValue<DataTable>("returnValue");
-                return dtdtBEbackMoneyStatistic;
+                dtResult = hashRetVal.GetValue<DataTable>("returnValue");
+                return dtResult;
             }
         }
         #endregion
@@ -2390,7 +2390,7 @@ namespace LanmeLor.Report
         /// <returns></returns>
         public DataTable DisplayGoodsWar(IHashObject queryParam)
         {
-            DataTable dtdtBEbackMoneyStatistic;
+            DataTable dtResult;
             IHashObject hashRetVal;
             using (DbHelper dbHelper = GraspDbHelper.DbHelper)
             {
@@ -2398,8 +2398,8 @@ namespace LanmeLor.Report
                 DisplayGoodsWarProc DisplayGoodsWarProc = new DisplayGoodsWarProc();
                 DisplayGoodsWarProc.Run(dbHelper, queryParam);
                 hashRetVal = DisplayGoodsWarProc.ReturnValues;
-                dtdtBEbackMoneyStatistic = hashRetVal.GetValue<DataTable>("returnValue");
-                return dtdtBEbackMoneyStatistic;
+                dtResult = hashRetVal.GetValue<DataTable>("returnValue");
+                return dtResult;
             }
         }
         #endregion
@@ -2435,7 +2435,7 @@ namespace LanmeLor.Report
         /// <returns></returns>
         public DataTable PKuCunWarn(IHashObject queryParam)
         {
-            DataTable dtdtBEbackMoneyStatistic;
+            DataTable dtResult;
             IHashObject hashRetVal;
             using (DbHelper dbHelper = GraspDbHelper.DbHelper)
             {
@@ -2443,8 +2443,8 @@ namespace LanmeLor.Report
                 PKuCunWarnProc PKuCunWarnProc = new PKuCunWarnProc();
                 PKuCunWarnProc.Run(dbHelper, queryParam);
                 hashRetVal = PKuCunWarnProc.ReturnValues;
-                dtdtBEbackMoneyStatistic = hashRetVal.GetValue<DataTable>("returnValue");
-                return dtdtBEbackMoneyStatistic;
+                dtResult = hashRetVal.GetValue<DataTable>("returnValue");
+                return dtResult;
             }
         }
         #endregion
@@ -2797,13 +2797,13 @@ namespace LanmeLor.Report
         #region 零售综合查询
         public DataTable QueryRetails(IHashObject queryParam)
         {
-            DataTable dtSaleType;
+            DataTable dtResult;
             using (DbHelper dbHelper = GraspDbHelper.DbHelper)
             {
                 QueryRetailProc retailProc = new QueryRetailProc();
                 retailProc.Run(dbHelper, queryParam);
-                dtSaleType = retailProc.ReturnValues.GetValue<DataTable>("returnValue");
-                return dtSaleType;
+                dtResult = retailProc.ReturnValues.GetValue<DataTable>("returnValue");
+                return dtResult;
             }
         }
         #endregion
@@ -2825,13 +2825,13 @@ namespace LanmeLor.Report
         #region 零售计价方式调整查询
         public DataTable QueryDlyndx(IHashObject queryParam)
         {
-            DataTable dtSaleType;
+            DataTable dtResult;
             using (DbHelper dbHelper = GraspDbHelper.DbHelper)
             {
                 QueryDlyndxProc queryDlyndxProc = new QueryDlyndxProc();
                 queryDlyndxProc.Run(dbHelper, queryParam);
-                dtSaleType = queryDlyndxProc.ReturnValues.GetValue<DataTable>("returnValue");
-                return dtSaleType;
+                dtResult = queryDlyndxProc.ReturnValues.GetValue<DataTable>("returnValue");
+                return dtResult;
             }
         }
         #endregion
@@ -2927,13 +2927,13 @@ namespace LanmeLor.Report
         #region 提成统计-会飞提成统计-提成统计
         public DataTable GETPickUpStat(IHashObject queryParam)
         {
-            DataTable dtSaleType;
+            DataTable dtResult;
             using (DbHelper dbHelper = GraspDbHelper.DbHelper)
             {
                 GETPickUpStatProc saleTypeConstruePrcp = new GETPickUpStatProc();
                 saleTypeConstruePrcp.Run(dbHelper, queryParam);
-                dtSaleType = saleTypeConstruePrcp.ReturnValues.GetValue<DataTable>("returnValue");
-                return dtSaleType;
+                dtResult = saleTypeConstruePrcp.ReturnValues.GetValue<DataTable>("returnValue");
+                return dtResult;
             }
         }
         #endregion
@@ -2941,13 +2941,13 @@ namespace LanmeLor.Report
         #region 提成统计-会飞提成统计-提成明细
         public DataTable GETPickUpStatDetail(IHashObject queryParam)
         {
-            DataTable dtSaleType;
+            DataTable dtResult;
             using (DbHelper dbHelper = GraspDbHelper.DbHelper)
             {
                 GETPickUpStatDetailProc saleTypeConstruePrcp = new GETPickUpStatDetailProc();
                 saleTypeConstruePrcp.Run(dbHelper, queryParam);
-                dtSaleType = saleTypeConstruePrcp.ReturnValues.GetValue<DataTable>("returnValue");
-                return dtSaleType;
+                dtResult = saleTypeConstruePrcp.ReturnValues.GetValue<DataTable>("returnValue");
+                return dtResult;
             }
         }
         #endregion
@@ -3648,13 +3648,13 @@ else prtypeid end as pricetype From xw_P_PriceType where PRTypeId in (0001,0002,
         #region 定额管理
         public DataTable RationQuery(IHashObject queryParam)
         {
-            DataTable dtSaleType;
+            DataTable dtResult;
             using (DbHelper dbHelper = GraspDbHelper.DbHelper)
             {
                 RationQueryProc retailProc = new RationQueryProc();
                 retailProc.Run(dbHelper, queryParam);
-                dtSaleType = retailProc.ReturnValues.GetValue<DataTable>("returnValue");
-                return dtSaleType;
+                dtResult = retailProc.ReturnValues.GetValue<DataTable>("returnValue");
+                return dtResult;
             }
         }
         #region <查询>
@@ -3665,13 +3665,13 @@ else prtypeid end as pricetype From xw_P_PriceType where PRTypeId in (0001,0002,
         /// <returns></returns>
         public DataTable SelectBill(IHashObject queryParam)
         {
-            DataTable dtSaleType;
+            DataTable dtResult;
             using (DbHelper dbHelper = GraspDbHelper.DbHelper)
             {
                 SelectBillProc retailProc = new SelectBillProc();
                 retailProc.Run(dbHelper, queryParam);
-                dtSaleType = retailProc.ReturnValues.GetValue<DataTable>("returnValue");
-                return dtSaleType;
+                dtResult = retailProc.ReturnValues.GetValue<DataTable>("returnValue");
+                return dtResult;
             }
         }
         #endregion
@@ -3684,13 +3684,13 @@ else prtypeid end as pricetype From xw_P_PriceType where PRTypeId in (0001,0002,
         /// <returns></returns>
         public DataTable SelectBillList(IHashObject queryParam)
         {
-            DataTable dtSaleType;
+            DataTable dtResult;
             using (DbHelper dbHelper = GraspDbHelper.DbHelper)
             {
                 SelectBillListProc retailProc = new SelectBillListProc();
                 retailProc.Run(dbHelper, queryParam);
-                dtSaleType = retailProc.ReturnValues.GetValue<DataTable>("returnValue");
-                return dtSaleType;
+                dtResult = retailProc.ReturnValues.GetValue<DataTable>("returnValue");
+                return dtResult;
             }
         }
         #endregion
@@ -3703,13 +3703,13 @@ else prtypeid end as pricetype From xw_P_PriceType where PRTypeId in (0001,0002,
         /// <returns></returns>
         public DataTable BuyMakeInvoice(IHashObject queryParam) 
         {
-            DataTable dtSaleType;
+            DataTable dtResult;
             using (DbHelper dbHelper = GraspDbHelper.DbHelper)
             {
                 BuyMakeInvoiceProc MakeInvoiceProc = new BuyMakeInvoiceProc();
                 MakeInvoiceProc.Run(dbHelper, queryParam);
-                dtSaleType = MakeInvoiceProc.ReturnValues.GetValue<DataTable>("returnValue");
-                return dtSaleType;
+                dtResult = MakeInvoiceProc.ReturnValues.GetValue<DataTable>("returnValue");
+                return dtResult;
             }
         }
         #endregion
@@ -3721,13 +3721,13 @@ else prtypeid end as pricetype From xw_P_PriceType where PRTypeId in (0001,0002,
         /// <returns></returns>
         public DataTable AdvSysCon() 
         {
-            DataTable dtSaleType;
+            DataTable dtResult;
             using (DbHelper dbHelper = GraspDbHelper.DbHelper)
             {
                 AdvSysConProc rationManage = new AdvSysConProc();
                 rationManage.Run(dbHelper, new HashObject());
-                dtSaleType = rationManage.ReturnValues.GetValue<DataTable>("returnValue");
-                return dtSaleType;
+                dtResult = rationManage.ReturnValues.GetValue<DataTable>("returnValue");
+                return dtResult;
             }
         }
         #endregion
@@ -3735,26 +3735,26 @@ else prtypeid end as pricetype From xw_P_PriceType where PRTypeId in (0001,0002,
         #region<SaleRationManage>
         public DataTable RationManage(IHashObject queryParam)
         {
-            DataTable dtSaleType;
+            DataTable dtResult;
             using (DbHelper dbHelper = GraspDbHelper.DbHelper)
             {
                 RationManageProc rationManage = new RationManageProc();
                 rationManage.Run(dbHelper, queryParam);
-                dtSaleType = rationManage.ReturnValues.GetValue<DataTable>("returnValue");
-                return dtSaleType;
+                dtResult = rationManage.ReturnValues.GetValue<DataTable>("returnValue");
+                return dtResult;
             }
         }
         #endregion
         #region<
         public DataTable GetRationManage(IHashObject queryParam)
         {
-            DataTable dtSaleType;
+            DataTable dtResult;
             using (DbHelper dbHelper = GraspDbHelper.DbHelper)
             {
                 GetRationManageProc rationManage = new GetRationManageProc();
                 rationManage.Run(dbHelper, queryParam);
-                dtSaleType = rationManage.ReturnValues.GetValue<DataTable>("returnValue");
-                return dtSaleType;
+                dtResult = rationManage.ReturnValues.GetValue<DataTable>("returnValue");
+                return dtResult;
             }
         }
         #endregion
@@ -4209,39 +4209,39 @@ else prtypeid end as pricetype From xw_P_PriceType where PRTypeId in (0001,0002,
         #region  设置凭证编码
         public DataTable CashPrepareUp(IHashObject queryParam)
         {
-            DataTable dtSaleType;
+            DataTable dtResult;
             using (DbHelper dbHelper = GraspDbHelper.DbHelper)
             {
                 CashPrepareUp cashPrepareUp = new CashPrepareUp();
                 cashPrepareUp.Run(dbHelper, queryParam);
-                dtSaleType = cashPrepareUp.ReturnValues.GetValue<DataTable>("returnValue");
-                return dtSaleType;
+                dtResult = cashPrepareUp.ReturnValues.GetValue<DataTable>("returnValue");
+                return dtResult;
             }
         }
         #endregion
         #region  一键生成工资凭证
         public DataTable CashPrepareDown(IHashObject queryParam)
         {
-            DataTable dtSaleType;
+            DataTable dtResult;
             using (DbHelper dbHelper = GraspDbHelper.DbHelper)
             {
                 CashPrepareDown cashPrepareDown = new CashPrepareDown();
                 cashPrepareDown.Run(dbHelper, queryParam);
-                dtSaleType = cashPrepareDown.ReturnValues.GetValue<DataTable>("returnValue");
-                return dtSaleType;
+                dtResult = cashPrepareDown.ReturnValues.GetValue<DataTable>("returnValue");
+                return dtResult;
             }
         }
         #endregion
         #region  一键处理返点
         public DataTable CashRunFP(IHashObject queryParam)
         {
-            DataTable dtSaleType;
+            DataTable dtResult;
             using (DbHelper dbHelper = GraspDbHelper.DbHelper)
             {
                 CashPrepareDown cashPrepareDown = new CashPrepareDown();
                 cashPrepareDown.Run(dbHelper, queryParam);
-                dtSaleType = cashPrepareDown.ReturnValues.GetValue<DataTable>("returnValue");
-                return dtSaleType;
+                dtResult = cashPrepareDown.ReturnValues.GetValue<DataTable>("returnValue");
+                return dtResult;
             }
         }
         #endregion
@@ -5345,13 +5345,13 @@ else prtypeid end as pricetype From xw_P_PriceType where PRTypeId in (0001,0002,
         /// <returns></returns>
         public DataTable JMDRationQuery(IHashObject queryParam)
         {
-            DataTable dtSaleType;
+            DataTable dtResult;
             using (DbHelper dbHelper = GraspDbHelper.DbHelper)
             {
                 JMDRationQueryProc saleTypeConstruePrcp = new JMDRationQueryProc();
                 saleTypeConstruePrcp.Run(dbHelper, queryParam);
-                dtSaleType = saleTypeConstruePrcp.ReturnValues.GetValue<DataTable>("returnValue");
-                return dtSaleType;
+                dtResult = saleTypeConstruePrcp.ReturnValues.GetValue<DataTable>("returnValue");
+                return dtResult;
             }
         }
         #endregion

@@ -281,15 +281,15 @@ namespace LanmeLor.Report
 
         public DataTable GetBossInfoReport(IHashObject queryParam) 
         {
-            DataTable dtVchBtypeStatList;
+            DataTable dtResult;
             IHashObject hashRetVal;
             using (DbHelper dbHelper = GraspDbHelper.DbHelper)
             {
                 P_HH_BossInfoReport vchBossInfoNewProc = new P_HH_BossInfoReport();
                 vchBossInfoNewProc.Run(dbHelper, queryParam);
                 hashRetVal = vchBossInfoNewProc.ReturnValues;
-                dtVchBtypeStatList = hashRetVal.GetValue<DataTable>("returnValue");
-                return dtVchBtypeStatList;
+                dtResult = hashRetVal.GetValue<DataTable>("returnValue");
+                return dtResult;
             }
         }
         #endregion
@@ -367,15 +367,15 @@ namespace LanmeLor.Report
         #region ERP会飞单据统计
         public DataTable GetBuyDetailColletPtype(IHashObject queryParam)
         {
-            DataTable dtVchBtypeStat;
+            DataTable dtResult;
             IHashObject hashRetVal;
             using (DbHelper dbHelper = GraspDbHelper.DbHelper)
             {
                 GetBuyDetailColletPtype vchBtypeStatProc = new GetBuyDetailColletPtype();
                 vchBtypeStatProc.Run(dbHelper, queryParam);
                 hashRetVal = vchBtypeStatProc.ReturnValues;
-                dtVchBtypeStat = hashRetVal.GetValue<DataTable>("returnValue");
-                return dtVchBtypeStat;
+                dtResult = hashRetVal.GetValue<DataTable>("returnValue");
+                return dtResult;
             }
         }
         #endregion
@@ -429,15 +429,15 @@ namespace LanmeLor.Report
         #region 最高价记录表
         public DataTable GetMaxPrice(IHashObject queryParam) 
         {
-            DataTable dtMinPrice;
+            DataTable dtResult;
             IHashObject hashRetVal;
             using (DbHelper dbHelper = GraspDbHelper.DbHelper)
             {
                 GetMaxPricePrc getMaxPricePrc = new GetMaxPricePrc();
                 getMaxPricePrc.Run(dbHelper, queryParam);
                 hashRetVal = getMaxPricePrc.ReturnValues;
-                dtMinPrice = hashRetVal.GetValue<DataTable>("returnValue");
-                return dtMinPrice;
+                dtResult = hashRetVal.GetValue<DataTable>("returnValue");
+                return dtResult;
             }
         }
         #endregion
@@ -1455,13 +1455,13 @@ namespace LanmeLor.Report
         /// <returns></returns>
         public DataTable QryDataDepartmentAPARStatistic(IHashObject queryParam)
         {
-            DataTable dtVchStatistic;
+            DataTable dtResult;
             using (DbHelper dbHelper = GraspDbHelper.DbHelper)
             {
                 QryDataDepartmentAPARStatisticProc DataDepartmentAPARStatistic = new QryDataDepartmentAPARStatisticProc();
                 DataDepartmentAPARStatistic.Run(dbHelper, queryParam);
-                dtVchStatistic = DataDepartmentAPARStatistic.ReturnValues.GetValue<DataTable>("returnValue");
-                return dtVchStatistic;
+                dtResult = DataDepartmentAPARStatistic.ReturnValues.GetValue<DataTable>("returnValue");
+                return dtResult;
             }
         }
         #endregion
@@ -1474,13 +1474,13 @@ namespace LanmeLor.Report
         /// <returns></returns>
         public DataTable QryDataAreaAPARStatistic(IHashObject queryParam)
         {
-            DataTable dtVchStatistic;
+            DataTable dtResult;
             using (DbHelper dbHelper = GraspDbHelper.DbHelper)
             {
                 QryDataAreaAPARStatisticProc DataAreaAPARStatistic = new QryDataAreaAPARStatisticProc();
                 DataAreaAPARStatistic.Run(dbHelper, queryParam);
-                dtVchStatistic = DataAreaAPARStatistic.ReturnValues.GetValue<DataTable>("returnValue");
-                return dtVchStatistic;
+                dtResult = DataAreaAPARStatistic.ReturnValues.GetValue<DataTable>("returnValue");
+                return dtResult;
             }
         }
         #endregion
@@ -1493,13 +1493,13 @@ namespace LanmeLor.Report
         /// <returns></returns>
         public DataTable QryDataDepartmentAPARStatisticBDetail(IHashObject queryParam)
         {
-            DataTable dtReceiveDetailBill;
+            DataTable dtResult;
             using (DbHelper dbHelper = GraspDbHelper.DbHelper)
             {
                 QryDataDepartmentAPARStatisticBDetailProc receiveDetailBillProc = new QryDataDepartmentAPARStatisticBDetailProc();
                 receiveDetailBillProc.Run(dbHelper, queryParam);
-                dtReceiveDetailBill = receiveDetailBillProc.ReturnValues.GetValue<DataTable>("returnValue");
-                return dtReceiveDetailBill;
+                dtResult = receiveDetailBillProc.ReturnValues.GetValue<DataTable>("returnValue");
+                return dtResult;
             }
         }
         #endregion
@@ -1513,13 +1513,13 @@ namespace LanmeLor.Report
         /// <returns></returns>
         public DataTable QryDataDepartmentAPARStatisticEDetail(IHashObject queryParam)
         {
-            DataTable dtReceiveDetailBill;
+            DataTable dtResult;
             using (DbHelper dbHelper = GraspDbHelper.DbHelper)
             {
                 QryDataDepartmentAPARStatisticEDetailProc receiveDetailBillProc = new QryDataDepartmentAPARStatisticEDetailProc();
                 receiveDetailBillProc.Run(dbHelper, queryParam);
-                dtReceiveDetailBill = receiveDetailBillProc.ReturnValues.GetValue<DataTable>("returnValue");
-                return dtReceiveDetailBill;
+                dtResult = receiveDetailBillProc.ReturnValues.GetValue<DataTable>("returnValue");
+                return dtResult;
             }
         }
         #endregion
@@ -1532,15 +1532,15 @@ namespace LanmeLor.Report
         /// <returns></returns>
         public DataTable QryDataAreaAPARStatisticBDetail(IHashObject queryParam)
         {
-            DataTable dtReceiveDetailBill;
+            DataTable dtResult;
             IHashObject hashRetVal;
             using (DbHelper dbHelper = GraspDbHelper.DbHelper)
             {
                 QryDataAreaAPARStatisticBDetailProc DataAreaAPARStatisticBDetail = new QryDataAreaAPARStatisticBDetailProc();
                 DataAreaAPARStatisticBDetail.Run(dbHelper, queryParam);
                 hashRetVal = DataAreaAPARStatisticBDetail.ReturnValues;
-                dtReceiveDetailBill = hashRetVal.GetValue<DataTable>("returnValue");
-                return dtReceiveDetailBill;
+                dtResult = hashRetVal.GetValue<DataTable>("returnValue");
+                return dtResult;
             }
         }
         #endregion
@@ -1553,13 +1553,13 @@ namespace LanmeLor.Report
         /// <returns></returns>
         public DataTable QryDataAreaAPARStatisticEDetail(IHashObject queryParam)
         {
-            DataTable dtReceiveDetailBill;
+            DataTable dtResult;
             using (DbHelper dbHelper = GraspDbHelper.DbHelper)
             {
                 QryDataAreaAPARStatisticEDetailProc DataAreaAPARStatisticEDetail = new QryDataAreaAPARStatisticEDetailProc();
                 DataAreaAPARStatisticEDetail.Run(dbHelper, queryParam);
-                dtReceiveDetailBill = DataAreaAPARStatisticEDetail.ReturnValues.GetValue<DataTable>("returnValue");
-                return dtReceiveDetailBill;
+                dtResult = DataAreaAPARStatisticEDetail.ReturnValues.GetValue<DataTable>("returnValue");
+                return dtResult;
             }
         }
         #endregion
@@ -1573,13 +1573,13 @@ namespace LanmeLor.Report
         /// <returns></returns>
         public DataTable QryDataEmployeeAPARStatistic(IHashObject queryParam)
         {
-            DataTable dtVchStatistic;
+            DataTable dtResult;
             using (DbHelper dbHelper = GraspDbHelper.DbHelper)
             {
                 QryDataEmployeeAPARStatisticProc DataEmployeeAPARStatistic = new QryDataEmployeeAPARStatisticProc();
                 DataEmployeeAPARStatistic.Run(dbHelper, queryParam);
-                dtVchStatistic = DataEmployeeAPARStatistic.ReturnValues.GetValue<DataTable>("returnValue");
-                return dtVchStatistic;
+                dtResult = DataEmployeeAPARStatistic.ReturnValues.GetValue<DataTable>("returnValue");
+                return dtResult;
             }
         }
         #endregion
@@ -1593,15 +1593,15 @@ namespace LanmeLor.Report
         /// <returns></returns>
         public DataTable QryDataEmployeeAPARStatisticList(IHashObject queryParam)
         {
-            DataTable dtGetVchStatistic;
+            DataTable dtResult;
             IHashObject hashRetVal;
             using (DbHelper dbHelper = GraspDbHelper.DbHelper)
             {
                 QryDataEmployeeAPARStatisticListProc DataEmployeeAPARStatisticList = new QryDataEmployeeAPARStatisticListProc();
                 DataEmployeeAPARStatisticList.Run(dbHelper, queryParam);
                 hashRetVal = DataEmployeeAPARStatisticList.ReturnValues;
-                dtGetVchStatistic = hashRetVal.GetValue<DataTable>("returnValue");
-                return dtGetVchStatistic;
+                dtResult = hashRetVal.GetValue<DataTable>("returnValue");
+                return dtResult;
             }
         }
         #endregion
@@ -1792,15 +1792,15 @@ namespace LanmeLor.Report
         /// <returns></returns>
         public DataTable QryDataBETypeSaleStatisticList(IHashObject queryParam) 
         {
-            DataTable dtGetVchStatisticList;
+            DataTable dtResult;
             IHashObject hashRetVal;
             using (DbHelper dbHelper = GraspDbHelper.DbHelper)
             {
                 QryDataBETypeSaleStatisticListProc QryDataBETypeSaleStatisticListProc = new QryDataBETypeSaleStatisticListProc();
                 QryDataBETypeSaleStatisticListProc.Run(dbHelper, queryParam);
                 hashRetVal = QryDataBETypeSaleStatisticListProc.ReturnValues;
-                dtGetVchStatisticList = hashRetVal.GetValue<DataTable>("returnValue");
-                return dtGetVchStatisticList;
+                dtResult = hashRetVal.GetValue<DataTable>("returnValue");
+                return dtResult;
             }
         }
         #endregion

@@ -497,9 +497,9 @@ namespace LanmeLor.Report
             IHashObject hashRetVal;
             using (DbHelper dbHelper = GraspDbHelper.DbHelper)
             {
-                SaleTypeConstrue saleTypeConstruePrcp = new SaleTypeConstrue();
-                saleTypeConstruePrcp.Run(dbHelper, queryParam);
-                hashRetVal = saleTypeConstruePrcp.ReturnValues;
+                SaleTypeConstrue proc = new SaleTypeConstrue();
+                proc.Run(dbHelper, queryParam);
+                hashRetVal = proc.ReturnValues;
                 dtResult = hashRetVal.GetValue<DataTable>("returnValue");
                 return dtResult;
             }
@@ -513,9 +513,9 @@ namespace LanmeLor.Report
             IHashObject hashRetVal;
             using (DbHelper dbHelper = GraspDbHelper.DbHelper)
             {
-                SaleTypeConstrueList saleTypeConstruePrcp = new SaleTypeConstrueList();
-                saleTypeConstruePrcp.Run(dbHelper, queryParam);
-                hashRetVal = saleTypeConstruePrcp.ReturnValues;
+                SaleTypeConstrueList proc = new SaleTypeConstrueList();
+                proc.Run(dbHelper, queryParam);
+                hashRetVal = proc.ReturnValues;
                 dtResult = hashRetVal.GetValue<DataTable>("returnValue");
                 return dtResult;
             }
@@ -529,9 +529,9 @@ namespace LanmeLor.Report
             IHashObject hashRetVal;
             using (DbHelper dbHelper = GraspDbHelper.DbHelper)
             {
-                SaleTypeConstrue saleTypeConstruePrcp = new SaleTypeConstrue();
-                saleTypeConstruePrcp.Run(dbHelper, queryParam);
-                hashRetVal = saleTypeConstruePrcp.ReturnValues;
+                SaleTypeConstrue proc = new SaleTypeConstrue();
+                proc.Run(dbHelper, queryParam);
+                hashRetVal = proc.ReturnValues;
                 dtResult = hashRetVal.GetValue<DataTable>("returnValue");
                 return dtResult;
             }
@@ -545,9 +545,9 @@ namespace LanmeLor.Report
             IHashObject hashRetVal;
             using (DbHelper dbHelper = GraspDbHelper.DbHelper)
             {
-                SaleTypeConstrueList saleTypeConstruePrcp = new SaleTypeConstrueList();
-                saleTypeConstruePrcp.Run(dbHelper, queryParam);
-                hashRetVal = saleTypeConstruePrcp.ReturnValues;
+                SaleTypeConstrueList proc = new SaleTypeConstrueList();
+                proc.Run(dbHelper, queryParam);
+                hashRetVal = proc.ReturnValues;
                 dtResult = hashRetVal.GetValue<DataTable>("returnValue");
                 return dtResult;
             }
@@ -561,9 +561,9 @@ namespace LanmeLor.Report
             IHashObject hashRetVal;
             using (DbHelper dbHelper = GraspDbHelper.DbHelper)
             {
-                SaleZxCxPtype saleTypeConstruePrcp = new SaleZxCxPtype();
-                saleTypeConstruePrcp.Run(dbHelper, queryParam);
-                hashRetVal = saleTypeConstruePrcp.ReturnValues;
+                SaleZxCxPtype proc = new SaleZxCxPtype();
+                proc.Run(dbHelper, queryParam);
+                hashRetVal = proc.ReturnValues;
                 dtResult = hashRetVal.GetValue<DataTable>("returnValue");
                 return dtResult;
             }
@@ -577,9 +577,9 @@ namespace LanmeLor.Report
             IHashObject hashRetVal;
             using (DbHelper dbHelper = GraspDbHelper.DbHelper)
             {
-                p_hh_PkuCunListPhysical saleTypeConstruePrcp = new p_hh_PkuCunListPhysical();
-                saleTypeConstruePrcp.Run(dbHelper, queryParam);
-                hashRetVal = saleTypeConstruePrcp.ReturnValues;
+                p_hh_PkuCunListPhysical proc = new p_hh_PkuCunListPhysical();
+                proc.Run(dbHelper, queryParam);
+                hashRetVal = proc.ReturnValues;
                 dtResult = hashRetVal.GetValue<DataTable>("returnValue");
                 return dtResult;
             }
@@ -593,9 +593,9 @@ namespace LanmeLor.Report
             IHashObject hashRetVal;
             using (DbHelper dbHelper = GraspDbHelper.DbHelper)
             {
-                p_hh_PkuCunListPhysicalList saleTypeConstruePrcp = new p_hh_PkuCunListPhysicalList();
-                saleTypeConstruePrcp.Run(dbHelper, queryParam);
-                hashRetVal = saleTypeConstruePrcp.ReturnValues;
+                p_hh_PkuCunListPhysicalList proc = new p_hh_PkuCunListPhysicalList();
+                proc.Run(dbHelper, queryParam);
+                hashRetVal = proc.ReturnValues;
                 dtResult = hashRetVal.GetValue<DataTable>("returnValue");
                 return dtResult;
             }
@@ -625,9 +625,9 @@ namespace LanmeLor.Report
             IHashObject hashRetVal;
             using (DbHelper dbHelper = GraspDbHelper.DbHelper)
             {
-                PkuCunListPtype saleTypeConstruePrcp = new PkuCunListPtype();
-                saleTypeConstruePrcp.Run(dbHelper, queryParam);
-                hashRetVal = saleTypeConstruePrcp.ReturnValues;
+                PkuCunListPtype proc = new PkuCunListPtype();
+                proc.Run(dbHelper, queryParam);
+                hashRetVal = proc.ReturnValues;
                 dtResult = hashRetVal.GetValue<DataTable>("returnValue");
                 return dtResult;
             }
@@ -639,9 +639,9 @@ namespace LanmeLor.Report
             IHashObject hashRetVal;
             using (DbHelper dbHelper = GraspDbHelper.DbHelper)
             {
-                PkuCunBSListPtype saleTypeConstruePrcp = new PkuCunBSListPtype();
-                saleTypeConstruePrcp.Run(dbHelper, queryParam);
-                hashRetVal = saleTypeConstruePrcp.ReturnValues;
+                PkuCunBSListPtype proc = new PkuCunBSListPtype();
+                proc.Run(dbHelper, queryParam);
+                hashRetVal = proc.ReturnValues;
                 dtResult = hashRetVal.GetValue<DataTable>("returnValue");
                 return dtResult;
             }
@@ -653,9 +653,9 @@ namespace LanmeLor.Report
             IHashObject hashRetVal;
             using (DbHelper dbHelper = GraspDbHelper.DbHelper)
             {
-                PkuCunListBSPtypeList saleTypeConstruePrcp = new PkuCunListBSPtypeList();
-                saleTypeConstruePrcp.Run(dbHelper, queryParam);
-                hashRetVal = saleTypeConstruePrcp.ReturnValues;
+                PkuCunListBSPtypeList proc = new PkuCunListBSPtypeList();
+                proc.Run(dbHelper, queryParam);
+                hashRetVal = proc.ReturnValues;
                 dtResult = hashRetVal.GetValue<DataTable>("returnValue");
                 return dtResult;
             }
@@ -667,9 +667,9 @@ namespace LanmeLor.Report
             DataTable dtResult;
             using (DbHelper dbHelper = GraspDbHelper.DbHelper)
             {
-                PkuCunListPtypeList saleTypeConstruePrcp = new PkuCunListPtypeList();
-                saleTypeConstruePrcp.Run(dbHelper, queryParam);
-                dtResult = saleTypeConstruePrcp.ReturnValues.GetValue<DataTable>("returnValue");
+                PkuCunListPtypeList proc = new PkuCunListPtypeList();
+                proc.Run(dbHelper, queryParam);
+                dtResult = proc.ReturnValues.GetValue<DataTable>("returnValue");
                 return dtResult;
             }
         }
@@ -681,9 +681,9 @@ namespace LanmeLor.Report
             DataTable dtResult;
             using (DbHelper dbHelper = GraspDbHelper.DbHelper)
             {
-                GetOnePfenBu saleTypeConstruePrcp = new GetOnePfenBu();
-                saleTypeConstruePrcp.Run(dbHelper, queryParam);
-                dtResult = saleTypeConstruePrcp.ReturnValues.GetValue<DataTable>("returnValue");
+                GetOnePfenBu proc = new GetOnePfenBu();
+                proc.Run(dbHelper, queryParam);
+                dtResult = proc.ReturnValues.GetValue<DataTable>("returnValue");
                 return dtResult;
             }
         }
@@ -695,9 +695,9 @@ namespace LanmeLor.Report
             DataTable dtResult;
             using (DbHelper dbHelper = GraspDbHelper.DbHelper)
             {
-                GetOnePhysicalPfenBu saleTypeConstruePrcp = new GetOnePhysicalPfenBu();
-                saleTypeConstruePrcp.Run(dbHelper, queryParam);
-                dtResult = saleTypeConstruePrcp.ReturnValues.GetValue<DataTable>("returnValue");
+                GetOnePhysicalPfenBu proc = new GetOnePhysicalPfenBu();
+                proc.Run(dbHelper, queryParam);
+                dtResult = proc.ReturnValues.GetValue<DataTable>("returnValue");
                 return dtResult;
             }
         }
@@ -709,9 +709,9 @@ namespace LanmeLor.Report
             DataTable dtResult;
             using (DbHelper dbHelper = GraspDbHelper.DbHelper)
             {
-                GetPkGoodsStock saleTypeConstruePrcp = new GetPkGoodsStock();
-                saleTypeConstruePrcp.Run(dbHelper, queryParam);
-                dtResult = saleTypeConstruePrcp.ReturnValues.GetValue<DataTable>("returnValue");
+                GetPkGoodsStock proc = new GetPkGoodsStock();
+                proc.Run(dbHelper, queryParam);
+                dtResult = proc.ReturnValues.GetValue<DataTable>("returnValue");
                 return dtResult;
             }
         }
@@ -723,9 +723,9 @@ namespace LanmeLor.Report
             DataTable dtResult;
             using (DbHelper dbHelper = GraspDbHelper.DbHelper)
             {
-                GetPkPhysicalStock saleTypeConstruePrcp = new GetPkPhysicalStock();
-                saleTypeConstruePrcp.Run(dbHelper, queryParam);
-                dtResult = saleTypeConstruePrcp.ReturnValues.GetValue<DataTable>("returnValue");
+                GetPkPhysicalStock proc = new GetPkPhysicalStock();
+                proc.Run(dbHelper, queryParam);
+                dtResult = proc.ReturnValues.GetValue<DataTable>("returnValue");
                 return dtResult;
             }
         }
@@ -737,9 +737,9 @@ namespace LanmeLor.Report
             DataTable dtResult;
             using (DbHelper dbHelper = GraspDbHelper.DbHelper)
             {
-                GetPriceWaveByInPtype saleTypeConstruePrcp = new GetPriceWaveByInPtype();
-                saleTypeConstruePrcp.Run(dbHelper, queryParam);
-                dtResult = saleTypeConstruePrcp.ReturnValues.GetValue<DataTable>("returnValue");
+                GetPriceWaveByInPtype proc = new GetPriceWaveByInPtype();
+                proc.Run(dbHelper, queryParam);
+                dtResult = proc.ReturnValues.GetValue<DataTable>("returnValue");
                 return dtResult;
             }
         }
@@ -751,9 +751,9 @@ namespace LanmeLor.Report
             DataTable dtResult;
             using (DbHelper dbHelper = GraspDbHelper.DbHelper)
             {
-                GetAtypeInfoProc saleTypeConstruePrcp = new GetAtypeInfoProc();
-                saleTypeConstruePrcp.Run(dbHelper, queryParam);
-                dtResult = saleTypeConstruePrcp.ReturnValues.GetValue<DataTable>("returnValue");
+                GetAtypeInfoProc proc = new GetAtypeInfoProc();
+                proc.Run(dbHelper, queryParam);
+                dtResult = proc.ReturnValues.GetValue<DataTable>("returnValue");
                 return dtResult;
             }
         }
@@ -765,9 +765,9 @@ namespace LanmeLor.Report
             DataTable dtResult;
             using (DbHelper dbHelper = GraspDbHelper.DbHelper)
             {
-                GetAllAtypeInfoProc saleTypeConstruePrcp = new GetAllAtypeInfoProc();
-                saleTypeConstruePrcp.Run(dbHelper, queryParam);
-                dtResult = saleTypeConstruePrcp.ReturnValues.GetValue<DataTable>("returnValue");
+                GetAllAtypeInfoProc proc = new GetAllAtypeInfoProc();
+                proc.Run(dbHelper, queryParam);
+                dtResult = proc.ReturnValues.GetValue<DataTable>("returnValue");
                 return dtResult;
             }
         }
@@ -791,9 +791,9 @@ namespace LanmeLor.Report
             DataTable dtResult;
             using (DbHelper dbHelper = GraspDbHelper.DbHelper)
             {
-                QryDataWavezdyProc saleTypeConstruePrcp = new QryDataWavezdyProc();
-                saleTypeConstruePrcp.Run(dbHelper, queryParam);
-                dtResult = saleTypeConstruePrcp.ReturnValues.GetValue<DataTable>("returnValue");
+                QryDataWavezdyProc proc = new QryDataWavezdyProc();
+                proc.Run(dbHelper, queryParam);
+                dtResult = proc.ReturnValues.GetValue<DataTable>("returnValue");
                 return dtResult;
             }
         }
@@ -804,9 +804,9 @@ namespace LanmeLor.Report
             DataTable dtResult;
             using (DbHelper dbHelper = GraspDbHelper.DbHelper)
             {
-                RetailptypeProc saleTypeConstruePrcp = new RetailptypeProc();
-                saleTypeConstruePrcp.Run(dbHelper, queryParam);
-                dtResult = saleTypeConstruePrcp.ReturnValues.GetValue<DataTable>("returnValue");
+                RetailptypeProc proc = new RetailptypeProc();
+                proc.Run(dbHelper, queryParam);
+                dtResult = proc.ReturnValues.GetValue<DataTable>("returnValue");
                 return dtResult;
             }
 
@@ -821,9 +821,9 @@ namespace LanmeLor.Report
             DataTable dtResult;
             using (DbHelper dbHelper = GraspDbHelper.DbHelper)
             {
-                MenPayQueryProc saleTypeConstruePrcp = new MenPayQueryProc();
-                saleTypeConstruePrcp.Run(dbHelper, queryParam);
-                dtResult = saleTypeConstruePrcp.ReturnValues.GetValue<DataTable>("returnValue");
+                MenPayQueryProc proc = new MenPayQueryProc();
+                proc.Run(dbHelper, queryParam);
+                dtResult = proc.ReturnValues.GetValue<DataTable>("returnValue");
                 return dtResult;
             }
         }
@@ -835,9 +835,9 @@ namespace LanmeLor.Report
             DataTable dtResult;
             using (DbHelper dbHelper = GraspDbHelper.DbHelper)
             {
-                PayDetailQueryProc saleTypeConstruePrcp = new PayDetailQueryProc();
-                saleTypeConstruePrcp.Run(dbHelper, queryParam);
-                dtResult = saleTypeConstruePrcp.ReturnValues.GetValue<DataTable>("returnValue");
+                PayDetailQueryProc proc = new PayDetailQueryProc();
+                proc.Run(dbHelper, queryParam);
+                dtResult = proc.ReturnValues.GetValue<DataTable>("returnValue");
                 return dtResult;
             }
         }
@@ -848,8 +848,8 @@ namespace LanmeLor.Report
         {
             using (DbHelper dbHelper = GraspDbHelper.DbHelper)
             {
-                DelMenPayBillData saleTypeConstruePrcp = new DelMenPayBillData();
-                saleTypeConstruePrcp.Run(dbHelper, param);
+                DelMenPayBillData proc = new DelMenPayBillData();
+                proc.Run(dbHelper, param);
             }
         }
         #endregion
@@ -862,9 +862,9 @@ namespace LanmeLor.Report
             DataTable dtResult;
             using (DbHelper dbHelper = GraspDbHelper.DbHelper)
             {
-                MDRetailAnalyProc saleTypeConstruePrcp = new MDRetailAnalyProc();
-                saleTypeConstruePrcp.Run(dbHelper, queryParam);
-                dtResult = saleTypeConstruePrcp.ReturnValues.GetValue<DataTable>("returnValue");
+                MDRetailAnalyProc proc = new MDRetailAnalyProc();
+                proc.Run(dbHelper, queryParam);
+                dtResult = proc.ReturnValues.GetValue<DataTable>("returnValue");
                 return dtResult;
             }
         }
@@ -876,9 +876,9 @@ namespace LanmeLor.Report
             DataTable dtResult;
             using (DbHelper dbHelper = GraspDbHelper.DbHelper)
             {
-                MDSaleStatisticProc saleTypeConstruePrcp = new MDSaleStatisticProc();
-                saleTypeConstruePrcp.Run(dbHelper, queryParam);
-                dtResult = saleTypeConstruePrcp.ReturnValues.GetValue<DataTable>("returnValue");
+                MDSaleStatisticProc proc = new MDSaleStatisticProc();
+                proc.Run(dbHelper, queryParam);
+                dtResult = proc.ReturnValues.GetValue<DataTable>("returnValue");
                 return dtResult;
             }
         }
@@ -890,9 +890,9 @@ namespace LanmeLor.Report
             DataTable dtResult;
             using (DbHelper dbHelper = GraspDbHelper.DbHelper)
             {
-                RetailKtypeSumProc saleTypeConstruePrcp = new RetailKtypeSumProc();
-                saleTypeConstruePrcp.Run(dbHelper, queryParam);
-                dtResult = saleTypeConstruePrcp.ReturnValues.GetValue<DataTable>("returnValue");
+                RetailKtypeSumProc proc = new RetailKtypeSumProc();
+                proc.Run(dbHelper, queryParam);
+                dtResult = proc.ReturnValues.GetValue<DataTable>("returnValue");
                 return dtResult;
             }
         }
@@ -904,9 +904,9 @@ namespace LanmeLor.Report
             DataTable dtResult;
             using (DbHelper dbHelper = GraspDbHelper.DbHelper)
             {
-                QryDataWaveProc saleTypeConstruePrcp = new QryDataWaveProc();
-                saleTypeConstruePrcp.Run(dbHelper, queryParam);
-                dtResult = saleTypeConstruePrcp.ReturnValues.GetValue<DataTable>("returnValue");
+                QryDataWaveProc proc = new QryDataWaveProc();
+                proc.Run(dbHelper, queryParam);
+                dtResult = proc.ReturnValues.GetValue<DataTable>("returnValue");
                 return dtResult;
             }
         }
@@ -1129,9 +1129,9 @@ namespace LanmeLor.Report
             DataTable dtResult;
             using (DbHelper dbHelper = GraspDbHelper.DbHelper)
             {
-                QrySaleAnalyProc saleTypeConstruePrcp = new QrySaleAnalyProc();
-                saleTypeConstruePrcp.Run(dbHelper, queryParam);
-                dtResult = saleTypeConstruePrcp.ReturnValues.GetValue<DataTable>("returnValue");
+                QrySaleAnalyProc proc = new QrySaleAnalyProc();
+                proc.Run(dbHelper, queryParam);
+                dtResult = proc.ReturnValues.GetValue<DataTable>("returnValue");
                 return dtResult;
             }
         }
@@ -1143,9 +1143,9 @@ namespace LanmeLor.Report
             DataTable dtResult;
             using (DbHelper dbHelper = GraspDbHelper.DbHelper)
             {
-                QrySaleAnalyListProc saleTypeConstruePrcp = new QrySaleAnalyListProc();
-                saleTypeConstruePrcp.Run(dbHelper, queryParam);
-                dtResult = saleTypeConstruePrcp.ReturnValues.GetValue<DataTable>("returnValue");
+                QrySaleAnalyListProc proc = new QrySaleAnalyListProc();
+                proc.Run(dbHelper, queryParam);
+                dtResult = proc.ReturnValues.GetValue<DataTable>("returnValue");
                 return dtResult;
             }
         }
@@ -1159,9 +1159,9 @@ namespace LanmeLor.Report
             DataTable dtResult;
             using (DbHelper dbHelper = GraspDbHelper.DbHelper)
             {
-                QryDataGoodsSaleCostListProc getSaleOrderProc = new QryDataGoodsSaleCostListProc();
-                getSaleOrderProc.Run(dbHelper, queryParam);
-                dtResult = getSaleOrderProc.ReturnValues.GetValue<DataTable>("returnValue");
+                QryDataGoodsSaleCostListProc proc = new QryDataGoodsSaleCostListProc();
+                proc.Run(dbHelper, queryParam);
+                dtResult = proc.ReturnValues.GetValue<DataTable>("returnValue");
                 return dtResult;
             }
         }
@@ -1173,9 +1173,9 @@ namespace LanmeLor.Report
             DataTable dtResult;
             using (DbHelper dbHelper = GraspDbHelper.DbHelper)
             {
-                QryDataGoodsSaleCostDetailProc saleOrderListProc = new QryDataGoodsSaleCostDetailProc();
-                saleOrderListProc.Run(dbHelper, queryParam);
-                dtResult = saleOrderListProc.ReturnValues.GetValue<DataTable>("returnValue");
+                QryDataGoodsSaleCostDetailProc proc = new QryDataGoodsSaleCostDetailProc();
+                proc.Run(dbHelper, queryParam);
+                dtResult = proc.ReturnValues.GetValue<DataTable>("returnValue");
                 return dtResult;
             }
         }
@@ -2930,9 +2930,9 @@ namespace LanmeLor.Report
             DataTable dtResult;
             using (DbHelper dbHelper = GraspDbHelper.DbHelper)
             {
-                GETPickUpStatProc saleTypeConstruePrcp = new GETPickUpStatProc();
-                saleTypeConstruePrcp.Run(dbHelper, queryParam);
-                dtResult = saleTypeConstruePrcp.ReturnValues.GetValue<DataTable>("returnValue");
+                GETPickUpStatProc proc = new GETPickUpStatProc();
+                proc.Run(dbHelper, queryParam);
+                dtResult = proc.ReturnValues.GetValue<DataTable>("returnValue");
                 return dtResult;
             }
         }
@@ -2944,9 +2944,9 @@ namespace LanmeLor.Report
             DataTable dtResult;
             using (DbHelper dbHelper = GraspDbHelper.DbHelper)
             {
-                GETPickUpStatDetailProc saleTypeConstruePrcp = new GETPickUpStatDetailProc();
-                saleTypeConstruePrcp.Run(dbHelper, queryParam);
-                dtResult = saleTypeConstruePrcp.ReturnValues.GetValue<DataTable>("returnValue");
+                GETPickUpStatDetailProc proc = new GETPickUpStatDetailProc();
+                proc.Run(dbHelper, queryParam);
+                dtResult = proc.ReturnValues.GetValue<DataTable>("returnValue");
                 return dtResult;
             }
         }
@@ -3651,9 +3651,9 @@ else prtypeid end as pricetype From xw_P_PriceType where PRTypeId in (0001,0002,
             DataTable dtResult;
             using (DbHelper dbHelper = GraspDbHelper.DbHelper)
             {
-                RationQueryProc retailProc = new RationQueryProc();
-                retailProc.Run(dbHelper, queryParam);
-                dtResult = retailProc.ReturnValues.GetValue<DataTable>("returnValue");
+                RationQueryProc proc = new RationQueryProc();
+                proc.Run(dbHelper, queryParam);
+                dtResult = proc.ReturnValues.GetValue<DataTable>("returnValue");
                 return dtResult;
             }
         }
@@ -3668,9 +3668,9 @@ else prtypeid end as pricetype From xw_P_PriceType where PRTypeId in (0001,0002,
             DataTable dtResult;
             using (DbHelper dbHelper = GraspDbHelper.DbHelper)
             {
-                SelectBillProc retailProc = new SelectBillProc();
-                retailProc.Run(dbHelper, queryParam);
-                dtResult = retailProc.ReturnValues.GetValue<DataTable>("returnValue");
+                SelectBillProc proc = new SelectBillProc();
+                proc.Run(dbHelper, queryParam);
+                dtResult = proc.ReturnValues.GetValue<DataTable>("returnValue");
                 return dtResult;
             }
         }
@@ -3687,9 +3687,9 @@ else prtypeid end as pricetype From xw_P_PriceType where PRTypeId in (0001,0002,
             DataTable dtResult;
             using (DbHelper dbHelper = GraspDbHelper.DbHelper)
             {
-                SelectBillListProc retailProc = new SelectBillListProc();
-                retailProc.Run(dbHelper, queryParam);
-                dtResult = retailProc.ReturnValues.GetValue<DataTable>("returnValue");
+                SelectBillListProc proc = new SelectBillListProc();
+                proc.Run(dbHelper, queryParam);
+                dtResult = proc.ReturnValues.GetValue<DataTable>("returnValue");
                 return dtResult;
             }
         }
@@ -5348,9 +5348,9 @@ else prtypeid end as pricetype From xw_P_PriceType where PRTypeId in (0001,0002,
             DataTable dtResult;
             using (DbHelper dbHelper = GraspDbHelper.DbHelper)
             {
-                JMDRationQueryProc saleTypeConstruePrcp = new JMDRationQueryProc();
-                saleTypeConstruePrcp.Run(dbHelper, queryParam);
-                dtResult = saleTypeConstruePrcp.ReturnValues.GetValue<DataTable>("returnValue");
+                JMDRationQueryProc proc = new JMDRationQueryProc();
+                proc.Run(dbHelper, queryParam);
+                dtResult = proc.ReturnValues.GetValue<DataTable>("returnValue");
                 return dtResult;
             }
         }

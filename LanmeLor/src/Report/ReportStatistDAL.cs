@@ -285,9 +285,9 @@ namespace LanmeLor.Report
             IHashObject hashRetVal;
             using (DbHelper dbHelper = GraspDbHelper.DbHelper)
             {
-                P_HH_BossInfoReport vchBossInfoNewProc = new P_HH_BossInfoReport();
-                vchBossInfoNewProc.Run(dbHelper, queryParam);
-                hashRetVal = vchBossInfoNewProc.ReturnValues;
+                P_HH_BossInfoReport proc = new P_HH_BossInfoReport();
+                proc.Run(dbHelper, queryParam);
+                hashRetVal = proc.ReturnValues;
                 dtResult = hashRetVal.GetValue<DataTable>("returnValue");
                 return dtResult;
             }
@@ -371,9 +371,9 @@ namespace LanmeLor.Report
             IHashObject hashRetVal;
             using (DbHelper dbHelper = GraspDbHelper.DbHelper)
             {
-                GetBuyDetailColletPtype vchBtypeStatProc = new GetBuyDetailColletPtype();
-                vchBtypeStatProc.Run(dbHelper, queryParam);
-                hashRetVal = vchBtypeStatProc.ReturnValues;
+                GetBuyDetailColletPtype proc = new GetBuyDetailColletPtype();
+                proc.Run(dbHelper, queryParam);
+                hashRetVal = proc.ReturnValues;
                 dtResult = hashRetVal.GetValue<DataTable>("returnValue");
                 return dtResult;
             }
@@ -1496,9 +1496,9 @@ namespace LanmeLor.Report
             DataTable dtResult;
             using (DbHelper dbHelper = GraspDbHelper.DbHelper)
             {
-                QryDataDepartmentAPARStatisticBDetailProc receiveDetailBillProc = new QryDataDepartmentAPARStatisticBDetailProc();
-                receiveDetailBillProc.Run(dbHelper, queryParam);
-                dtResult = receiveDetailBillProc.ReturnValues.GetValue<DataTable>("returnValue");
+                QryDataDepartmentAPARStatisticBDetailProc proc = new QryDataDepartmentAPARStatisticBDetailProc();
+                proc.Run(dbHelper, queryParam);
+                dtResult = proc.ReturnValues.GetValue<DataTable>("returnValue");
                 return dtResult;
             }
         }
@@ -1516,9 +1516,9 @@ namespace LanmeLor.Report
             DataTable dtResult;
             using (DbHelper dbHelper = GraspDbHelper.DbHelper)
             {
-                QryDataDepartmentAPARStatisticEDetailProc receiveDetailBillProc = new QryDataDepartmentAPARStatisticEDetailProc();
-                receiveDetailBillProc.Run(dbHelper, queryParam);
-                dtResult = receiveDetailBillProc.ReturnValues.GetValue<DataTable>("returnValue");
+                QryDataDepartmentAPARStatisticEDetailProc proc = new QryDataDepartmentAPARStatisticEDetailProc();
+                proc.Run(dbHelper, queryParam);
+                dtResult = proc.ReturnValues.GetValue<DataTable>("returnValue");
                 return dtResult;
             }
         }

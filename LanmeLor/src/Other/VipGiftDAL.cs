@@ -33,9 +33,9 @@ namespace LanmeLor.Other
         {
             using (var dbHelper = GraspDbHelper.DbHelper)
             {
-                var saveCouponInfoProc = new SaveVipGiftInfoProc();
-                saveCouponInfoProc.Run(dbHelper, parms);
-                var ho = saveCouponInfoProc.ReturnValues.GetValue<IHashObject>("returnValue");
+                var saveVipGiftInfoProc = new SaveVipGiftInfoProc();
+                saveVipGiftInfoProc.Run(dbHelper, parms);
+                var ho = saveVipGiftInfoProc.ReturnValues.GetValue<IHashObject>("returnValue");
                 return ho;
             }
         }
@@ -62,9 +62,9 @@ namespace LanmeLor.Other
         {
             using (var dbHelper = GraspDbHelper.DbHelper)
             {
-                var delCouponInfoProc = new DelVipGiftInfoProc();
-                delCouponInfoProc.Run(dbHelper, parms);
-                var ho = delCouponInfoProc.ReturnValues.GetValue<IHashObject>("returnValue");
+                var delVipGiftInfoProc = new DelVipGiftInfoProc();
+                delVipGiftInfoProc.Run(dbHelper, parms);
+                var ho = delVipGiftInfoProc.ReturnValues.GetValue<IHashObject>("returnValue");
                 return ho;
             }
         }
@@ -76,9 +76,9 @@ namespace LanmeLor.Other
         {
             using (var dbHelper = GraspDbHelper.DbHelper)
             {
-                var stopCouponInfoProc = new StopVipGiftInfoProc();
-                stopCouponInfoProc.Run(dbHelper, parms);
-                var ho = stopCouponInfoProc.ReturnValues.GetValue<IHashObject>("returnValue");
+                var stopVipGiftInfoProc = new StopVipGiftInfoProc();
+                stopVipGiftInfoProc.Run(dbHelper, parms);
+                var ho = stopVipGiftInfoProc.ReturnValues.GetValue<IHashObject>("returnValue");
                 return ho;
             }
         }
@@ -90,9 +90,9 @@ namespace LanmeLor.Other
         {
             using (var dbHelper = GraspDbHelper.DbHelper)
             {
-                var saveTmpCouponUseDlyProc = new SaveTmpVipGiftUseDlyProc();
-                saveTmpCouponUseDlyProc.Run(dbHelper, parms);
-                var ho = saveTmpCouponUseDlyProc.ReturnValues.GetValue<IHashObject>("returnValue");
+                var saveTmpVipGiftUseDlyProc = new SaveTmpVipGiftUseDlyProc();
+                saveTmpVipGiftUseDlyProc.Run(dbHelper, parms);
+                var ho = saveTmpVipGiftUseDlyProc.ReturnValues.GetValue<IHashObject>("returnValue");
                 return ho;
             }
         }
@@ -104,9 +104,9 @@ namespace LanmeLor.Other
         {
             using (var dbHelper = GraspDbHelper.DbHelper)
             {
-                var saveCouponUseDlyProc = new SaveVipGiftUseDlyProc();
-                saveCouponUseDlyProc.Run(dbHelper, parms);
-                var ho = saveCouponUseDlyProc.ReturnValues.GetValue<IHashObject>("returnValue");
+                var saveVipGiftUseDlyProc = new SaveVipGiftUseDlyProc();
+                saveVipGiftUseDlyProc.Run(dbHelper, parms);
+                var ho = saveVipGiftUseDlyProc.ReturnValues.GetValue<IHashObject>("returnValue");
                 return ho;
             }
         }
@@ -118,9 +118,9 @@ namespace LanmeLor.Other
         {
             using (var dbHelper = GraspDbHelper.DbHelper)
             {
-                var saveCouponUseProc = new SaveVipGiftUseProc();
-                saveCouponUseProc.Run(dbHelper, parms);
-                var ho = saveCouponUseProc.ReturnValues.GetValue<IHashObject>("returnValue");
+                var saveVipGiftUseProc = new SaveVipGiftUseProc();
+                saveVipGiftUseProc.Run(dbHelper, parms);
+                var ho = saveVipGiftUseProc.ReturnValues.GetValue<IHashObject>("returnValue");
                 return ho;
             }
         }

@@ -48,20 +48,20 @@ namespace LanmeLor
                 string sql = string.Empty;
                 // The "py_" prefix switches every table below to its PDA twin, for example
                 // checkedcount becomes py_checkedcount.
-                string tageSuffix = pdmode == "PY" ? "py_" : string.Empty;
+                string tablePrefix = pdmode == "PY" ? "py_" : string.Empty;
 
                 // Child rows in pgcheckedcount and Sn_checkSerial are removed first, while the
                 // checkedcount rows that link them by ktypeid and updatetag still exist for the
                 // join.
-                sql = "delete from " + tageSuffix + "pgcheckedcount from"
-                    + " " + tageSuffix + "checkedcount"
-                    + " b where " + tageSuffix + "pgcheckedcount.ktypeid = b.ktypeid and b.updatetag=@updatetag;";
-                sql += " delete from " + tageSuffix + "Sn_checkSerial from "
-                    + tageSuffix + "checkedcount "
-                    + "b where " + tageSuffix + "Sn_checkSerial.ktypeid = b.ktypeid and b.updatetag=@updatetag;";
+                sql = "delete from " + tablePrefix + "pgcheckedcount from"
+                    + " " + tablePrefix + "checkedcount"
+                    + " b where " + tablePrefix + "pgcheckedcount.ktypeid = b.ktypeid and b.updatetag=@updatetag;";
+                sql += " delete from " + tablePrefix + "Sn_checkSerial from "
+                    + tablePrefix + "checkedcount "
+                    + "b where " + tablePrefix + "Sn_checkSerial.ktypeid = b.ktypeid and b.updatetag=@updatetag;";
                 // Only rows with a non-empty ptypeid are deleted, so a header row with an empty
                 // ptypeid survives and is reset by the update below.
-                sql += " delete from " + tageSuffix + "checkedcount where updatetag=@updatetag and ktypeid=@ktypeid and ptypeid<>'';";
+                sql += " delete from " + tablePrefix + "checkedcount where updatetag=@updatetag and ktypeid=@ktypeid and ptypeid<>'';";
                 if (pdmode == "PY")
                 {
                     // Only the PY mode keeps a stock-to-detail status table, so this step is added
@@ -72,7 +72,7 @@ namespace LanmeLor
                 
                 // Rows left under this updatetag are marked checkedmode 3; this statement runs
                 // after the deletes and has no ktypeid filter.
-                sql += " update " + tageSuffix + "checkedcount set checkedmode=3 where updatetag=@updatetag";
+                sql += " update " + tablePrefix + "checkedcount set checkedmode=3 where updatetag=@updatetag";
                 db.AddParameter("@updatetag", updateTag);
                 // A null ktypeID becomes an empty string, which matches no real stock row in the
                 // ktypeid delete.

@@ -29,10 +29,10 @@ namespace LanmeLor.Base
             // The card table keeps its image in Glyph and every other table uses graph. With
             // baseTypeID "cardid" the update becomes "update T set Glyph = @file where cardid =
             // @typeid".
-            string imageFild = baseTypeID == "cardid" ? "Glyph" : "graph";
+            string imageField = baseTypeID == "cardid" ? "Glyph" : "graph";
             string insertsql = string.Format("insert into {0}({1},{2}) values (@typeid,@file)", tableName, baseTypeID,
-                                             imageFild);
-            string updatesql = string.Format("update {0} set {1} = @file where {2} = @typeid", tableName, imageFild,
+                                             imageField);
+            string updatesql = string.Format("update {0} set {1} = @file where {2} = @typeid", tableName, imageField,
                                              baseTypeID);
             string testsql = string.Format("select 1 as cnt from {0} where {1} = @typeid", tableName, baseTypeID);
 
@@ -72,9 +72,9 @@ namespace LanmeLor.Base
             string tableName = CheckName(obj.GetValue<string>("tableName"));
             string baseTypeID = CheckName(obj.GetValue<string>("baseTypeID"));
             string typeid = obj.GetValue<string>("typeid");
-            string imageFild = baseTypeID == "cardid" ? "Glyph" : "graph";
+            string imageField = baseTypeID == "cardid" ? "Glyph" : "graph";
             // Returns null when no row has this key.
-            string sql = string.Format("select {0} from {1} where {2} = @typeid", imageFild, tableName, baseTypeID);
+            string sql = string.Format("select {0} from {1} where {2} = @typeid", imageField, tableName, baseTypeID);
 
             using (DbHelper dbHelper = GraspDbHelper.DbHelper)
             {

@@ -17,9 +17,9 @@ namespace LanmeLor
 
             IHashObject oRef = new HashObject();
 
-            int ire = dbHelper.ExecuteOutputParameterProcedureAndReturnValue(this.Name, out oRef);
+            int returnValue = dbHelper.ExecuteOutputParameterProcedureAndReturnValue(this.Name, out oRef);
 
-            oRef["result"] = ire;
+            oRef["result"] = returnValue;
 
             ReturnValues.Add(Str_ReturnValue, oRef);
         }

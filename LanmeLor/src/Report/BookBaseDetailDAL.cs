@@ -16,8 +16,7 @@ namespace LanmeLor.Report
             {
                 P_HH_GetDlyMemoProc proc = new P_HH_GetDlyMemoProc();
                 proc.Run(db, queryParam);
-                var dt = proc.ReturnValues.GetValue<DataTable>("returnValue");
-                return dt;
+                return proc.ReturnValues.GetValue<DataTable>("returnValue");
             }
         }
 

@@ -119,8 +119,7 @@ namespace LanmeLor.Report
            string sql = string.Format("select 1 from dlya where vchtype = 125 and vchcode = {0} and atypeid = '0000200006'",vchcode);
            using (DbHelper dh = GraspDbHelper.DbHelper)
            {
-               int n = dh.ExecuteIntSQL(sql);
-               return n;
+               return dh.ExecuteIntSQL(sql);
            }
        }
        public bool IsExistResultAllocation(int vchcode)

@@ -52,8 +52,7 @@ namespace LanmeLor.Report
                     names[i] = "@ptypeid" + i;
                     dbHelper.AddParameter(names[i], ids[i].Trim().Trim('\''));
                 }
-                int returnValue = dbHelper.ExecuteIntSQL(string.Format("select count(1) from ptype where isStop = 1 and ptypeID in ({0})", string.Join(",", names)));
-                return returnValue;
+                return dbHelper.ExecuteIntSQL(string.Format("select count(1) from ptype where isStop = 1 and ptypeID in ({0})", string.Join(",", names)));
             }
         }
     }

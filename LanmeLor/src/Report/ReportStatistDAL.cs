@@ -1073,8 +1073,7 @@ namespace LanmeLor.Report
             using (DbHelper dbHelper = GraspDbHelper.DbHelper)
             {
                 dbHelper.AddParameter("@OperatorID", userId);
-                DataTable dt = dbHelper.ExecuteSQL(SQL);
-                return dt;
+                return dbHelper.ExecuteSQL(SQL);
             }
         }
 
@@ -1087,8 +1086,7 @@ namespace LanmeLor.Report
             using (DbHelper dbHelper = GraspDbHelper.DbHelper)
             {
                 dbHelper.AddParameter("@OperatorID", userId);
-                DataTable dt = dbHelper.ExecuteSQL(SQL);
-                return dt;
+                return dbHelper.ExecuteSQL(SQL);
             }
         }
         #endregion
@@ -2116,8 +2114,7 @@ namespace LanmeLor.Report
                 string veraList = AddInListParameters(dbHelper, "@vera", obj.GetValue<string>("vera"));
                 string strSql = string.Format(@"Select a.atypeid,a.aFullName From atype a,dbo.fn_Atype('N',@OperatorID ,-1) fa WHERE a.atypeid = fa.atypeid AND (a.atypeid IN (" + veraList + @") or a.atypeid like '0000100004%' or a.atypeid like '0000100003%' ) and a.asonnum = 0 and a.deleted = 0 order by a.atypeid");
                 dbHelper.AddParameter("@OperatorID", obj.GetValue<string>("operator"));
-                DataTable dt = dbHelper.ExecuteSQL(strSql);
-                return dt;
+                return dbHelper.ExecuteSQL(strSql);
             }
         }
         #endregion
@@ -2135,8 +2132,7 @@ namespace LanmeLor.Report
                 string strSql = string.Format(@" Select a.atypeid,a.aFullName from atype a,t_jxc_GroupDetail GD,dbo.fn_Atype('N',@OperatorID,-1) fa WHERE a.atypeid = gd.TypeID AND a.atypeid = fa.atypeid AND gd.GroupID = @NewGroupID AND (a.atypeid IN (" + veraList + @") or a.atypeid like '0000100004%' or a.atypeid like '0000100003%') and a.asonnum = 0 and a.deleted = 0 order by a.atypeid");
                 dbHelper.AddParameter("@OperatorID", obj.GetValue<string>("operator"));
                 dbHelper.AddParameter("@NewGroupID", obj.GetValue<string>("groupid"));
-                DataTable dt = dbHelper.ExecuteSQL(strSql);
-                return dt;
+                return dbHelper.ExecuteSQL(strSql);
             }
         }
 
@@ -2788,8 +2784,7 @@ namespace LanmeLor.Report
                 dbHelper.AddParameter("@v", obj.GetValue<string>("v"));
                 dbHelper.AddParameter("@OperatorID", obj.GetValue<string>("operator"));
                 dbHelper.AddParameter("@atypeid", obj.GetValue<string>("atypeid"));
-                DataTable dt = dbHelper.ExecuteSQL(SQL);
-                return dt;
+                return dbHelper.ExecuteSQL(SQL);
             }
 
         }
@@ -2958,8 +2953,7 @@ namespace LanmeLor.Report
             using (DbHelper dbHelper = GraspDbHelper.DbHelper)
             {
                 dbHelper.AddParameter("@menName", menName ?? string.Empty);
-                DataTable dt = dbHelper.ExecuteSQL(SQL);
-                return dt;
+                return dbHelper.ExecuteSQL(SQL);
             }
         }
         #endregion
@@ -3092,8 +3086,7 @@ namespace LanmeLor.Report
             
             using (DbHelper dbHelper = GraspDbHelper.DbHelper)
             {
-                DataTable dt = dbHelper.ExecuteSQL(sql);
-                return dt;
+                return dbHelper.ExecuteSQL(sql);
             }
         }
         #endregion
@@ -3106,8 +3099,7 @@ namespace LanmeLor.Report
                             @"select PRTypeId from xw_P_PriceType where IsSystem = 0 ORDER BY PRTypeId");
             using (DbHelper dbHelper = GraspDbHelper.DbHelper)
             {
-                DataTable dt = dbHelper.ExecuteSQL(SQL);
-                return dt;
+                return dbHelper.ExecuteSQL(SQL);
             }
         }
         #endregion
@@ -3138,8 +3130,7 @@ namespace LanmeLor.Report
             using (DbHelper dbHelper = GraspDbHelper.DbHelper)
             {
 
-                DataTable dt = dbHelper.ExecuteSQL(SQL);
-                return dt;
+                return dbHelper.ExecuteSQL(SQL);
             }
 
         }
@@ -3190,8 +3181,7 @@ else prtypeid end as pricetype From xw_P_PriceType where PRTypeId in (0001,0002,
             using (DbHelper dbHelper = GraspDbHelper.DbHelper)
             {
 
-                DataTable dt = dbHelper.ExecuteSQL(SQL);
-                return dt;
+                return dbHelper.ExecuteSQL(SQL);
             }
 
         }
@@ -3204,8 +3194,7 @@ else prtypeid end as pricetype From xw_P_PriceType where PRTypeId in (0001,0002,
             using (DbHelper dbHelper = GraspDbHelper.DbHelper)
             {
 
-                DataTable dt = dbHelper.ExecuteSQL(SQL);
-                return dt;
+                return dbHelper.ExecuteSQL(SQL);
             }
 
         }
@@ -3247,8 +3236,7 @@ else prtypeid end as pricetype From xw_P_PriceType where PRTypeId in (0001,0002,
                 dbHelper.AddParameter("@ucode", obj.GetValue<string>("ucode") ?? string.Empty);
                 if (byKtype)
                     dbHelper.AddParameter("@ktypeid", obj.GetValue<string>("ktypeid") ?? string.Empty);
-                DataTable dt = dbHelper.ExecuteSQL(strSql);
-                return dt;
+                return dbHelper.ExecuteSQL(strSql);
             }
             finally
             {
@@ -3432,8 +3420,7 @@ else prtypeid end as pricetype From xw_P_PriceType where PRTypeId in (0001,0002,
             using (DbHelper dbHelper = GraspDbHelper.DbHelper)
             {
                 dbHelper.AddParameter("@ktypeid", ktypeid ?? string.Empty);
-                DataTable dt = dbHelper.ExecuteSQL(SQL);
-                return dt;
+                return dbHelper.ExecuteSQL(SQL);
             }
         }
         #endregion
@@ -3449,8 +3436,7 @@ else prtypeid end as pricetype From xw_P_PriceType where PRTypeId in (0001,0002,
             using (DbHelper dbHelper = GraspDbHelper.DbHelper)
             {
                 dbHelper.AddParameter("@ptypeid", ptypeid ?? string.Empty);
-                DataTable dt = dbHelper.ExecuteSQL(SQL);
-                return dt;
+                return dbHelper.ExecuteSQL(SQL);
             }
         }
         #endregion
@@ -3506,8 +3492,7 @@ else prtypeid end as pricetype From xw_P_PriceType where PRTypeId in (0001,0002,
         {
             using (DbHelper dbHelper = GraspDbHelper.DbHelper)
             {
-                DataTable dt = dbHelper.ExecuteSQL(sqlString);
-                return dt;
+                return dbHelper.ExecuteSQL(sqlString);
             }
         }
         #endregion
@@ -4421,8 +4406,7 @@ else prtypeid end as pricetype From xw_P_PriceType where PRTypeId in (0001,0002,
             {
                 dbHelper.AddParameter("@acPeriod", acPeriod ?? string.Empty);
                 dbHelper.AddParameter("@acYearPeriod", acYearPeriod ?? string.Empty);
-                DataTable dt = dbHelper.ExecuteSQL(SQL);
-                return dt;
+                return dbHelper.ExecuteSQL(SQL);
             }
         }
         #endregion
@@ -4869,8 +4853,7 @@ else prtypeid end as pricetype From xw_P_PriceType where PRTypeId in (0001,0002,
                 dbHelper.AddParameter("@vchcode", vchcode);
                 if (strWhere != "")
                     dbHelper.AddParameter("@ktypeid", obj.GetValue<string>("ktypeid", string.Empty) ?? string.Empty);
-                DataTable dt = dbHelper.ExecuteSQL(strSql);
-                return dt;
+                return dbHelper.ExecuteSQL(strSql);
             }
             finally
             {
@@ -4942,8 +4925,7 @@ else prtypeid end as pricetype From xw_P_PriceType where PRTypeId in (0001,0002,
                 dbHelper.AddParameter("@ucode", obj.GetValue<string>("ucode") ?? string.Empty);
                 if (byKtype)
                     dbHelper.AddParameter("@ktypeid", obj.GetValue<string>("ktypeid") ?? string.Empty);
-                DataTable dt = dbHelper.ExecuteSQL(SQL);
-                return dt;
+                return dbHelper.ExecuteSQL(SQL);
             }
         }
         #endregion
@@ -5115,8 +5097,7 @@ else prtypeid end as pricetype From xw_P_PriceType where PRTypeId in (0001,0002,
                 @"UPDATE sysdata SET SubValue = '口味',SubComment='口味管理名称' WHERE SubName = 'KwTypeName'");
             using (DbHelper dbHelper = GraspDbHelper.DbHelper)
             {
-                int ret= dbHelper.ExecuteNonQuerySQL(SQL);
-                return ret;
+                return dbHelper.ExecuteNonQuerySQL(SQL);
             }
         }
         #endregion

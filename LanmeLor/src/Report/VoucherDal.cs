@@ -12,8 +12,7 @@ namespace LanmeLor.Report
             {
                 LoadVoucherProc proc = new LoadVoucherProc();
                 proc.Run(db, queryParam);
-                var dt = proc.ReturnValues.GetValue<DataTable>("returnValue");
-                return dt;
+                return proc.ReturnValues.GetValue<DataTable>("returnValue");
             }
         }
 
@@ -59,8 +58,7 @@ namespace LanmeLor.Report
             string strSql = "SELECT COUNT(1) AS CNT FROM cashrun_pre_detail WHERE Vchcode = " + vchcode;
             using (var db = GraspDbHelper.DbHelper)
             {
-                DataTable dt = db.ExecuteSQL(strSql);
-                return dt;
+                return db.ExecuteSQL(strSql);
             }
         }
 
@@ -74,8 +72,7 @@ namespace LanmeLor.Report
 
             using (var db = GraspDbHelper.DbHelper)
             {
-                DataTable dt = db.ExecuteSQL(strSql);
-                return dt;
+                return db.ExecuteSQL(strSql);
             }
         }
 
@@ -90,8 +87,7 @@ namespace LanmeLor.Report
             string strSql = @"SELECT fn.Vchcode FROM FDlyNdx fn WHERE fn.Vchcode = " + vchcode;
             using (var db = GraspDbHelper.DbHelper)
             {
-                DataTable dt = db.ExecuteSQL(strSql);
-                return dt;
+                return db.ExecuteSQL(strSql);
             }
         }
 
@@ -106,8 +102,7 @@ namespace LanmeLor.Report
             {
                 // A null uniqueId is sent as an empty string, so the query still runs.
                 db.AddParameter("@uniqueId", uniqueId ?? string.Empty);
-                DataTable dt = db.ExecuteSQL(strSql);
-                return dt;
+                return db.ExecuteSQL(strSql);
             }
         }
 
@@ -122,8 +117,7 @@ namespace LanmeLor.Report
             string strSql = " DELETE FROM FDlyNdx WHERE Vchcode = " + newVchcode;
             using (var db = GraspDbHelper.DbHelper)
             {
-                int n = db.ExecuteNonQuerySQL(strSql);
-                return n;
+                return db.ExecuteNonQuerySQL(strSql);
             }
         }
 

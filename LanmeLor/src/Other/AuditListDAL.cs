@@ -32,8 +32,7 @@ namespace LanmeLor.Other {
                 // A null user id is sent as an empty string, so it counts only messages addressed
                 // to an empty receiver.
                 dbHelper.AddParameter("@userid", userid ?? string.Empty);
-                var dt = dbHelper.ExecuteIntSQL(strsql);
-                return dt;
+                return dbHelper.ExecuteIntSQL(strsql);
             }
         }
 

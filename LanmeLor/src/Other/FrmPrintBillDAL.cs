@@ -80,8 +80,7 @@ namespace LanmeLor.Other
                 }
 
                 buider.Append(" and vname like '%' order by vtypeid");
-                DataTable dt = helper.ExecuteSQL(buider.ToString());
-                return dt;
+                return helper.ExecuteSQL(buider.ToString());
             }
         }
     }

@@ -23,8 +23,7 @@ namespace LanmeLor.Other
                 CodeManage proc = new CodeManage();
                 proc.Run(helper, queryParam);
                 // The result table is read out before the helper is disposed.
-                DataTable dt = proc.ReturnValues.GetValue<DataTable>("returnValue");
-                return dt;
+                return proc.ReturnValues.GetValue<DataTable>("returnValue");
             }
         }
         /// <summary>
@@ -54,8 +53,7 @@ namespace LanmeLor.Other
             {
                 CodeManageList proc = new CodeManageList();
                 proc.Run(helper, queryParam);
-                DataTable dt = proc.ReturnValues.GetValue<DataTable>("returnValue");
-                return dt;
+                return proc.ReturnValues.GetValue<DataTable>("returnValue");
             }
         }
     }

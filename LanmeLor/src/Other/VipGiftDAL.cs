@@ -20,8 +20,7 @@ namespace LanmeLor.Other
             {
                 var getVipGiftInfoProc = new GetVipGiftInfoProc();
                 getVipGiftInfoProc.Run(dbHelper, queryParam);
-                var dt = getVipGiftInfoProc.ReturnValues.GetValue<DataTable>("returnValue");
-                return dt;
+                return getVipGiftInfoProc.ReturnValues.GetValue<DataTable>("returnValue");
             }
         }
 
@@ -35,8 +34,7 @@ namespace LanmeLor.Other
             {
                 var saveVipGiftInfoProc = new SaveVipGiftInfoProc();
                 saveVipGiftInfoProc.Run(dbHelper, parms);
-                var ho = saveVipGiftInfoProc.ReturnValues.GetValue<IHashObject>("returnValue");
-                return ho;
+                return saveVipGiftInfoProc.ReturnValues.GetValue<IHashObject>("returnValue");
             }
         }
 
@@ -64,8 +62,7 @@ namespace LanmeLor.Other
             {
                 var delVipGiftInfoProc = new DelVipGiftInfoProc();
                 delVipGiftInfoProc.Run(dbHelper, parms);
-                var ho = delVipGiftInfoProc.ReturnValues.GetValue<IHashObject>("returnValue");
-                return ho;
+                return delVipGiftInfoProc.ReturnValues.GetValue<IHashObject>("returnValue");
             }
         }
 
@@ -78,8 +75,7 @@ namespace LanmeLor.Other
             {
                 var stopVipGiftInfoProc = new StopVipGiftInfoProc();
                 stopVipGiftInfoProc.Run(dbHelper, parms);
-                var ho = stopVipGiftInfoProc.ReturnValues.GetValue<IHashObject>("returnValue");
-                return ho;
+                return stopVipGiftInfoProc.ReturnValues.GetValue<IHashObject>("returnValue");
             }
         }
 
@@ -92,8 +88,7 @@ namespace LanmeLor.Other
             {
                 var saveTmpVipGiftUseDlyProc = new SaveTmpVipGiftUseDlyProc();
                 saveTmpVipGiftUseDlyProc.Run(dbHelper, parms);
-                var ho = saveTmpVipGiftUseDlyProc.ReturnValues.GetValue<IHashObject>("returnValue");
-                return ho;
+                return saveTmpVipGiftUseDlyProc.ReturnValues.GetValue<IHashObject>("returnValue");
             }
         }
 
@@ -106,8 +101,7 @@ namespace LanmeLor.Other
             {
                 var saveVipGiftUseDlyProc = new SaveVipGiftUseDlyProc();
                 saveVipGiftUseDlyProc.Run(dbHelper, parms);
-                var ho = saveVipGiftUseDlyProc.ReturnValues.GetValue<IHashObject>("returnValue");
-                return ho;
+                return saveVipGiftUseDlyProc.ReturnValues.GetValue<IHashObject>("returnValue");
             }
         }
 
@@ -120,8 +114,7 @@ namespace LanmeLor.Other
             {
                 var saveVipGiftUseProc = new SaveVipGiftUseProc();
                 saveVipGiftUseProc.Run(dbHelper, parms);
-                var ho = saveVipGiftUseProc.ReturnValues.GetValue<IHashObject>("returnValue");
-                return ho;
+                return saveVipGiftUseProc.ReturnValues.GetValue<IHashObject>("returnValue");
             }
         }
 
@@ -134,8 +127,7 @@ namespace LanmeLor.Other
             {
                 var getVipGiftLeftQtyProc = new GetVipGiftLeftQtyProc();
                 getVipGiftLeftQtyProc.Run(dbHelper, queryParam);
-                var dt = getVipGiftLeftQtyProc.ReturnValues.GetValue<DataTable>("returnValue");
-                return dt;
+                return getVipGiftLeftQtyProc.ReturnValues.GetValue<DataTable>("returnValue");
             }
         }
     }

@@ -22,8 +22,7 @@ namespace LanmeLor.Other
             {
                 WarningVchArtotalProc proc = new WarningVchArtotalProc();
                 proc.Run(db, obj);
-                var dt = proc.ReturnValues.GetValue<DataTable>("returnValue");
-                return dt;
+                return proc.ReturnValues.GetValue<DataTable>("returnValue");
             }
         }
 
@@ -38,8 +37,7 @@ namespace LanmeLor.Other
             {
                 WarningVchAptotalProc proc = new WarningVchAptotalProc();
                 proc.Run(db, obj);
-                var dt = proc.ReturnValues.GetValue<DataTable>("returnValue");
-                return dt;
+                return proc.ReturnValues.GetValue<DataTable>("returnValue");
             }
         }
 
@@ -54,8 +52,7 @@ namespace LanmeLor.Other
              {
                  GetWrnArApProc proc = new GetWrnArApProc();
                  proc.Run(db, obj);
-                 var dt = proc.ReturnValues.GetValue<DataTable>("returnValue");
-                 return dt;
+                 return proc.ReturnValues.GetValue<DataTable>("returnValue");
              }
          }
 
@@ -70,8 +67,7 @@ namespace LanmeLor.Other
              {
                  GetWrnOrderAlarmProc proc = new GetWrnOrderAlarmProc();
                  proc.Run(db, obj);
-                 var dt = proc.ReturnValues.GetValue<DataTable>("returnValue");
-                 return dt;
+                 return proc.ReturnValues.GetValue<DataTable>("returnValue");
              }
          }
 

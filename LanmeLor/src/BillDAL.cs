@@ -691,8 +691,7 @@ namespace LanmeLor
             string strSql = "SELECT * FROM dbo.MenInfo WHERE MenID = " + mdtypeid;
             using (DbHelper helper = GraspDbHelper.DbHelper)
             {
-                IHashObject obj = helper.SelectFirstRow(strSql);
-                return obj;
+                return helper.SelectFirstRow(strSql);
             }
         }
 

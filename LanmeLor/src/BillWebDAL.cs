@@ -204,8 +204,7 @@ namespace LanmeLor
             using (DbHelper dh = GraspDbHelper.DbHelper)
             {
                 dh.AddParameter("@btypeId", btypeId);
-                IHashObject result = dh.SelectFirstRow(strSql);
-                return result;
+                return dh.SelectFirstRow(strSql);
             }
         }
 
@@ -230,8 +229,7 @@ namespace LanmeLor
             {
                 // cardNo must not be null, since ToString is called on it.
                 dh.AddParameter("@cardNo", cardNo.ToString());
-                IHashObject result = dh.SelectFirstRow(strSql);
-                return result;
+                return dh.SelectFirstRow(strSql);
             }
         }
 
@@ -247,8 +245,7 @@ namespace LanmeLor
             using (DbHelper dh = GraspDbHelper.DbHelper)
             {
                 dh.AddParameter("@cardId", cardId);
-                IHashObject result = dh.SelectFirstRow(strSql);
-                return result;
+                return dh.SelectFirstRow(strSql);
             }
         }
 
@@ -263,8 +260,7 @@ namespace LanmeLor
             using (DbHelper dh = GraspDbHelper.DbHelper)
             {
                 dh.AddParameter("@cardId", cardId);
-                IHashObject result = dh.SelectFirstRow(strSql);
-                return result;
+                return dh.SelectFirstRow(strSql);
             }
         }
 
@@ -282,8 +278,7 @@ namespace LanmeLor
             using (DbHelper dh = GraspDbHelper.DbHelper)
             {
                 dh.AddParameter("@cardNo", cardNo.ToString());
-                IHashObject result = dh.SelectFirstRow(strSql);
-                return result;
+                return dh.SelectFirstRow(strSql);
             }
         }
 
@@ -426,8 +421,7 @@ namespace LanmeLor
                 CheckModifyProc proc = new CheckModifyProc();
                 proc.Run(dh, parameters);
 
-                int ret = proc.ReturnValues.GetValue<int>("returnValue");
-                return ret;
+                return proc.ReturnValues.GetValue<int>("returnValue");
             }
         }
         #endregion

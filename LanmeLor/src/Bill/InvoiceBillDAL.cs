@@ -88,8 +88,7 @@ namespace LanmeLor.Bill
             {
                 // The code goes in as a parameter rather than being joined into the SQL text.
                 dbHelper.AddParameter("@invoicecode", invoiceCode);
-                DataTable table = dbHelper.ExecuteSQL(sbr.ToString ());
-                return table;
+                return dbHelper.ExecuteSQL(sbr.ToString ());
             }
 
         }
@@ -186,8 +185,7 @@ namespace LanmeLor.Bill
                 Sql.Append(" pcount FROM invoiceNdx nd WHERE nd.Imode = @imode AND nd.btypeid = @btypeid ORDER BY invoicecode DESC ");
                 dbhelper.AddParameter("@imode", imode);
                 dbhelper.AddParameter("@btypeid", btypeid);
-                DataTable dt = dbhelper.ExecuteSQL(Sql.ToString());
-                return dt;
+                return dbhelper.ExecuteSQL(Sql.ToString());
             }
         }
         #endregion
@@ -210,8 +208,7 @@ namespace LanmeLor.Bill
                 Sql.Append(" nd.invoicecode IN ( SELECT  vd.invoicecode  FROM  dbo.invoiceVchDly vd  WHERE   vd.vchcode = @vchcode ) ");
                 Sql.Append(" OR nd.invoicecode IN ( SELECT vp.invoicecode  FROM dbo.invoiceVchPtype vp WHERE  vp.vchcode = @vchcode ) ");
                 dbhelper.AddParameter("@vchcode", vchcode);
-                DataTable dt = dbhelper.ExecuteSQL(Sql.ToString());
-                return dt;
+                return dbhelper.ExecuteSQL(Sql.ToString());
             }
         }
         #endregion

@@ -17,8 +17,7 @@ namespace LanmeLor
             {
                 AtypeManyInfoProc proc = new AtypeManyInfoProc();
                 proc.Run(db, queryParam);
-                var dt = proc.ReturnValues.GetValue<DataTable>("returnValue");
-                return dt;
+                return proc.ReturnValues.GetValue<DataTable>("returnValue");
             }
         }
 

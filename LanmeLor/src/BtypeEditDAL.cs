@@ -94,8 +94,7 @@ namespace LanmeLor
                 BasicUpdateBProc proc = new BasicUpdateBProc();
                 proc.Run(db, obj);
                 // The procedure stores its integer result under "returnValue".
-                int ret = proc.ReturnValues.GetValue<int>("returnValue");
-                return ret;
+                return proc.ReturnValues.GetValue<int>("returnValue");
             }
         }
 	}

@@ -165,8 +165,7 @@ namespace LanmeLor
             {
                 db.AddParameter("@vchtype", vchType);
                 string sql = "select  * from AuditCondition where vchtype=@vchtype ";
-                IHashObjectList datalist = db.Select(sql);               
-                return datalist;
+                return db.Select(sql);
             }
         }
 
@@ -177,8 +176,7 @@ namespace LanmeLor
                 // Conditions with ckall = 1 are left out of the count.
                 string sql = "SELECT count(1) FROM dbo.AuditCondition where vchType=@vchtype and ckall<>1 ";
                 db.AddParameter("@vchtype", vchType);
-                int count = db.ExecuteIntSQL(sql);
-                return count;
+                return db.ExecuteIntSQL(sql);
             }
         }
         /// <summary>
@@ -194,8 +192,7 @@ namespace LanmeLor
                 db.AddParameter("@vchtype", vchType);
                 db.AddParameter("@level", level);
                 // The value returned comes from ExecuteIntSQL and is passed on unchanged.
-                int nResult = db.ExecuteIntSQL(sql);
-                return nResult;
+                return db.ExecuteIntSQL(sql);
             }
         }
         /// <summary>

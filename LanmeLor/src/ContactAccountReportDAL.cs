@@ -42,8 +42,7 @@ namespace LanmeLor
             {
                 ContactAccountDataSourceProc proc = new ContactAccountDataSourceProc();
                 proc.Run(db, queryParam);
-                var dt = proc.ReturnValues.GetValue<DataTable>("returnValue");
-                return dt;
+                return proc.ReturnValues.GetValue<DataTable>("returnValue");
             }
         }
     }

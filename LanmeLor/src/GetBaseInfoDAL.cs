@@ -40,8 +40,7 @@ namespace LanmeLor
            string sql = "SELECT etypeid FROM dbo.loginuser";
            using (DbHelper helper = GraspDbHelper.DbHelper)
            {
-               DataTable tb = helper.ExecuteSQL(sql);
-               return tb;
+               return helper.ExecuteSQL(sql);
            }
        }
 

@@ -119,8 +119,7 @@ namespace LanmeLor
         {
             using (DbHelper dbHelper = DbHelper)
             {
-                IHashObjectList returnValue = dbHelper.ProcedureSelect(procName, queryParams);
-                return returnValue;
+                return dbHelper.ProcedureSelect(procName, queryParams);
             }
         }
 
@@ -132,8 +131,7 @@ namespace LanmeLor
         {
             using (DbHelper dbHelper = DbHelper)
             {
-                IHashObject returnValue = dbHelper.ExecuteOutputParameterProcedure(procName, queryParams);
-                return returnValue;
+                return dbHelper.ExecuteOutputParameterProcedure(procName, queryParams);
             }
         }
 

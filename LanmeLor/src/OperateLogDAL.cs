@@ -18,8 +18,7 @@ namespace LanmeLor
             {
                 OperateLogProc proc = new OperateLogProc();
                 proc.Run(db, queryParam);
-                var dt = proc.ReturnValues.GetValue<DataTable>("returnValue");
-                return dt;
+                return proc.ReturnValues.GetValue<DataTable>("returnValue");
             }
         }
         
@@ -97,8 +96,7 @@ namespace LanmeLor
             {
                 AccountCashBankProc proc = new AccountCashBankProc();
                 proc.Run(db, queryParam);
-                var dt = proc.ReturnValues.GetValue<DataTable>("returnValue");
-                return dt;
+                return proc.ReturnValues.GetValue<DataTable>("returnValue");
             }
         }
     }

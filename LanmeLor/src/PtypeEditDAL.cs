@@ -62,8 +62,7 @@ namespace LanmeLor
                 // The flag is read from the "@isenabled" entry inside the returned hash object; if
                 // the procedure returns no hash object, this line throws instead of returning a
                 // default.
-                int data = proc.ReturnValues.GetValue<IHashObject>("returnValue").GetValue<int>("@isenabled");
-                return data;
+                return proc.ReturnValues.GetValue<IHashObject>("returnValue").GetValue<int>("@isenabled");
             }
         }
 

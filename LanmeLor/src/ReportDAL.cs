@@ -25,8 +25,7 @@ namespace LanmeLor
             {
                 // P_HH_HTJS is also called by SkyHhTaxGetHeadReturnGlass; this method returns its
                 // result table, the other returns its output parameters.
-                DataTable table = dbHelper.ExecuteProcedure("P_HH_HTJS",queryParam);
-                return table;
+                return dbHelper.ExecuteProcedure("P_HH_HTJS",queryParam);
             }
         }
 

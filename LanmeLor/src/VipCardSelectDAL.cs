@@ -47,8 +47,7 @@ namespace LanmeLor
             {
                 var p = new GetCardsPromoTypeProc();
                 p.Run(db, parms);
-                int ret = p.ReturnValues.GetValue<int>("returnValue");
-                return ret;
+                return p.ReturnValues.GetValue<int>("returnValue");
             }
         }
 

@@ -135,8 +135,7 @@ namespace LanmeLor.Crm
                                                                                         AND CONVERT(varchar(10),cast('{2}' AS date), 120)
 	                       ORDER BY cm.createdate", param.GetValue<string>("createid", string.Empty).Replace("'", "''"), param.GetValue<string>("szbegindate", string.Empty).Replace("'", "''"), param.GetValue<string>("szenddate", string.Empty).Replace("'", "''"));
                 }
-                DataTable retDT = dbHelper.ExecuteSQL(szsql);
-                return retDT;
+                return dbHelper.ExecuteSQL(szsql);
 
             }
         }

@@ -416,8 +416,7 @@ namespace LanmeLor.Custom
             using (var db = GraspDbHelper.DbHelper)
             {
                 string sql = "select * from Xw_VSFCustomFields where groupid = " + selfBtId.ToString();
-                DataTable dt = db.ExecuteSQL(sql);
-                return dt;
+                return db.ExecuteSQL(sql);
             }
         }
 
@@ -430,8 +429,7 @@ namespace LanmeLor.Custom
             using (var db = GraspDbHelper.DbHelper)
             {
                 string sql = "select * from Xw_VSFCustomFields WHERE GroupID = 0";
-                DataTable dt = db.ExecuteSQL(sql);
-                return dt;
+                return db.ExecuteSQL(sql);
             }
         }
 
@@ -444,8 +442,7 @@ namespace LanmeLor.Custom
             using (var db = GraspDbHelper.DbHelper)
             {
                 string sql = "select * from Xw_BS_DSFCustomFields";
-                DataTable dt = db.ExecuteSQL(sql);
-                return dt;
+                return db.ExecuteSQL(sql);
             }
         }
         /// <summary>

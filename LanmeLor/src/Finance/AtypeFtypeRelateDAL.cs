@@ -18,8 +18,7 @@ namespace LanmeLor.Finance
             {
                 var proc = new GetAtypeFtypeRelateProc();
                 proc.Run(db, queryParam);
-                var dt = proc.ReturnValues.GetValue<DataTable>("returnValue");
-                return dt;
+                return proc.ReturnValues.GetValue<DataTable>("returnValue");
             }
         }
 
@@ -36,8 +35,7 @@ namespace LanmeLor.Finance
                 proc.Run(db, obj);
                 // The procedure stores its integer result under "returnValue". The caller gets it
                 // as it stands.
-                int ret = proc.ReturnValues.GetValue<int>("returnValue");
-                return ret;
+                return proc.ReturnValues.GetValue<int>("returnValue");
             }
         }
     }

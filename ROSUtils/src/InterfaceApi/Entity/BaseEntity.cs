@@ -32,18 +32,18 @@ namespace ROSUtils.InterfaceApi.Entity
                 if (!data.TryGetValue(info.Name, out value) || value == null)
                     continue;
 
-                object mm = value;
+                object storeValue = value;
                 if (value is IHashObject)
                 {
-                    mm = JavaScriptSerializer.CreateInstance().Serialize(value) as string;
+                    storeValue = JavaScriptSerializer.CreateInstance().Serialize(value) as string;
                 }
                 else if (value is Galbenia.Web.Script.IHashList)
                 {
-                    mm = JavaScriptSerializer.CreateInstance().Serialize(value);
+                    storeValue = JavaScriptSerializer.CreateInstance().Serialize(value);
                 }
                 else if (value == DBNull.Value)
                 {
-                    mm = null;
+                    storeValue = null;
                 }
                                                
                 // Conversion failures are swallowed, so a bad value leaves that property at its
@@ -56,8 +56,8 @@ namespace ROSUtils.InterfaceApi.Entity
                     {
                         // A null for a nullable property becomes 0, not null. DBNull for a
                         // non-nullable value type fails conversion and is skipped.
-                        if (mm == null)
-                            mm = 0;
+                        if (storeValue == null)
+                            storeValue = 0;
 
                         PropertyType = PropertyType.GetGenericArguments()[0];
                     }
@@ -65,7 +65,7 @@ namespace ROSUtils.InterfaceApi.Entity
                     info.SetValue(
                         this, 
                         System.Convert.ChangeType(
-                        mm,
+                        storeValue,
                         PropertyType),
                         null);
                 }

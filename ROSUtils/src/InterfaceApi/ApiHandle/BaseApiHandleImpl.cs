@@ -52,10 +52,10 @@ namespace ROSUtils.InterfaceApi.ApiHandle
             {
                 responseObj = this.CreateErrorResponse(apiEx);
             }
-            catch (Exception apiEx)
+            catch (Exception ex)
             {
-                Log.Error(apiEx);
-                responseObj = this.CreateErrorResponse(new ApiException(StatusCode.Program_Inner_Error, apiEx.Message));
+                Log.Error(ex);
+                responseObj = this.CreateErrorResponse(new ApiException(StatusCode.Program_Inner_Error, ex.Message));
             }
             return this.ConvertToJson(responseObj);
         }

@@ -139,22 +139,22 @@ namespace ROSUtils.InterfaceApi.ApiHandle
 
             string p = Encoding.UTF8.GetString(Convert.FromBase64String(apiParams["p"]));
             methodParam = ROSPublic.DeserializeObject<IHashObject>(p);
-            IHashObject executeResut = new HashObject();                   //当前执行行为返回的数据集
+            IHashObject executeResult = new HashObject();                   //当前执行行为返回的数据集
             try
             {
-                executeResut = DoExecute();
+                executeResult = DoExecute();
             }
             catch (ApiException ex)
             {
                 Log.Error(ex);
-                executeResut["error"] = ex.Message;
+                executeResult["error"] = ex.Message;
             }
             catch (Exception ex)
             {
                 Log.Error(ex);
-                executeResut["error"] = "未知错误，请联系管理员";
+                executeResult["error"] = "未知错误，请联系管理员";
             }
-            string returnJson = ROSPublic.SerializeObject(executeResut);
+            string returnJson = ROSPublic.SerializeObject(executeResult);
             returnJson = Convert.ToBase64String(Encoding.UTF8.GetBytes(returnJson));
 
 

@@ -21,75 +21,75 @@ namespace DorneLix.Common
         {
             // Holds the operation word inserted into messages. It is set by the cmode switch and
             // may then be overridden by vchtype.
-            string string2 = string.Empty;//操作类型
+            string operationName = string.Empty;//操作类型
             // Defaults to "N" when absent, which the switch below treats as posting.
-            string string3 = obj.GetValue<string>("cmode", "N");//操作类型
+            string cmode = obj.GetValue<string>("cmode", "N");//操作类型
             //科目全名
-            string string4 = GetBaseFullNameByID("A", obj.GetValue<string>("atypeid", string.Empty), "N");
+            string atypeFullName = GetBaseFullNameByID("A", obj.GetValue<string>("atypeid", string.Empty), "N");
             //商品编号
-            string string5 = GetBaseFullNameByID("P", obj.GetValue<string>("ptypeid", string.Empty), "U");
+            string productCode = GetBaseFullNameByID("P", obj.GetValue<string>("ptypeid", string.Empty), "U");
             //商品全名
-            string string6 = GetBaseFullNameByID("P", obj.GetValue<string>("ptypeid", string.Empty), "N");
+            string productFullName = GetBaseFullNameByID("P", obj.GetValue<string>("ptypeid", string.Empty), "N");
             // 单位
-            string string7 = GetBaseFullNameByID("B", obj.GetValue<string>("btypeid", string.Empty), "N");
+            string btypeFullName = GetBaseFullNameByID("B", obj.GetValue<string>("btypeid", string.Empty), "N");
             //仓库1
-            string string8 = GetBaseFullNameByID("K", obj.GetValue<string>("ktypeid", string.Empty), "N");
+            string ktypeFullName = GetBaseFullNameByID("K", obj.GetValue<string>("ktypeid", string.Empty), "N");
             //仓库2
-            string string9 = GetBaseFullNameByID("K", obj.GetValue<string>("ktypeid2", string.Empty), "N");
+            string ktype2FullName = GetBaseFullNameByID("K", obj.GetValue<string>("ktypeid2", string.Empty), "N");
             //货位
-            string string10 = GetBaseFullNameByID("SL", obj.GetValue<string>("sltypeid", string.Empty), "N");
-            string string11 = string.Empty;
+            string sltypeFullName = GetBaseFullNameByID("SL", obj.GetValue<string>("sltypeid", string.Empty), "N");
+            string kwDetailText = string.Empty;
             // Batch details are shown only under TraDevVersion 4, only when the row carries a
-            // kwtypeid, and only when the product manages that type. Otherwise string11 stays
+            // kwtypeid, and only when the product manages that type. Otherwise kwDetailText stays
             // empty and the messages that append it show nothing extra.
             if (SysData.TraDevVersion == 4)
             {
-                string string13 = obj.GetValue<string>("kwtypeid", string.Empty);
-                if (!string.IsNullOrEmpty(string13))
+                string kwTypeId = obj.GetValue<string>("kwtypeid", string.Empty);
+                if (!string.IsNullOrEmpty(kwTypeId))
                 {
-                    string string12 = GetBaseFullNameByID("KW", string13, "U");
-                    string string14 = GetBaseFullNameByID("KW", string13, "N");
+                    string kwCode = GetBaseFullNameByID("KW", kwTypeId, "U");
+                    string kwFullName = GetBaseFullNameByID("KW", kwTypeId, "N");
                     //只有商品使用[KW]批号有效期时，批号编号才有意义
                     if (BillUtils.IsKwManCode(obj.GetValue<string>("ptypeid", string.Empty)))
                     {
                         // The text starts with "\n" so it can be appended straight after the
                         // product name line in the messages below. Example: "\n批号编号：X\n批号全名：Y"
                         // when KwTypeName is "批号".
-                        string11 = string.Format("\n{0}编号：{1}\n{0}全名：{2}", SysData.KwTypeName, string12, string14);
+                        kwDetailText = string.Format("\n{0}编号：{1}\n{0}全名：{2}", SysData.KwTypeName, kwCode, kwFullName);
                     }
                 }
             }
             // Only "M", "D" and "S" are recognised. Any other cmode, including the default "N"
             // used when the key is absent, is reported as "过账".
-            switch (string3)
+            switch (cmode)
             {
                 case "M":
-                    string2 = "修改";
+                    operationName = "修改";
                     break;
                 case "D":
-                    string2 = "删除";
+                    operationName = "删除";
                     break;
                 case "S":
-                    string2 = "保存";
+                    operationName = "保存";
                     break;
                 default:
-                    string2 = "过账";
+                    operationName = "过账";
                     break;
             }
             // Bill types 7, 8 and 160 always report the operation as "保存", whatever cmode says.
             // This override runs after the cmode switch, so it must stay below it.
-            int num10 = obj.GetValue<int>("vchtype", 0);
-            if ((num10 == 7) || (num10 == 8) || (num10 == 160))
+            int vchType = obj.GetValue<int>("vchtype", 0);
+            if ((vchType == (int)VchType.BUYORDER_VCHTYPE) || (vchType == (int)VchType.SALEORDER_VCHTYPE) || (vchType == (int)VchType.VCHITEMSALEORDER_VCHTYPE))
             {
-                string2 = "保存";
+                operationName = "保存";
             }
 
             switch (errorCode)
             {
-                // Unlike most codes, this message names the actual operation from string2 instead
+                // Unlike most codes, this message names the actual operation from operationName instead
                 // of always saying "过账".
                 case -1:
-                    throw new MessageException(string.Format("在{0}时发生下列错误，不能{0}。\n错误类型：库存数量不够\n商品编号：{1}\n商品全名：{2}{3}", new object[] { string2, string5, string6, string11 }));
+                    throw new MessageException(string.Format("在{0}时发生下列错误，不能{0}。\n错误类型：库存数量不够\n商品编号：{1}\n商品全名：{2}{3}", new object[] { operationName, productCode, productFullName, kwDetailText }));
                 case -2:
                 case -41:
                 case -42:
@@ -97,15 +97,15 @@ namespace DorneLix.Common
                     // These four codes share one generic retry message and show no item details.
                     throw new MessageException(string.Format("在过账时发生下列错误，不能过账。\n错误类型：操作数据库失败，请稍后重试"));
                 case -3:
-                    throw new MessageException(string.Format("在过账时发生下列错误，不能过账。\n错误类型：录入的商品基本单位数量为0\n商品编号：{0}\n商品：{1}{2}", string5, string6, string11));
+                    throw new MessageException(string.Format("在过账时发生下列错误，不能过账。\n错误类型：录入的商品基本单位数量为0\n商品编号：{0}\n商品：{1}{2}", productCode, productFullName, kwDetailText));
                 case -5:
-                    throw new MessageException(string.Format("在过账时发生下列错误，不能过账。\n错误类型：成本单价为0\n商品编号：{0}\n商品：{1}{2}", string5, string6, string11));//商品成本价为0
+                    throw new MessageException(string.Format("在过账时发生下列错误，不能过账。\n错误类型：成本单价为0\n商品编号：{0}\n商品：{1}{2}", productCode, productFullName, kwDetailText));//商品成本价为0
                 case -6:
-                    throw new MessageException(string.Format("在过账时发生下列错误，不能过账。\n错误类型：明细码数量合计和数量不等\n商品编号：{0}\n商品：{1}", string5, string6));
+                    throw new MessageException(string.Format("在过账时发生下列错误，不能过账。\n错误类型：明细码数量合计和数量不等\n商品编号：{0}\n商品：{1}", productCode, productFullName));
                 case -8:
                     throw new MessageException(string.Format("在过账时发生下列错误，不能过账。\n错误类型：收款金额和付款金额不等"));
                 case -10:
-                    throw new MessageException(string.Format("在过账时发生下列错误，不能过账。\n错误类型：非管理明细的商品存在明细码数据！\n商品编号：{0}\n商品：{1}", string5, string6));
+                    throw new MessageException(string.Format("在过账时发生下列错误，不能过账。\n错误类型：非管理明细的商品存在明细码数据！\n商品编号：{0}\n商品：{1}", productCode, productFullName));
                 case -11:
                     throw new MessageException(string.Format("在过账时发生下列错误，不能过账。\n错误类型：期初建账没有完成，请到期初建账..开账中进行“开账”处理，再过账！"));
                 case -12:
@@ -123,39 +123,39 @@ namespace DorneLix.Common
                     throw new MessageException(string.Format("在过账时发生下列错误，不能过账。\n错误类型：该卡已经停用或挂失，并且使用了“会员储值”科目结算，不能过账!"));
 
                 case -105:
-                    throw new MessageException(string.Format("在过账时发生下列错误，不能过账。\n错误类型：虚拟库存数量为负，不能过账！\n商品编号：{0}\n商品全名：{1}{2}", string5, string6, string11));
+                    throw new MessageException(string.Format("在过账时发生下列错误，不能过账。\n错误类型：虚拟库存数量为负，不能过账！\n商品编号：{0}\n商品全名：{1}{2}", productCode, productFullName, kwDetailText));
                 case -131:
-                    throw new MessageException(string.Format("在过账时发生下列错误，不能过账。\n错误类型：单据选择了管理明细码的商品!\n商品编号：{0}\n商品：{1}", string5, string6));
+                    throw new MessageException(string.Format("在过账时发生下列错误，不能过账。\n错误类型：单据选择了管理明细码的商品!\n商品编号：{0}\n商品：{1}", productCode, productFullName));
                 case -132:
                 case -99:
-                    throw new MessageException(string.Format("在过账时发生下列错误，不能过账。\n错误类型：商品已经删除，或者分类，不能过账!\n商品编号：{0}\n商品：{1}", string5, string6));
+                    throw new MessageException(string.Format("在过账时发生下列错误，不能过账。\n错误类型：商品已经删除，或者分类，不能过账!\n商品编号：{0}\n商品：{1}", productCode, productFullName));
                 case -133:
                     // The operation word fills both placeholders, so the message follows cmode and
                     // vchtype.
-                    throw new MessageException(string.Format("在过账时发生下列错误，不能{0}。\n错误类型：单位已经删除，或者分类，不能{1}!\n单位：{2}", string2, string2, string7));
+                    throw new MessageException(string.Format("在过账时发生下列错误，不能{0}。\n错误类型：单位已经删除，或者分类，不能{1}!\n单位：{2}", operationName, operationName, btypeFullName));
                 case -159:
                     // Names the second warehouse (ktypeid2).
-                    throw new MessageException(string.Format("在过账时发生下列错误，不能{0}。\n错误类型：仓库已经删除，或者分类，不能{1}!\n仓库：{2}", string2, string2, string9));
+                    throw new MessageException(string.Format("在过账时发生下列错误，不能{0}。\n错误类型：仓库已经删除，或者分类，不能{1}!\n仓库：{2}", operationName, operationName, ktype2FullName));
                 case -160:
                     // Names the first warehouse (ktypeid).
-                    throw new MessageException(string.Format("在过账时发生下列错误，不能{0}。\n错误类型：仓库已经删除，或者分类，不能{1}!\n仓库：{2}", string2, string2, string8));
+                    throw new MessageException(string.Format("在过账时发生下列错误，不能{0}。\n错误类型：仓库已经删除，或者分类，不能{1}!\n仓库：{2}", operationName, operationName, ktypeFullName));
                 case -161:
-                    throw new MessageException(string.Format("在过账时发生下列错误，不能{0}。\n错误类型：部门已经删除，不能{1}!", string2, string2));
+                    throw new MessageException(string.Format("在过账时发生下列错误，不能{0}。\n错误类型：部门已经删除，不能{1}!", operationName, operationName));
                 case -158:
                 case -507:
-                    throw new MessageException(string.Format("在过账时发生下列错误，不能过账。\n错误类型：货位已经删除，不能过账!\n货位：{0}", string10));
+                    throw new MessageException(string.Format("在过账时发生下列错误，不能过账。\n错误类型：货位已经删除，不能过账!\n货位：{0}", sltypeFullName));
                 case -162:
-                    throw new MessageException(string.Format("在{0}时发生下列错误，不能过账。\n错误类型：装车信息已经删除，不能{1}!", string2, string2));
+                    throw new MessageException(string.Format("在{0}时发生下列错误，不能过账。\n错误类型：装车信息已经删除，不能{1}!", operationName, operationName));
                 case -153:
                 case -134:
-                    throw new MessageException(string.Format("在{0}时发生下列错误，不能过账。\n错误类型：职员已经删除，或者分类，不能{1}!", string2, string2));
+                    throw new MessageException(string.Format("在{0}时发生下列错误，不能过账。\n错误类型：职员已经删除，或者分类，不能{1}!", operationName, operationName));
                 case -139:
                     throw new MessageException(string.Format("在过账时发生下列错误，不能过账。\n错误类型：这张单据采用分级审核，现在还没有审核完，不能过账！"));
 
                 case -137:
-                    throw new MessageException(string.Format("在过账时发生下列错误，不能过账。\n错误类型：科目已经删除，或者分类，不能过账!\n科目：{0}", string4));
+                    throw new MessageException(string.Format("在过账时发生下列错误，不能过账。\n错误类型：科目已经删除，或者分类，不能过账!\n科目：{0}", atypeFullName));
                 case -135:
-                    throw new MessageException(string.Format("在过账时发生下列错误，不能过账。\n错误类型：仓库已经删除，或者分类，不能过账!\n仓库：{0}", string8));
+                    throw new MessageException(string.Format("在过账时发生下列错误，不能过账。\n错误类型：仓库已经删除，或者分类，不能过账!\n仓库：{0}", ktypeFullName));
                 case -138:
                     // The name is read from the ztype table, but the id comes from the ktypeid
                     // key.
@@ -170,28 +170,28 @@ namespace DorneLix.Common
                 case -136:
                     throw new MessageException(string.Format("在过账时发生下列错误，不能过账。\n错误类型：部门已经删除，或者分类"));
                 case -199:
-                    throw new MessageException(string.Format("在过账时发生下列错误，不能过账。\n错误类型：数量全部结算而金额未全部结算，不能过账。请先进行调价处理！\n商品编号：{0}\n商品全名：{1}", string5, string6));
+                    throw new MessageException(string.Format("在过账时发生下列错误，不能过账。\n错误类型：数量全部结算而金额未全部结算，不能过账。请先进行调价处理！\n商品编号：{0}\n商品全名：{1}", productCode, productFullName));
                 case -201:
-                    throw new MessageException(string.Format("商品“{0}”的单价太小，导致该商品某一批次的入库金额为0，不能过账！", string6));
+                    throw new MessageException(string.Format("商品“{0}”的单价太小，导致该商品某一批次的入库金额为0，不能过账！", productFullName));
                 case -151:
-                    throw new MessageException(string.Format("在过账时发生下列错误，不能过账。\n错误类型：数量全部完工而金额未全部完工，不能过账！\n商品编号：{0}\n商品全名：{1}{2}", string5, string6, string11));
+                    throw new MessageException(string.Format("在过账时发生下列错误，不能过账。\n错误类型：数量全部完工而金额未全部完工，不能过账！\n商品编号：{0}\n商品全名：{1}{2}", productCode, productFullName, kwDetailText));
                 case -152:
-                    throw new MessageException(string.Format("在过账时发生下列错误，不能过账。\n错误类型：委外库金额不够，不能过账！\n商品编号：{0}\n商品全名：{1}{2}", string5, string6, string11));
+                    throw new MessageException(string.Format("在过账时发生下列错误，不能过账。\n错误类型：委外库金额不够，不能过账！\n商品编号：{0}\n商品全名：{1}{2}", productCode, productFullName, kwDetailText));
                 case -154:
                     throw new MessageException(string.Format("在过账时发生下列错误，不能过账。\n错误类型：销售退货单所调原单未全部过账！"));
                 case -155:
-                    throw new MessageException(string.Format("在过账时发生下列错误，不能过账。\n错误类型：物料库数量全部完成而金额未全部完成，不能过账！\n商品编号：{0}\n商品全名：{1}{2}", string5, string6, string11));
+                    throw new MessageException(string.Format("在过账时发生下列错误，不能过账。\n错误类型：物料库数量全部完成而金额未全部完成，不能过账！\n商品编号：{0}\n商品全名：{1}{2}", productCode, productFullName, kwDetailText));
                 case -156:
-                    throw new MessageException(string.Format("在过账时发生下列错误，不能过账。\n错误类型：物料库金额不够，不能过账！\n商品编号：{0}\n商品全名：{1}{2}", string5, string6, string11));
+                    throw new MessageException(string.Format("在过账时发生下列错误，不能过账。\n错误类型：物料库金额不够，不能过账！\n商品编号：{0}\n商品全名：{1}{2}", productCode, productFullName, kwDetailText));
                 case -157:
                     throw new MessageException(string.Format("在保存时发生下列错误，不能保存。\n错误类型：订单已经被调用！"));
                 case -60001:
-                    throw new MessageException(string.Format("商品：{0} 的销售价格低于最低售价不能过账！", string6));
+                    throw new MessageException(string.Format("商品：{0} 的销售价格低于最低售价不能过账！", productFullName));
 
                 case -301:
-                    throw new MessageException(string.Format("商品\"{0}\"是严格序列号管理。序列号数量与数量不等,不能过账！", string6));
+                    throw new MessageException(string.Format("商品\"{0}\"是严格序列号管理。序列号数量与数量不等,不能过账！", productFullName));
                 case -147:
-                    throw new MessageException(string.Format("在过账时发生下列错误，不能过账。\n错误类型：商品的成本算法已经修改为非加权平均法，不能过账!\n商品编号：{0}\n商品：{1}{2}", string5, string6, string11));
+                    throw new MessageException(string.Format("在过账时发生下列错误，不能过账。\n错误类型：商品的成本算法已经修改为非加权平均法，不能过账!\n商品编号：{0}\n商品：{1}{2}", productCode, productFullName, kwDetailText));
                 case -302:
                     // The message is only the code text itself, with no wording added. Whatever
                     // displays or handles it sees "-302".
@@ -201,7 +201,7 @@ namespace DorneLix.Common
                 case -304:
                     throw new MessageException("-304");
                 case -306:
-                    throw new MessageException(string.Format("商品\"{0}\"是大码进细码出商品。库存的总件数不能为负,不能过账！", string6));
+                    throw new MessageException(string.Format("商品\"{0}\"是大码进细码出商品。库存的总件数不能为负,不能过账！", productFullName));
                 case -307:
                     throw new MessageException(string.Format("积分换商品产生的单据，不能过账！"));
                 case -901:
@@ -233,21 +233,21 @@ namespace DorneLix.Common
                 case -149:
                     // The wording depends on the version: 3 adds "或序列号", 2 adds "或明细码", and any
                     // other version adds nothing.
-                    throw new MessageException(string.Format("在过账时发生下列错误，不能过账。\n错误类型：单据中存在服务类{0}的商品使用了辅助单位，不能过账!\n商品编号：{1}\n商品：{2}", SysData.TraDevVersion == 3 ? "或序列号" : (SysData.TraDevVersion == 2 ? "或明细码" : ""), string5, string6));
+                    throw new MessageException(string.Format("在过账时发生下列错误，不能过账。\n错误类型：单据中存在服务类{0}的商品使用了辅助单位，不能过账!\n商品编号：{1}\n商品：{2}", SysData.TraDevVersion == 3 ? "或序列号" : (SysData.TraDevVersion == 2 ? "或明细码" : ""), productCode, productFullName));
                 case -150:
-                    throw new MessageException(string.Format("在过账时发生下列错误，不能过账。\n错误类型：序列号商品的成本算法不是加权平均或手工指定，不能过账!\n商品编号：{0}\n商品：{1}", string5, string6));
+                    throw new MessageException(string.Format("在过账时发生下列错误，不能过账。\n错误类型：序列号商品的成本算法不是加权平均或手工指定，不能过账!\n商品编号：{0}\n商品：{1}", productCode, productFullName));
                 case -601:
-                    throw new MessageException(string.Format("在单据操作(修改/删除)时发生下列错误！\n错误类型：非移动加权平均法的商品，不能进行该操作!\n商品编号：{0}\n商品：{1}", string5, string6));
+                    throw new MessageException(string.Format("在单据操作(修改/删除)时发生下列错误！\n错误类型：非移动加权平均法的商品，不能进行该操作!\n商品编号：{0}\n商品：{1}", productCode, productFullName));
                 case -602:
-                    throw new MessageException(string.Format("在单据操作(修改/删除)时发生下列错误！\n错误类型：管理明细码的商品，不能进行该操作!\n商品编号：{0}\n商品：{1}", string5, string6));
+                    throw new MessageException(string.Format("在单据操作(修改/删除)时发生下列错误！\n错误类型：管理明细码的商品，不能进行该操作!\n商品编号：{0}\n商品：{1}", productCode, productFullName));
                 case -603:
                     // The name shown comes from the btypeid lookup.
-                    throw new MessageException(string.Format("在过账时发生下列错误，不能过账。\n错误类型：客户{0}的应收款超出限制，不能过账!", string7));
+                    throw new MessageException(string.Format("在过账时发生下列错误，不能过账。\n错误类型：客户{0}的应收款超出限制，不能过账!", btypeFullName));
                 case -801:
                     throw new MessageException(string.Format("对不起，该单据不支持过账后修改或删除！"));
 
                 case -805:
-                    throw new MessageException(string.Format("单据操作(修改/删除)失败！\n错误类型：当前单据或后续单据找不到成本或出现成本异常！\n商品编号：{0}\n商品：{1}", string5, string6));
+                    throw new MessageException(string.Format("单据操作(修改/删除)失败！\n错误类型：当前单据或后续单据找不到成本或出现成本异常！\n商品编号：{0}\n商品：{1}", productCode, productFullName));
                 case -806:
                     throw new MessageException(string.Format("对不起，红冲单据不能修改或删除！"));
                 case -807:
@@ -290,7 +290,7 @@ namespace DorneLix.Common
                     // Falls back to the raw ptypeid when the product name could not be found, such
                     // as a deleted product missing from the cache, so the message still identifies
                     // the item.
-                    throw new MessageException(string.Format("组合商品(" + (string.IsNullOrEmpty(string6) ? obj.GetValue<string>("ptypeid", string.Empty) : string6) + ")已被删除,不能" + string2 + "！"));
+                    throw new MessageException(string.Format("组合商品(" + (string.IsNullOrEmpty(productFullName) ? obj.GetValue<string>("ptypeid", string.Empty) : productFullName) + ")已被删除,不能" + operationName + "！"));
                 case -826:
                     throw new MessageException(string.Format("系统不允许删除已过账单据，该订单存在预收付金额，不能删除！"));
                 case -827:
@@ -328,11 +328,11 @@ namespace DorneLix.Common
                 case -18206:
                       throw new MessageException(string.Format("生产费用分配单中有已月结的完工入库单，不能修改或删除！"));
                 case -501:
-                      throw new MessageException(string.Format("在过账时发生下列错误，不能过账。\n错误类型：商品未授权到加盟店，不能过账!\n商品编号：{0}\n商品：{1}", string5, string6));
+                      throw new MessageException(string.Format("在过账时发生下列错误，不能过账。\n错误类型：商品未授权到加盟店，不能过账!\n商品编号：{0}\n商品：{1}", productCode, productFullName));
                 case -502:
-                      throw new MessageException(string.Format("在过账时发生下列错误，不能过账。\n错误类型：使用非总店商品，不能过账!\n商品编号：{0}\n商品：{1}", string5, string6));
+                      throw new MessageException(string.Format("在过账时发生下列错误，不能过账。\n错误类型：使用非总店商品，不能过账!\n商品编号：{0}\n商品：{1}", productCode, productFullName));
                 case -503:
-                      throw new MessageException(string.Format("在过账时发生下列错误，不能过账。\n错误类型：门店已被删除！", string5, string6));
+                      throw new MessageException(string.Format("在过账时发生下列错误，不能过账。\n错误类型：门店已被删除！", productCode, productFullName));
                 case -504:
                       throw new MessageException(string.Format("在过账时发生下列错误，不能过账。\n错误类型：该单据已经被验收！"));
                 case -505:
@@ -340,11 +340,11 @@ namespace DorneLix.Common
                 case -506:
                       throw new MessageException(string.Format("在过账时发生下列错误，不能保存。\n错误类型：包含未授权商品，不能保存！"));
                 case -508:
-                      throw new MessageException(string.Format("在过账时发生下列错误，不能过账。\n错误类型：仓库货位规则发生变化，不能过账!\n仓库：{0}", string8));
+                      throw new MessageException(string.Format("在过账时发生下列错误，不能过账。\n错误类型：仓库货位规则发生变化，不能过账!\n仓库：{0}", ktypeFullName));
                 default:
                       // For unlisted codes the message shows the numeric code itself. Example:
                       // -999 gives "错误类型：-999".
-                      throw new MessageException(string.Format("在{0}时发生下列错误，不能{1}。\n错误类型：{2}", string2, string2, errorCode.ToString()));
+                      throw new MessageException(string.Format("在{0}时发生下列错误，不能{1}。\n错误类型：{2}", operationName, operationName, errorCode.ToString()));
             }
 
         }

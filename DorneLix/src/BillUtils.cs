@@ -622,9 +622,9 @@ namespace DorneLix
 
             var total = 0.0M;
             var bGetVipMultiPay = false;
-            // boveview is true whenever the bill is not being viewed. It is compared as text
+            // isNotViewing is true whenever the bill is not being viewed. It is compared as text
             // against both view-state enums.
-            var boveview = (bill["billopenstate"].ToString() != BillOpenState.ViewBill.ToString()) &&
+            var isNotViewing = (bill["billopenstate"].ToString() != BillOpenState.ViewBill.ToString()) &&
                            (bill["billopenstate"].ToString() != ((int)BillOpenState.ViewBill).ToString()) &&
                            (bill["billopenstate"].ToString() != BillCurrentState.View.ToString());
             var alertIsSave = 0;
@@ -645,7 +645,7 @@ namespace DorneLix
                 }
             }
 
-            var vipMultiPay = AppDAL.GetMultAtype(boveview, bill.GetValue<int>("savecardid", 0), alertIsSave, lsRetail,
+            var vipMultiPay = AppDAL.GetMultAtype(isNotViewing, bill.GetValue<int>("savecardid", 0), alertIsSave, lsRetail,
                 bill.GetValue<int>("vchtype", 0), "00000", 0, feeXZ, false);
 
             // The column is added so matched accounts can carry their wxmchid even when the table
@@ -684,23 +684,23 @@ namespace DorneLix
             // 对流水类单据的显示作修改 
             if (table.Rows.Count == 1)
             {
-                IHashObject temp1 = AppUtils.ConvertHashFromRow(table.Rows[0]);
+                IHashObject accountRow = AppUtils.ConvertHashFromRow(table.Rows[0]);
 
-                IHashObject temp2 = AppUtils.GetBaseInfoCacheData("atype", temp1.GetValue<string>("atypeid"), "atypeid", "afullname",
+                IHashObject atypeInfo = AppUtils.GetBaseInfoCacheData("atype", accountRow.GetValue<string>("atypeid"), "atypeid", "afullname",
                     "ausercode");
 
                 if ((tableName == "DlyAFeeCash" || tableName == "BakFeeCash")
                     && vchType != VchType.COMMISSIONOTH_FINING_VCHTYPE)
                 {
-                    bill["feeatypeid"] = temp1["atypeid"];
-                    bill["feeausercode"] = temp2["ausercode"];
-                    bill["feeafullname"] = temp2["afullname"];
+                    bill["feeatypeid"] = accountRow["atypeid"];
+                    bill["feeausercode"] = atypeInfo["ausercode"];
+                    bill["feeafullname"] = atypeInfo["afullname"];
                     // The fee amount is always shown as positive.
-                    bill["feepaytotal"] = Math.Abs((decimal)temp1["total"]);
+                    bill["feepaytotal"] = Math.Abs((decimal)accountRow["total"]);
                 }
                 else
                 {
-                    temp2.CopyTo(bill);
+                    atypeInfo.CopyTo(bill);
 
                     /* 为收款 付款单主表准备的总金额 */
                     decimal totalMoney = 0.0M;
@@ -726,40 +726,40 @@ namespace DorneLix
                                     if (vchType == VchType.SALESWITCH_VCHTYPE)
                                     {
                                         //应收增量在储值卡账户取反
-                                        if (temp1["atypeid"].ToString() == "0000200005")
+                                        if (accountRow["atypeid"].ToString() == "0000200005")
                                         {
-                                            totalMoney = -1 * red * (decimal)temp1["total"];
+                                            totalMoney = -1 * red * (decimal)accountRow["total"];
                                         }
                                         else
                                         {
-                                            totalMoney = red * (decimal)temp1["total"];
+                                            totalMoney = red * (decimal)accountRow["total"];
                                         }
                                     }
                                     else
                                     {
-                                        totalMoney = -1 * red * (decimal)temp1["total"];
+                                        totalMoney = -1 * red * (decimal)accountRow["total"];
                                     }
                                 }
                                 else
                                 {
-                                    totalMoney = (decimal)temp1["total"];
+                                    totalMoney = (decimal)accountRow["total"];
                                 }
                             }
                             else
                             {
-                                totalMoney = (decimal)temp1["total"];
+                                totalMoney = (decimal)accountRow["total"];
                             }
                         }
                         else
                         {
-                            totalMoney = (decimal)temp1["total"];
+                            totalMoney = (decimal)accountRow["total"];
                         }
                     }
                     else
                     {
                         // Outside exchange bills the single-account amount is always shown as
                         // positive.
-                        totalMoney = Math.Abs((decimal)temp1["total"]);
+                        totalMoney = Math.Abs((decimal)accountRow["total"]);
                     }
 
                     //为了取账户明细单据头金额做准备
@@ -788,9 +788,9 @@ namespace DorneLix
                 }
                 else if (table.Rows.Count == 1)
                 {
-                    IHashObject temp1 = AppUtils.ConvertHashFromRow(table.Rows[0]);
+                    IHashObject accountRow = AppUtils.ConvertHashFromRow(table.Rows[0]);
 
-                    AppUtils.GetBaseInfoCacheData("atype", temp1["atypeid"].ToString(),
+                    AppUtils.GetBaseInfoCacheData("atype", accountRow["atypeid"].ToString(),
                         "atypeid", "afullname", "ausercode").CopyTo(bill);
                 }
 
@@ -804,21 +804,21 @@ namespace DorneLix
             {
                 if (table.Rows.Count == 1)
                 {
-                    IHashObject temp1 = AppUtils.ConvertHashFromRow(table.Rows[0]);
-                    string atypeid = temp1["atypeid"].ToString();
+                    IHashObject accountRow = AppUtils.ConvertHashFromRow(table.Rows[0]);
+                    string atypeid = accountRow["atypeid"].ToString();
                     // Receipt/payment bills paid from these two accounts are flagged with byryp.
                     // The amount is sign-corrected by the row's redword only when viewing.
                     if (atypeid == "0000200005" || atypeid == "0000100009")
                     {
                         bill["byryp"] = 1;
-                        int red = temp1["redword"].ToString() == "T" ? -1 : 1;
+                        int red = accountRow["redword"].ToString() == "T" ? -1 : 1;
                         if (bill["billopenstate"].ToString() == ((int)BillOpenState.ViewBill).ToString())
                         {
-                            bill["yryptotal"] = red * (decimal)temp1["total"];
+                            bill["yryptotal"] = red * (decimal)accountRow["total"];
                         }
                         else
                         {
-                            bill["yryptotal"] = temp1["total"];
+                            bill["yryptotal"] = accountRow["total"];
                         }
                     }
                 }
@@ -909,13 +909,13 @@ namespace DorneLix
 
             // The discount row carries its own atypeid. The header account is saved first and put
             // back after the copy, and btypeid is kept by writing it into the row.
-            var temp1 = bill.GetValue<string>("atypeid");
-            var temp2 = AppUtils.ConvertHashFromRow(table.Rows[0]);
-            temp2["btypeid"] = bill.GetValue<string>("btypeid", string.Empty);
+            var headerAtypeId = bill.GetValue<string>("atypeid");
+            var discountRow = AppUtils.ConvertHashFromRow(table.Rows[0]);
+            discountRow["btypeid"] = bill.GetValue<string>("btypeid", string.Empty);
 
             //优惠类单据选择的优惠类型的账户id
-            temp2.CopyTo(bill);
-            bill["atypeid"] = temp1;
+            discountRow.CopyTo(bill);
+            bill["atypeid"] = headerAtypeId;
 
             int red = bill.GetValue<string>("redword", string.Empty) == "T" ? -1 : 1;
             int draft = bill.GetValue<int>("draft", 0);
@@ -925,7 +925,7 @@ namespace DorneLix
             // later block wins.
             if (draft != 2)
             {
-                bill["preferentotal"] = temp2["total"];
+                bill["preferentotal"] = discountRow["total"];
             }
             else
             {
@@ -934,7 +934,7 @@ namespace DorneLix
                 {
                     // Example: buy return with redword "T" gives red = -1, so a total of 50 is
                     // shown as 50.
-                    bill["preferentotal"] = red * -1 * (temp2.GetValue<decimal>("total", 0));
+                    bill["preferentotal"] = red * -1 * (discountRow.GetValue<decimal>("total", 0));
                 }
 
                 //销售退回  优惠方 费用与优惠取负 只处理相关优惠和费用单据
@@ -942,15 +942,15 @@ namespace DorneLix
                 {
                     if (VchTypeHelper.CheckExists(vchType, VchType.SALEBACK_VCHTYPE))
                     {
-                        bill["preferentotal"] = red * -1 * (temp2.GetValue<decimal>("total", 0));
+                        bill["preferentotal"] = red * -1 * (discountRow.GetValue<decimal>("total", 0));
                     }
                     else if (VchTypeHelper.CheckExists(vchType, VchType.SALE_VCHTYPE, VchType.BUYBACK_VCHTYPE))
                     {
-                        bill["preferentotal"] = red * (temp2.GetValue<decimal>("total", 0));
+                        bill["preferentotal"] = red * (discountRow.GetValue<decimal>("total", 0));
                     }
                     else
                     {
-                        bill["preferentotal"] = temp2["total"];
+                        bill["preferentotal"] = discountRow["total"];
                     }
                 }
 
@@ -961,18 +961,18 @@ namespace DorneLix
                     if (vchType == VchType.GATHERING_VCHTYPE)
                     {
 
-                        bill["preferentotal"] = red * (temp2.GetValue<decimal>("total", 0));
+                        bill["preferentotal"] = red * (discountRow.GetValue<decimal>("total", 0));
                     }
                     else if (vchType == VchType.PAYMENT_VCHTYPE)
                     {
 
-                        bill["preferentotal"] = red * -1 * (temp2.GetValue<decimal>("total", 0));
+                        bill["preferentotal"] = red * -1 * (discountRow.GetValue<decimal>("total", 0));
 
                     }
                     else
                     {
                         // Other expense bills always show a positive discount.
-                        bill["preferentotal"] = Math.Abs(temp2.GetValue<decimal>("total", 0));
+                        bill["preferentotal"] = Math.Abs(discountRow.GetValue<decimal>("total", 0));
                     }
                 }
 
@@ -981,17 +981,17 @@ namespace DorneLix
 
                     if (vchType == VchType.SALESWITCH_VCHTYPE)
                     {
-                        bill["preferentotal"] = red * (temp2.GetValue<decimal>("total", 0));
+                        bill["preferentotal"] = red * (discountRow.GetValue<decimal>("total", 0));
                     }
                     else
                     {
-                        bill["preferentotal"] = red * -1 * (temp2.GetValue<decimal>("total", 0));
+                        bill["preferentotal"] = red * -1 * (discountRow.GetValue<decimal>("total", 0));
                     }
                 }
 
                 if (VchTypeHelper.FranchinseVchtypes(vchType))
                 {
-                    bill["preferentotal"] = red * (temp2.GetValue<decimal>("total", 0));
+                    bill["preferentotal"] = red * (discountRow.GetValue<decimal>("total", 0));
                 }
             }
         }
@@ -2032,7 +2032,7 @@ namespace DorneLix
                 return "";
 
             var value = ""; //输出
-            var w_str = "";//负号
+            var minusSign = "";//负号
             decimal bQty = 0; //基本单位校正值
             decimal lmodulus = 0; //次小单位校正值
             decimal llmodulus = 0; //最小单位校正值
@@ -2042,7 +2042,7 @@ namespace DorneLix
             // always works on a positive quantity. An empty result never becomes "-".
             if (inQty < 0)
             {
-                w_str = "-";
+                minusSign = "-";
                 inQty = XwMath.Abs(inQty);
             }
 
@@ -2180,7 +2180,7 @@ namespace DorneLix
             }
             if (value != "")
             {
-                value = w_str + value;
+                value = minusSign + value;
             }
             return value;
         }
@@ -2194,18 +2194,18 @@ namespace DorneLix
             // comparisons below correct that into a floor. For example, 3.5 rounds to 4, which is
             // greater than 3.5, so the method returns 3. For -2.5 it rounds to -2 and returns -3.
             // For 2.5 it rounds to 2 and returns 2.
-            var tempVar = Convert.ToInt32(temp);
-            decimal ins = tempVar;
-            if (ins.CompareTo(temp) < 0)
+            var rounded = Convert.ToInt32(temp);
+            decimal roundedDecimal = rounded;
+            if (roundedDecimal.CompareTo(temp) < 0)
             {
-                return tempVar;
+                return rounded;
             }
-            else if (ins.CompareTo(temp) > 0)
+            else if (roundedDecimal.CompareTo(temp) > 0)
             {
-                return tempVar - 1;
+                return rounded - 1;
             }
             else
-                return tempVar;
+                return rounded;
         }
 
         /// <summary>

@@ -270,13 +270,13 @@ namespace DorneLix
         /// </summary>
         /// <returns></returns>
         public static int RestorePosition(string backPath){
-            int postion = 1;
+            int position = 1;
             using (DbHelper _dbServer = GraspDbHelper.DbHelper)
             {
                 string strsql=string.Format("select isnull(max(position),1) as position from msdb.dbo.backupset where media_set_id = (select isnull(max(media_set_id),1) from msdb.dbo.backupmediafamily where physical_device_name='{0}')",EscapeSql(backPath));
 
                 try {
-                    postion = Convert.ToInt32(_dbServer.ExecuteScalerSQL(strsql));
+                    position = Convert.ToInt32(_dbServer.ExecuteScalerSQL(strsql));
                 }
                 catch (Exception ex)
                 {
@@ -284,7 +284,7 @@ namespace DorneLix
                 }
 
             }
-            return postion;
+            return position;
         }
 
         /// <summary>
@@ -612,8 +612,7 @@ namespace DorneLix
 
             string verno = filecontent.Substring(filecontent.LastIndexOf('=') + 1, 3);
             //添加. 返回
-            string verNoormat = verno.Insert(2,".");
-            return verNoormat;
+            return verno.Insert(2,".");
         }   
     }
 

@@ -347,20 +347,20 @@ namespace AllaLia.Bill
                               this.BillIndex.IsModi = 0;
                           }
                       }
-                      int nowCk = 0;
+                      int currentCheckMode = 0;
                       // The DAL reads the mode from BillIndex, so it has to be set before the
                       // call. After the loop it holds the last mode that was run.
                       this.BillIndex.CheckMode = Convert.ToInt32(ck);
                       checkResult = this.passVchDAL.CheckMutuBakDly(VchTypeHelper.PhysicalStocksVchtypes((VchType)(this.BillIndex.VchType)));
-                      nowCk = this.BillIndex.CheckMode;
+                      currentCheckMode = this.BillIndex.CheckMode;
                       // Modes that have run are removed whether or not they found a problem, so
                       // the next call carries on from the remaining modes.
-                      host.Remove(nowCk.ToString());
+                      host.Remove(currentCheckMode.ToString());
                       if (checkResult != null)
                       {
                           // Every mode in this list gets warnType 0; any other mode gets 1. Both
                           // branches stop at the first result.
-                          if (nowCk == 506 || nowCk == 511 || nowCk == 514 || nowCk == 515 || nowCk == 517 || nowCk == 518)
+                          if (currentCheckMode == 506 || currentCheckMode == 511 || currentCheckMode == 514 || currentCheckMode == 515 || currentCheckMode == 517 || currentCheckMode == 518)
                           {
                               checkResult.Add("warnType", 0);
                               break;
@@ -479,9 +479,9 @@ namespace AllaLia.Bill
                 procName = "Z_createDraftDly";
             }
             //小键盘业务读写分离
-            IHashObject checkReuslt = this.passVchDAL.CreateDraftDly(param, procName);
+            IHashObject checkResult = this.passVchDAL.CreateDraftDly(param, procName);
 
-            int datStatus = checkReuslt.GetValue<int>("erroNum");
+            int datStatus = checkResult.GetValue<int>("erroNum");
             //过账的盘点单正负库存强制改数判断
             if (datStatus == 308 
                 ||
@@ -489,7 +489,7 @@ namespace AllaLia.Bill
                                                                                              datStatus == -303 ||
                                                                                              datStatus == -304) ))
             {
-                return checkReuslt;
+                return checkResult;
             }
             else if (datStatus >= 0)
             {
@@ -504,14 +504,14 @@ namespace AllaLia.Bill
             if (datStatus == -159)
             {
                 // -159 also returns the chosen ktypeid2, with "00000" used when none is set.
-                checkReuslt.SetValue("ktypeid2", this.BillIndex.billData.GetValue<string>("ktypeid2", "00000"));
+                checkResult.SetValue("ktypeid2", this.BillIndex.billData.GetValue<string>("ktypeid2", "00000"));
             }
 
 
-            checkReuslt.SetValue("vchtype", this.BillIndex.VchType);
+            checkResult.SetValue("vchtype", this.BillIndex.VchType);
             // Reports the error for this status; vchtype must already be set on the result.
-            BillErrorMessage.ShowErrorMessage(datStatus, checkReuslt);
-            return checkReuslt;
+            BillErrorMessage.ShowErrorMessage(datStatus, checkResult);
+            return checkResult;
         }
     }
 }

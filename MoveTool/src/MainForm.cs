@@ -600,7 +600,7 @@ namespace MoveTool
                 }
 
                 string retMsg = MoveToolFactory.GetInstance().MoveOneBasicNew(type.ToUpper(),
-                    cutRow[destKey].ToString(), cutRow["parid"].ToString(), destRow[destKey].ToString(), lv.ToString().ToString(), "", _dbName);
+                    cutRow[destKey].ToString(), cutRow["parid"].ToString(), destRow[destKey].ToString(), lv.ToString(), "", _dbName);
 
                 if (retMsg != "0")
                 {

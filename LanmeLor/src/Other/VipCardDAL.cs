@@ -538,7 +538,6 @@ namespace LanmeLor.Other
         /// <returns></returns>
         public DataTable VipInfo(IHashObject queryParam)
         {
-            // The helper is placed in a using block here, like the other methods.
             using (DbHelper db = GraspDbHelper.DbHelper)
             {
                 var vipInfo = new VipInfoProc();

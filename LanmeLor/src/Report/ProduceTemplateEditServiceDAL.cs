@@ -42,7 +42,6 @@ namespace LanmeLor.Report
         /// </summary>
         public int CheckPtype(string ptypeid)
         {
-            // This helper is wrapped in using, like the other methods in this file.
             using (DbHelper dbHelper = GraspDbHelper.DbHelper)
             {
                 string[] ids = (ptypeid ?? string.Empty).Split(',');

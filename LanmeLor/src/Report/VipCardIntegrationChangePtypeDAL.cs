@@ -11,7 +11,6 @@ namespace LanmeLor.Report
         /// </summary>
         public DataTable VipInfo(IHashObject queryParam)
         {
-            // The DbHelper here is disposed by this method through a using block, as elsewhere.
             VipInfoProc proc = new VipInfoProc();
             using (var db = GraspDbHelper.DbHelper)
             {

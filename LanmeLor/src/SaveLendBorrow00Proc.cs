@@ -14,8 +14,7 @@ namespace LanmeLor
             Add("@szPTypeID", "ptypeid", null, null);
             Add("@dQty", "qty", null, null);
             Add("@dTotal", "total", null, null);
-            // @cLendTag is filled from the "ktypeid" key, not from a lend-tag key.
-            Add("@cLendTag", "ktypeid", null, null);
+            Add("@cLendTag", "cLendTag", null, null);
             Add("@dPrice", "price", null, null);
         }
 

@@ -117,12 +117,12 @@ namespace LanmeLor
             catch (Exception ex)
             {
                 // An overflow error from the procedure is rethrown as a message that too many work
-                // orders would be generated. Any other exception is caught and dropped, so nothing
-                // is added to ReturnValues.
+                // orders would be generated. Any other exception is rethrown as it is.
                 if (ex.Message.Contains("溢出错误"))
                 {
                     throw new Exception("由于生成后的派工单数量超限，导致生成失败!");
                 }
+                throw;
             }
         } 
     }

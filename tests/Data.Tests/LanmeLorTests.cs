@@ -200,5 +200,54 @@ namespace Data.Tests
                 }
             }
         }
+
+        [Fact]
+        public void SavingALendRowPassesItsLendTag()
+        {
+            using (DbHelper db = Db.Open())
+            {
+                db.ExecuteNonQuerySQL("drop procedure if exists Lcb_SaveLendBorrow00");
+                db.ExecuteNonQuerySQL("create procedure Lcb_SaveLendBorrow00(in szBTypeID varchar(25), in szPTypeID varchar(25), in dQty decimal(18,4), "
+                    + "in dTotal decimal(18,4), in cLendTag char(1), in dPrice decimal(18,4), out returnValue int) begin set returnValue = ascii(cLendTag); end");
+                try
+                {
+                    var row = new HashObject();
+                    row["btypeid"] = "B1";
+                    row["ktypeid"] = "K1";
+                    row["ptypeid"] = "P1";
+                    row["qty"] = 2;
+                    row["total"] = 10;
+                    row["price"] = 5;
+                    row["cLendTag"] = "L";
+                    Assert.Equal('L', new LanmeLor.Init.IniLendBorrowDAL().SaveLendBorrow00(row));
+                }
+                finally
+                {
+                    db.ExecuteNonQuerySQL("drop procedure if exists Lcb_SaveLendBorrow00");
+                }
+            }
+        }
+
+        [Fact]
+        public void AFailedPlanToTaskTransferReachesTheCaller()
+        {
+            using (DbHelper db = Db.Open())
+            {
+                db.ExecuteNonQuerySQL("drop procedure if exists P_HH_BomPlanToProductTask");
+                db.ExecuteNonQuerySQL("create procedure P_HH_BomPlanToProductTask(in OperId varchar(25), in Vchcode int, out returnValue int) "
+                    + "begin signal sqlstate '45000' set message_text = 'plan is locked'; end");
+                try
+                {
+                    var param = new HashObject();
+                    param["operid"] = "00001";
+                    param["vchcode"] = 1;
+                    Assert.Contains("plan is locked", Assert.ThrowsAny<Exception>(() => new OtherBillDAL().BomPlanToProductTask(param)).Message);
+                }
+                finally
+                {
+                    db.ExecuteNonQuerySQL("drop procedure if exists P_HH_BomPlanToProductTask");
+                }
+            }
+        }
     }
 }

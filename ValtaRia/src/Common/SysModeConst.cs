@@ -2483,11 +2483,7 @@ namespace ValtaRia.Common
         public const int M_HomePageTotalStateState = 1505;
         public const int M_HomePageTotalWLState = 1506;
         public const int M_WarningList_12 = 1507;
-        /// <summary>
-        /// This shares 1507 with M_WarningList_12 on the line above, so both resolve to the same
-        /// screen key.
-        /// </summary>
-        public const int M_BookResaleGoods = 1507;
+        public const int M_BookResaleGoods = 1520;
 
         public const int M_OneStockLocation = 1508;//选择库位
 
@@ -2659,11 +2655,7 @@ namespace ValtaRia.Common
 
         public const int M_AccountFtypeCashReport = 1165;//资金账户流水表 子表 现金
 
-        /// <summary>
-        /// This has the same value, 1165, as M_AccountFtypeCashReport on the line above. Anything
-        /// keyed by the number sees the cash and bank tables as one.
-        /// </summary>
-        public const int M_AccountFtypeBankReport = 1165;//资金账户流水表 子表 现金
+        public const int M_AccountFtypeBankReport = 1172;//资金账户流水表 子表 银行
 
         public const int M_PriceAuditHisTory = 1166; //往来价格审核记录
         public const int M_PriceAuditHisTory_Ktype = 1167; //往来KT价格审核记录

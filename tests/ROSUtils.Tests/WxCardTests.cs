@@ -32,9 +32,9 @@ namespace ROSUtils.Tests
             weChat.Start();
             AccessTokenContainer.Register("wxapp1", "secret1");
             Settings.DbHelperCreator = new ConnectionStringDbHelperCreator(TestDb.ConnectionString);
-            Sql("DELETE FROM VIPCards WHERE CardTypeID = 801 OR CardNo LIKE 'WX%'");
+            Sql("DELETE FROM VIPCards WHERE CardTypeID IN (801, 802) OR CardNo LIKE 'WX%'");
             Sql("DELETE FROM WxPublicCardBind WHERE CardTypeID = 801");
-            Sql("DELETE FROM VIPCardTypes WHERE CardTypeID = 801");
+            Sql("DELETE FROM VIPCardTypes WHERE CardTypeID IN (801, 802)");
             Sql("DELETE FROM WxPublicDB");
             Sql("INSERT INTO WxPublicDB (username, appid, appsecret) VALUES ('wxapp1', 'wxapp1', 'secret1')");
             Sql("INSERT INTO VIPCardTypes (CardTypeID, CardTypeName) VALUES (801, '金卡')");
@@ -97,6 +97,17 @@ namespace ROSUtils.Tests
             Assert.Equal(-6, result.GetValue<int>("result", 0));
             Assert.Contains("invalid encrypt code", result.GetValue<string>("msg", ""));
             Assert.Equal("", Card("V001").GetValue<string>("wxopenid", "x"));
+        }
+
+        [Fact]
+        public void BindingACardWhoseTypeHasNoWeChatCardIsRefused()
+        {
+            Sql("INSERT INTO VIPCardTypes (CardTypeID, CardTypeName) VALUES (802, '银卡')");
+            Sql("INSERT INTO VIPCards (CardNo, CardTypeID, HandOutDate, ValidDate) VALUES ('V002', 802, '2026-01-01', '2027-01-01')");
+            string encrypt;
+            weChat.Issue("pCARD1", out encrypt);
+            Assert.Equal(-4, WxPublicCardManager.BindVipCard("openid-1", null, null, "V002", "pCARD1", HttpUtility.UrlEncode(encrypt), "cardno").GetValue<int>("result", 0));
+            Assert.Equal("", Card("V002").GetValue<string>("wxopenid", "x"));
         }
 
         [Fact]

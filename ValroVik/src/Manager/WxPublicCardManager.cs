@@ -429,9 +429,9 @@ namespace ValroVik.Manager
                 string cardHandOutDate_base = list[0].GetValue<string>("handoutdate", string.Empty);
                 string cardvalidDate_base = list[0].GetValue<string>("validdate", string.Empty);
                 //根据卡的类型验证绑定
-                cmdtext += " SELECT  DISTINCT  vc.CardID FROM    dbo.VIPCards vc ";
+                cmdtext += " SELECT  DISTINCT  wt.CardID FROM    dbo.VIPCards vc ";
                 cmdtext += " LEFT JOIN dbo.VIPCardTypes vt ON vc.CardTypeID = vt.CardTypeID ";
-                cmdtext += " LEFT JOIN dbo.WxPublicCardBind wt ON vt.CardTypeID = wt.CardTypeID WHERE   vc.CardID =  @basecardid ";
+                cmdtext += " INNER JOIN dbo.WxPublicCardBind wt ON vt.CardTypeID = wt.CardTypeID WHERE   vc.CardID =  @basecardid ";
                 db.AddParameter("@basecardid", cardId_base);
                 var list1 = db.Select(cmdtext);
                 if (list1.Count == 0)

@@ -20,10 +20,6 @@ namespace BelroVia
     {
         public static void SetTextChange(ControlCollection controls, string groupName, bool enableChange)
         {
-            // A false enableChange returns at once, so this call only locks controls and never
-            // unlocks them.
-            if (!enableChange)
-                return;
             List<string> groups = new List<string>();
             PeldaRa.IGraspControl graspControl;
             foreach (IControl control in controls)
@@ -40,8 +36,8 @@ namespace BelroVia
                         groups.AddRange(graspControl.GroupName.Split(','));
                         if (groups.Contains(groupName))
                         {
-                            // Text editors become read-only and stay enabled; other controls are
-                            // disabled instead.
+                            // Text editors are locked or unlocked through IsReadOnly and stay
+                            // enabled; other controls through IsEnabled instead.
                             if (control is ITextEditControl)
                                 (control as ITextEditControl).IsReadOnly = enableChange;
                             else

@@ -57,6 +57,20 @@ namespace Client.Tests
             Assert.Equal(new[] { "a", "b", "b waits", "c", "end" }, log);
         }
 
+        [Fact]
+        public void SetTextChangeWithFalseUnlocksWhatTrueLocked()
+        {
+            PeldaRa.GraspTextEdit edit = new PeldaRa.GraspTextEdit { GroupName = "g" };
+            PeldaRa.GraspImageButton button = new PeldaRa.GraspImageButton { GroupName = "g" };
+            ControlCollection controls = new ControlCollection { edit, button };
+            ControlUtils.SetTextChange(controls, "g", true);
+            Assert.True(edit.IsReadOnly);
+            Assert.False(button.IsEnabled);
+            ControlUtils.SetTextChange(controls, "g", false);
+            Assert.False(edit.IsReadOnly);
+            Assert.True(button.IsEnabled);
+        }
+
         /// <summary>
         /// The bill form with the two fields that posting a sale reads here: its full layout makes date editors,
         /// which override WPF members and cannot be created under Mono.

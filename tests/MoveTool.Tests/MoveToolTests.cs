@@ -132,6 +132,12 @@ namespace MoveTool.Tests
         }
 
         [Fact]
+        public void AReplyWhoseLaterRowHasAnotherKeyThrows()
+        {
+            Assert.Throws<ArgumentException>(() => new MoveToolLogic().JsonToDataTable("[{\"a\":\"1\"},{\"b\":\"2\"}]"));
+        }
+
+        [Fact]
         public void NodesAtDepthTenTakeNoChildren()
         {
             using (var form = ProductTree())

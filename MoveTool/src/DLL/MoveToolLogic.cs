@@ -84,8 +84,8 @@ namespace MoveTool.DLL
         {
             string str = moveToolService.QueryProfile(dogno);
 
-            // JsonToDataTable never returns null, so a failed or empty reply reaches the caller as
-            // an empty table.
+            // JsonToDataTable never returns null, so an empty reply reaches the caller as an empty
+            // table. A reply it cannot read throws to the caller.
             DataTable dt = JsonToDataTable(str);
             if (dt != null)
                 return dt;
@@ -203,7 +203,7 @@ namespace MoveTool.DLL
         /// <returns></returns>
         public DataTable JsonToDataTable(string json)
         {
-            // The table is created before parsing so every exit path returns a non-null table.
+            // The table is created before parsing so every return gives a non-null table.
             DataTable result = new DataTable();
             try
             {
@@ -213,8 +213,8 @@ namespace MoveTool.DLL
                 // read.
                 js.MaxJsonLength = Int32.MaxValue;  //取得最大数值
 
-                // The reply must be a JSON array of objects. Any other shape throws and ends in
-                // the catch below.
+                // The reply must be a JSON array of objects. Any other shape throws to the
+                // caller.
                 ArrayList arrayList = js.Deserialize<ArrayList>(json);
                 if (arrayList.Count > 0)
                 {
@@ -227,13 +227,13 @@ namespace MoveTool.DLL
                             return result;
                         }
                         // Columns and their types come only from the first object. A null value
-                        // there throws on GetType, so the result is an empty table.
+                        // there throws on GetType.
                         if (result.Columns.Count == 0)
                             foreach (string key in dictionary.Keys)
                                 result.Columns.Add(key, dictionary[key].GetType());
                         DataRow dataRow = result.NewRow();
                         // A later object with a key the first one lacked, or a value of another
-                        // type, throws. The rows read so far are then returned.
+                        // type, throws.
                         foreach (string key in dictionary.Keys)
                             dataRow[key] = dictionary[key];
                         result.Rows.Add(dataRow);
@@ -243,11 +243,8 @@ namespace MoveTool.DLL
             }
             catch
             {
-                
+                throw;
             }
-            // Reached only after an exception, and it returns whatever rows were added up to that
-            // point.
-            return result;
 
            
         }

@@ -608,15 +608,15 @@ namespace MoveTool
                     return;
                 }
             }
-            // Chooses which branch to clear and reload. It is the top node when the cut came from
+            // Chooses which branch to clear and reload. It is the root when the cut came from
             // level 1, the destination when the destination is the root, the cut source's parent
             // when that is shallower than the destination's parent, and otherwise the
             // destination's parent.
             TreeNode addNode = treeView.SelectedNode.Parent;            
             if (cutNodes[0].Level == 1)
             {
-                addNode = treeView.TopNode;
-                treeView.TopNode.Nodes.Clear();
+                addNode = treeView.Nodes[0];
+                treeView.Nodes[0].Nodes.Clear();
             }
             else if (addNode == null)
             {

@@ -63,8 +63,16 @@ namespace MoveTool.Tests
             {
                 try
                 {
+                    // Shown without the connect dialog, short and scrolled so the top visible node is 食品, not the root.
+                    form.Shown -= (EventHandler)Delegate.CreateDelegate(typeof(EventHandler), form, "MainForm_Shown");
+                    form.Show();
+                    var tree = (TreeView)Dialogs.Field(form, "treeView");
+                    tree.Height = 40;
+                    tree.TopNode = Node(form, "食品");
+                    Assert.Equal("食品", tree.TopNode.Text);
                     var texts = Paste(form, Node(form, "饮料"), Node(form, "食品"), "btnChildLevelAdd_Click");
                     Assert.DoesNotContain(texts, t => t.Contains("失败") || t.Contains("错误"));
+                    Assert.DoesNotContain(tree.Nodes[0].Nodes.Cast<TreeNode>(), n => n.Text == "饮料");
                     DataRow moved = Children("00001").Rows.Cast<DataRow>().Single(r => r["pTypeid"].ToString() == "00002");
                     Assert.Equal(2, Convert.ToInt32(moved["leveal"]));
                 }

@@ -658,7 +658,7 @@ namespace MoveTool
                 }
                 if (dataGridView.SelectedRows.Count == 1)
                 {
-                    dataGridView.CurrentCell = dataGridView.Rows[e.RowIndex].Cells[e.ColumnIndex];
+                    dataGridView.CurrentCell = dataGridView.Rows[e.RowIndex].Cells[Math.Max(e.ColumnIndex, 0)];
                 }
                 this.contextMenuStrip1.Show(Control.MousePosition.X, Control.MousePosition.Y);
             }

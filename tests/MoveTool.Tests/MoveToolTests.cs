@@ -121,6 +121,18 @@ namespace MoveTool.Tests
         }
 
         [Fact]
+        public void ARightClickOnAGridRowHeaderSelectsThatRow()
+        {
+            using (var form = ProductTree())
+            {
+                var grid = (DataGridView)Dialogs.Field(form, "dataGridView");
+                Dialogs.Call(form, "dataGridView_CellMouseClick", grid, new DataGridViewCellMouseEventArgs(-1, 1, 0, 0, new MouseEventArgs(MouseButtons.Right, 1, 0, 0, 0)));
+                Assert.Equal(1, grid.CurrentRow.Index);
+                Assert.Equal("饮料", ((TreeView)Dialogs.Field(form, "treeView")).SelectedNode.Text);
+            }
+        }
+
+        [Fact]
         public void HeadStoreProductsAreNotMoved()
         {
             using (var form = ProductTree())

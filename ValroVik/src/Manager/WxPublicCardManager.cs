@@ -262,7 +262,7 @@ namespace ValroVik.Manager
 
 
             //会员卡激活
-            var activateIf = CardApi.MemberCardActivate(username, cardNo, cdr.code, cardid, Convert.ToDateTime(handoutdate).ToUniversalTime().Ticks.ToString(), Convert.ToDateTime(validdate).AddHours(1).ToUniversalTime().Ticks.ToString(), null, null, null, null, null, 10000);
+            var activateIf = CardApi.MemberCardActivate(username, cardNo, cdr.code, cardid, new DateTimeOffset(Convert.ToDateTime(handoutdate)).ToUnixTimeSeconds().ToString(), new DateTimeOffset(Convert.ToDateTime(validdate).AddHours(1)).ToUnixTimeSeconds().ToString(), null, null, null, null, null, 10000);
             if (activateIf.errcode != ReturnCode.请求成功)
             {
                 result["result"] = -2;
@@ -459,7 +459,7 @@ namespace ValroVik.Manager
                     return result;
                 }
 
-                var activateIf = CardApi.MemberCardActivate(username, cardNo_base, cdr.code, cardid, Convert.ToDateTime(cardHandOutDate_base).ToUniversalTime().Ticks.ToString(), Convert.ToDateTime(cardvalidDate_base).AddHours(1).ToUniversalTime().Ticks.ToString(), null, null, null, null, null, 10000);
+                var activateIf = CardApi.MemberCardActivate(username, cardNo_base, cdr.code, cardid, new DateTimeOffset(Convert.ToDateTime(cardHandOutDate_base)).ToUnixTimeSeconds().ToString(), new DateTimeOffset(Convert.ToDateTime(cardvalidDate_base).AddHours(1)).ToUnixTimeSeconds().ToString(), null, null, null, null, null, 10000);
                 // The local row is updated only when activation succeeds. On failure nothing is
                 // written and -7 is returned.
                 if (activateIf.errcode == ReturnCode.请求成功)
@@ -771,7 +771,7 @@ namespace ValroVik.Manager
                                     result["result"] = -5;
                                     return result;
                                 }
-                                var activateIf = CardApi.MemberCardActivate(userName_, cardNo_base, cdr.code, cardid, Convert.ToDateTime(cardHandOutDate_base).ToUniversalTime().Ticks.ToString(), Convert.ToDateTime(cardvalidDate_base).AddHours(1).ToUniversalTime().Ticks.ToString(), null, null, null, null, null, 10000);
+                                var activateIf = CardApi.MemberCardActivate(userName_, cardNo_base, cdr.code, cardid, new DateTimeOffset(Convert.ToDateTime(cardHandOutDate_base)).ToUnixTimeSeconds().ToString(), new DateTimeOffset(Convert.ToDateTime(cardvalidDate_base).AddHours(1)).ToUnixTimeSeconds().ToString(), null, null, null, null, null, 10000);
                                 if (activateIf.errcode == ReturnCode.请求成功)
                                 {
                                     // Parameter names here differ from those added earlier on the

@@ -129,6 +129,11 @@ namespace WeChatPublic
                 case "card/membercard/activate":
                     if (code == null || !cardOfCode.ContainsKey(code) || cardOfCode[code] != data["card_id"] as string)
                         return Error(40056, "invalid serial code");
+                    long begin, end;
+                    // The times are unix seconds; one past the year 9999 is no time.
+                    if (!long.TryParse(data["activate_begin_time"] as string, out begin) || !long.TryParse(data["activate_end_time"] as string, out end)
+                        || begin < 0 || end > 253402300799)
+                        return Error(40079, "invalid activate time");
                     MemberOfCode[code] = data["membership_number"] as string;
                     return Error(0, "ok");
                 case "card/code/unavailable":

@@ -749,19 +749,19 @@ namespace MoveTool
 
         private void MainForm_KeyDown(object sender, KeyEventArgs e)
         {
-            if (e.Control && e.KeyCode == Keys.C)
+            if (e.Control && e.KeyCode == Keys.C && btnCut.Enabled)
             {
                 btnCut_Click(sender, e);
                 return;
             }
 
-            if (e.Control && e.KeyCode == Keys.S)
+            if (e.Control && e.KeyCode == Keys.S && btnSameLevelAdd.Enabled)
             {
                 btnSameLevelAdd_Click(sender, e);
                 return;
             }
 
-            if (e.Control && e.KeyCode == Keys.B)
+            if (e.Control && e.KeyCode == Keys.B && btnChildLevelAdd.Enabled)
             {
                 btnChildLevelAdd_Click(sender, e);
             }

@@ -176,5 +176,21 @@ namespace MoveTool.Tests
                 Assert.True(((Button)Dialogs.Field(form, "btnSameLevelAdd")).Enabled);
             }
         }
+
+        [Fact]
+        public void TheSameLevelPasteKeyDoesNothingOnTheRoot()
+        {
+            using (var form = ProductTree())
+            {
+                ((IList<TreeNode>)Dialogs.Field(form, "cutNodes")).Add(Node(form, "饮料"));
+                ((IList<DataRow>)Dialogs.Field(form, "cutRows")).Add((DataRow)Node(form, "饮料").Tag);
+                var tree = (TreeView)Dialogs.Field(form, "treeView");
+                tree.SelectedNode = tree.Nodes[0];
+                Dialogs.Call(form, "treeView_NodeMouseClick", form, new TreeNodeMouseClickEventArgs(tree.Nodes[0], MouseButtons.Left, 1, 0, 0));
+                Assert.False(((Button)Dialogs.Field(form, "btnSameLevelAdd")).Enabled);
+                var texts = Dialogs.Answer(() => Dialogs.Call(form, "MainForm_KeyDown", form, new KeyEventArgs(Keys.Control | Keys.S)), DialogResult.No);
+                Assert.Empty(texts);
+            }
+        }
     }
 }

@@ -42,11 +42,9 @@ namespace ValtaRia
 
             CalculateHandler.GridRowData gdata = new CalculateHandler.GridRowData();
             gdata.FromHash(_data);
-            // The other column handlers clear only totals when quantity is missing; this one also
-            // clears prices.
+            // Without a quantity only the totals are cleared, so the price just entered stays.
             if (!gdata.qty.HasValue)
             {
-                CalculateHandler.ClearAllPrice(gdata);
                 CalculateHandler.ClearAllTotal(gdata);
             }
             else

@@ -2453,10 +2453,7 @@ namespace ValtaRia.Common
         public const int M_BaseSelectFD = 1074;// 部门属性
         public const int M_BaseSelectFDC = 1075;// 分单组成员类型属性
         public const int M_BaseSelectFDU = 1076;// 分单组汇总方法属性
-        /// <summary>
-        /// 1097 is also the value of M_IniPhysicalStock, so the two share one identifier.
-        /// </summary>
-        public const int M_BaseSelectFDA = 1097;
+        public const int M_BaseSelectFDA = 1173;
         public const int M_PY_BillPtypeJob = 1077;// 盘点单维护
         public const int M_SeleBill_SCJHD = 1078;//生产计划单
         public const int M_SeleBillDetail_SCJHD = 1079; //生产计划单详细信息
@@ -2536,9 +2533,6 @@ namespace ValtaRia.Common
 
         public const int M_FixedAssetsList_Change = 1096;
 
-        /// <summary>
-        /// 1097 is also held by M_BaseSelectFDA, so this identifier is not unique.
-        /// </summary>
         public const int M_IniPhysicalStock = 1097;//物流账库存初始化录入
 
         public const int M_IniPhysicalStock_LB = 1098;//物流账库存初始化录入-类别

@@ -213,7 +213,7 @@ namespace LanmeLor
         {
             try
             {
-                using (System.IO.FileStream fs = new System.IO.FileStream(sqlFileName, System.IO.FileMode.Open, System.IO.FileAccess.ReadWrite))
+                using (System.IO.FileStream fs = new System.IO.FileStream(sqlFileName, System.IO.FileMode.Open, System.IO.FileAccess.Read))
                 {
                     // Encoding.Default is the machine's ANSI code page, so scripts must be saved
                     // in that encoding.

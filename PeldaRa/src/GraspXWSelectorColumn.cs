@@ -44,6 +44,7 @@ namespace PeldaRa
             edit.EnterPressData = this.EnterPressData;
             edit.ListType = this.ListType;
             edit.removeType = this.removeType;
+            edit.SelfBtID = this.SelfBtID;
             // Rendering comes last so that it sees all of the copied settings.
             edit.DoRendering();
             return edit;
